@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class SplitMeshIntoTrianglesScript : MonoBehaviour {
+
+	void Start () {
+	}
+	
+	void OnMouseDown(){
+	}
+}
