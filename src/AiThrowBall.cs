@@ -46,7 +46,7 @@ public class AiThrowBall : MonoBehaviour {
 		{
 			angle = TargetSelection.instances.SetAnglefinal();
 		}
-		else if(TournamentControll.instances._currentMatchState == TournamentControll.eGameState.friendlymatch)
+		else if(TournamentControll.instances._currentMatchState == TournamentControll.eGameState.lmatch)
 		{
 			angle = TargetSelection.instances.SetAngle();
 		}

@@ -82,6 +82,7 @@ public enum eEXTERNAL_Build_Type
     Free = 0,
     Premium = 1,
     Custom = 2,
+    Full = 3,
 }
 
 /// <summary>

@@ -618,7 +618,7 @@ public class FootballScript : MonoBehaviour
 		
 		// Tournament tallies are kept apart for the player's turn and the AI's turn. PlayerPrefs
 		// "Mode" 1 is tournament.
-		if(FlickHandlerScript.instance._currentState == FlickHandlerScript.ePlayingState.Playerstate && PlayerPrefs.GetInt("Mode") == 1)
+		if(FlickHandlerScript.instance._currentState == FlickHandlerScript.ePlayingState.PlayerState && PlayerPrefs.GetInt("Mode") == 1)
 		{
 			TournamentControll.instances.PlayerMissHitCount();
 		}
@@ -682,7 +682,7 @@ public class FootballScript : MonoBehaviour
 		}
 		GameManaging.instance._totalHitCount++;
 		
-		if (PlayerPrefs.GetInt("Mode") == 1 &&  FlickHandlerScript.instance._currentState == FlickHandlerScript.ePlayingState.Playerstate)
+		if (PlayerPrefs.GetInt("Mode") == 1 &&  FlickHandlerScript.instance._currentState == FlickHandlerScript.ePlayingState.PlayerState)
 		{
 			GameManaging.instance.PlayerHItGoal = true;
 			TournamentControll.instances.PlayerHitGoalCount();

@@ -575,7 +575,7 @@ public class GameManaging : MonoBehaviour {
 		goalkeeper.WormState = true;
 		// Player turn uses prefab 0; otherwise the computer turn uses prefab 4, so FootballPrefabs
 		// needs at least five entries despite its default size of 4.
-		if(FlickHandlerScript.instance._currentState==eSTATUS.Player)
+		if(FlickHandlerScript.instance._currentState==FlickHandlerScript.ePlayingState.PlayerState)
 		{
 			FlickHandlerScript.instance.startflick=true;
 			Instantiate(_playerChnaceManager);

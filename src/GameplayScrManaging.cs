@@ -80,7 +80,7 @@ public class GameplayScrManaging : GUIItemsManager
 				{
 					// The pause event fires only while the flick is idle or capturing. In mid-shot
 					// the Resume screen still loads, but without it.
-					if(FlickHandlerScript.instance.meFlickStatus==eFLICK_STATUS.Idle||FlickHandlerScript.instance.meFlickStatus==eFLICK_STATUS.CapturingInput)
+					if(FlickHandlerScript.instance.meFlickStatus==eFLICK_STATUS.Ildle||FlickHandlerScript.instance.meFlickStatus==eFLICK_STATUS.CapturingInput)
 					{
 						EventManaging.instance.GamePause.Invoke();
 					}
@@ -93,7 +93,7 @@ public class GameplayScrManaging : GUIItemsManager
 	//Called from base class GUIItemsManager
 	public override void OnBackButton ()
 	{
-		if(FlickHandlerScript.instance.meFlickStatus==eFLICK_STATUS.Idle||FlickHandlerScript.instance.meFlickStatus==eFLICK_STATUS.CapturingInput)
+		if(FlickHandlerScript.instance.meFlickStatus==eFLICK_STATUS.Ildle||FlickHandlerScript.instance.meFlickStatus==eFLICK_STATUS.CapturingInput)
 		{
 			EventManaging.instance.GamePause.Invoke();
 		}

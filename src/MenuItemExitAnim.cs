@@ -1,0 +1,27 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Exit animation of a screen item: moves the item to _EndPos and scales it (x, y) from
+/// _StartScale to _EndScale, then tells the screen it is done. The fields are read when the exit
+/// begins. A zero _StartScale, _EndScale or _EndPos means "keep what the item has then", so an item
+/// whose fields were never set stays as it is.
+/// </summary>
+public class MenuItemExitAnim : MonoBehaviour {
+
+	public Vector2 _StartScale;
+	public Vector2 _EndScale;
+	public Vector3 _EndPos;
+
+	// Run by the screen (on the screen's object), so a hidden item cannot stall its screen.
+	internal IEnumerator Play(GUIItemsManager manager, int run)
+	{
+		if(this != null)
+		{
+			IEnumerator tween = manager.Tween(transform, _StartScale, _EndScale, _EndPos, run);
+			while(tween.MoveNext())
+				yield return tween.Current;
+		}
+		manager.AnimationDone(run);
+	}
+}
