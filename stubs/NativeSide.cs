@@ -10,6 +10,10 @@ public static class NativeSide
 	/// Set by a test to make purchases answer "true" (paid); otherwise they answer "false".
 	/// </summary>
 	public static bool PayPurchases;
+	/// <summary>
+	/// The build type reported after Initialize; only a test changes it.
+	/// </summary>
+	public static eEXTERNAL_Build_Type BuildType = eEXTERNAL_Build_Type.Free;
 
 	class Answer
 	{
@@ -75,7 +79,7 @@ public static class NativeSide
 			sAnswers.Remove(answer);
 			if(answer.buildTypeReport)
 			{
-				handler.ReceiveBuildType(eEXTERNAL_Build_Type.Free);
+				handler.ReceiveBuildType(BuildType);
 			}
 			else
 			{
@@ -91,6 +95,7 @@ public static class NativeSide
 	public static void Reset()
 	{
 		PayPurchases = false;
+		BuildType = eEXTERNAL_Build_Type.Free;
 		sAnswers.Clear();
 		sFrame = 0;
 		ExternalInterfaceHandler.Forget();
