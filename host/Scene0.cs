@@ -1,4 +1,5 @@
-// Scene 0: the launch screen, the main menu, the team pick and the loading screen.
+// Scene 0: the launch screen, the main menu, the team pick, the group screens and the loading screen.
+using System.Collections.Generic;
 using UnityEngine;
 
 public static partial class Scenes
@@ -58,6 +59,43 @@ public static partial class Scenes
 		Loading loading = NewScreen<Loading>("LoadingScreen1");
 		Image("LoadingBackground", loading.transform, 480, 320, 960, 640);
 
-		Manager("ScreenManager", launch, menu, pick, loading);
+		List<Component> screens = new List<Component> { launch, menu, pick, loading };
+		screens.AddRange(GroupScreens());
+		Manager("ScreenManager", screens.ToArray());
+	}
+
+	// The group screens "GROUPA".."GROUPH" (scenes 0 and 2): a row a team (its _glowObject, named as
+	// the team), the table texts of the four rows, and the Next and Back buttons.
+	public static GUIItemsManager[] GroupScreens()
+	{
+		return new GUIItemsManager[] {
+			GroupScreen<GroupAEvent>(0), GroupScreen<GroupBEvent>(1), GroupScreen<GroupCEvent>(2), GroupScreen<GroupDEvent>(3),
+			GroupScreen<GroupEEvent>(4), GroupScreen<GroupFEvent>(5), GroupScreen<GroupGEvent>(6), GroupScreen<GroupHEvent>(7) };
+	}
+	static readonly string[] TableColumns = { "Mp", "Wp", "Lp", "GD", "Pts" };
+	static T GroupScreen<T>(int group) where T : GUIItemsManager
+	{
+		T screen = NewScreen<T>("GROUP" + (char)('A' + group));
+		Transform s = screen.transform;
+		Image("GroupBackground", s, 480, 320, 960, 640);
+		Text("GroupTitle", s, 400, 600, "Group " + (char)('A' + group));
+		Text("TableHeader", s, 420, 540, "MP W L GD Pts");
+		Transform[] rows = new Transform[4];
+		for (int i = 0; i < 4; i++)
+		{
+			float y = 480 - i * 70;
+			rows[i] = Image(Countries[group * 4 + i], s, 240, y, 300, 60, Tex("row")).transform;
+			for (int c = 0; c < TableColumns.Length; c++)
+			{
+				// The first row's goal difference is C1GDpPoints, the others' C2GDPoints and so on.
+				string field = "C" + (i + 1) + TableColumns[c] + (i == 0 && c == 3 ? "p" : "") + "Points";
+				typeof(T).GetField(field).SetValue(screen, Text(field, s, 420 + c * 90, y + 15, "0"));
+			}
+		}
+		typeof(T).GetField("_glowObject").SetValue(screen, rows);
+		typeof(T).GetField("_tex").SetValue(screen, Tex("your team"));
+		Button("Next", s, 800, 60, 150);
+		Button("Back", s, 160, 60, 150);
+		return screen;
 	}
 }

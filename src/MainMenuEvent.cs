@@ -273,6 +273,7 @@ public class MainMenuEvent : GUIItemsManager {
 					// The new index is saved before the name lookup, so Start reads it back on the
 					// next visit.
 					PlayerPrefs.SetInt("SelectedCountry",Counter);//plyer prefs save
+					PlayerPrefs.SetInt("FirstTimeCall",1);
 					_currentCountry.text = _TotalCountry[Counter];
 					
 					
@@ -327,6 +328,7 @@ public class MainMenuEvent : GUIItemsManager {
 				{
 					Counter = Counter -1;
 					PlayerPrefs.SetInt("SelectedCountry",Counter);// player prefs save
+					PlayerPrefs.SetInt("FirstTimeCall",1);
 					_currentCountry.text = _TotalCountry[Counter];
 
 					if(Counter<4)

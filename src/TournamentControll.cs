@@ -643,14 +643,14 @@ public class TournamentControll : MonoBehaviour {
 		switch(Random.Range(0,2))
 		{
 		case 0:
-			_currentCountry[secondOtherTeam1]._hitCount  = _currentCountry[secondOtherTeam2]._hitCount+1;
+			_currentCountry[secondOtherTeam1]._hitCount  = _currentCountry[secondOtherTeam1]._hitCount+1;
 			
 			_currentCountry[secondOtherTeam2]._misshitCount	=	_currentCountry[secondOtherTeam2]._misshitCount+1;
 			break;
 		case 1:
 			_currentCountry[secondOtherTeam2]._hitCount = _currentCountry[secondOtherTeam2]._hitCount+1;
 			
-			_currentCountry[secondOtherTeam1]._misshitCount = _currentCountry[secondOtherTeam2]._misshitCount+1;
+			_currentCountry[secondOtherTeam1]._misshitCount = _currentCountry[secondOtherTeam1]._misshitCount+1;
 			
 			break;
 		}

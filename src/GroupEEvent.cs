@@ -1,0 +1,235 @@
+using UnityEngine;
+
+/// <summary>
+/// Standings screen for the group holding countries 16 to 19. In scene 0 it draws the player's
+/// opponents. In scene 2 it shows the table and moves on to the next group match.
+/// </summary>
+public class GroupEEvent : GUIItemsManager {
+	public GUIText C1MpPoints;
+	public GUIText C2MpPoints;
+	public GUIText C3MpPoints;
+	public GUIText C4MpPoints;
+	public GUIText C1WpPoints;
+	public GUIText C2WpPoints;
+	public GUIText C3WpPoints;
+	public GUIText C4WpPoints;
+	public GUIText C1LpPoints;
+	public GUIText C2LpPoints;
+	public GUIText C3LpPoints;
+	public GUIText C4LpPoints;
+	public GUIText C1GDpPoints;
+	public GUIText C2GDPoints;
+	public GUIText C3GDPoints;
+	public GUIText C4GDPoints;
+	public GUIText C1PtsPoints;
+	public GUIText C2PtsPoints;
+	public GUIText C3PtsPoints;
+	public GUIText C4PtsPoints;
+	public Transform[] _glowObject;
+	public  Texture2D _tex;
+	private void Start () {
+		Init ();
+		int index = PlayerPrefs.GetInt("SelectedCountry");
+		// Only SelectedCountry 16 to 19 highlights a row, so _glowObject needs four entries in group
+		// order. Any other country leaves every row plain.
+		switch (index) {
+		case 16:
+			_glowObject[0].transform.guiTexture.texture =  _tex;
+			break;
+		case 17:
+			_glowObject[1].transform.guiTexture.texture =  _tex;
+			break;
+		case 18:
+			_glowObject[2].transform.guiTexture.texture =  _tex;
+			break;
+		case 19:
+			_glowObject[3].transform.guiTexture.texture =  _tex;
+			break;
+		}
+		if(Application.loadedLevel == 2)
+		{
+			// Matches played is the player's own match count, shown for all four teams.
+			int totalMacth = TournamentControll.instances._playerMatchCount;
+			C1MpPoints.text = totalMacth.ToString();
+			C2MpPoints.text = totalMacth.ToString();
+			C3MpPoints.text = totalMacth.ToString();
+			C4MpPoints.text = totalMacth.ToString();
+			
+			C1WpPoints.text = TournamentControll.instances._currentCountry[16]._winCount.ToString();
+			C2WpPoints.text = TournamentControll.instances._currentCountry[17]._winCount.ToString();
+			C3WpPoints.text = TournamentControll.instances._currentCountry[18]._winCount.ToString();
+			C4WpPoints.text = TournamentControll.instances._currentCountry[19]._winCount.ToString();
+			
+			C1LpPoints.text = TournamentControll.instances._currentCountry[16]._loseCount.ToString();
+			C2LpPoints.text = TournamentControll.instances._currentCountry[17]._loseCount.ToString();
+			C3LpPoints.text = TournamentControll.instances._currentCountry[18]._loseCount.ToString();
+			C4LpPoints.text = TournamentControll.instances._currentCountry[19]._loseCount.ToString();
+			
+			C1PtsPoints.text = TournamentControll.instances._currentCountry[16]._ptsPoint.ToString();
+			C2PtsPoints.text = TournamentControll.instances._currentCountry[17]._ptsPoint.ToString();
+			C3PtsPoints.text = TournamentControll.instances._currentCountry[18]._ptsPoint.ToString();
+			C4PtsPoints.text = TournamentControll.instances._currentCountry[19]._ptsPoint.ToString();
+			
+			C1GDpPoints.text = TournamentControll.instances._currentCountry[16]._goalDiff.ToString();
+			C2GDPoints.text = TournamentControll.instances._currentCountry[17]._goalDiff.ToString();
+			C3GDPoints.text = TournamentControll.instances._currentCountry[18]._goalDiff.ToString();
+			C4GDPoints.text = TournamentControll.instances._currentCountry[19]._goalDiff.ToString();			
+		}	
+		if(Application.loadedLevel == 0)
+		{
+			if(PlayerPrefs.GetInt("SelectedCountry") == 16)
+			{
+				// The upper bound is exclusive, so this gives 17, 18 or 19. OppCountry is the first
+				// opponent, OppCountry1 the second and OppCountry2 the third. Each branch writes
+				// the other three group members once each.
+				int random = Random.Range(17,20);
+				PlayerPrefs.SetInt("OppCountry", random); 
+				switch (random) {
+				case 17:
+					PlayerPrefs.SetInt("OppCountry1", 18);
+					PlayerPrefs.SetInt("OppCountry2", 19);
+					break;
+				case 18:
+					PlayerPrefs.SetInt("OppCountry1", 17);
+					PlayerPrefs.SetInt("OppCountry2", 19);
+					break;
+				case 19:
+					PlayerPrefs.SetInt("OppCountry1", 17);
+					PlayerPrefs.SetInt("OppCountry2", 18);
+					break;
+				}
+				
+			}
+			else if(PlayerPrefs.GetInt("SelectedCountry") == 17)
+			{
+				// The first opponent is 16 half the time, and 18 or 19 a quarter of the time each.
+				int random = Random.Range(0,2);
+				if(random == 0)
+				{
+					PlayerPrefs.SetInt("OppCountry", 16); 
+					PlayerPrefs.SetInt("OppCountry1", 18);
+					PlayerPrefs.SetInt("OppCountry2", 19);
+				}
+				if(random == 1)
+				{
+					int random1 = Random.Range(18,20);
+					PlayerPrefs.SetInt("OppCountry", random1); 
+					switch (random1) {
+					case 18:
+						PlayerPrefs.SetInt("OppCountry1", 16);
+						PlayerPrefs.SetInt("OppCountry2", 19);
+						break;
+					case 19:
+						PlayerPrefs.SetInt("OppCountry1", 16);
+						PlayerPrefs.SetInt("OppCountry2", 18);
+						break;
+					}
+				}
+			}
+			else if(PlayerPrefs.GetInt("SelectedCountry") == 18)
+			{
+				int random = Random.Range(0,2);
+				if(random == 0)
+				{
+					int random1 = Random.Range(16,18);
+					PlayerPrefs.SetInt("OppCountry", random1); 
+					switch (random1) {
+					case 16:
+						PlayerPrefs.SetInt("OppCountry1", 17);
+						PlayerPrefs.SetInt("OppCountry2", 19);
+						break;
+					case 17:
+						PlayerPrefs.SetInt("OppCountry1", 16);
+						PlayerPrefs.SetInt("OppCountry2", 19);
+						break;
+					}
+				}
+				if(random == 1)
+				{
+					PlayerPrefs.SetInt("OppCountry", 19); 
+					PlayerPrefs.SetInt("OppCountry1", 16);
+					PlayerPrefs.SetInt("OppCountry2", 17);
+				}
+			}
+			else
+			{
+				// Reached for any SelectedCountry other than 16, 17 or 18. Gives 16, 17 or 18.
+				int random = Random.Range(16,19);
+				PlayerPrefs.SetInt("OppCountry", random);
+				switch (random) {
+				case 16:
+					PlayerPrefs.SetInt("OppCountry1", 17);
+					PlayerPrefs.SetInt("OppCountry2", 18);
+					
+					break;
+				case 17:
+					PlayerPrefs.SetInt("OppCountry1", 16);
+					PlayerPrefs.SetInt("OppCountry2", 18);
+					
+					break;
+				case 18:
+					PlayerPrefs.SetInt("OppCountry1", 16);
+					PlayerPrefs.SetInt("OppCountry2", 17);
+					
+					break;
+				}
+			}
+			
+		}
+	}
+	
+	private void Update () {
+
+	}
+	
+	public override void OnSelectedEvent(GUIItem item)
+	{
+		// Clicks are ignored until the screen has settled and a screen manager is attached.
+		if(meState == eGUI_ITEMS_MANAGER_STATE.Settled && _screenManager != null)
+		{
+			// In scene 0, Back swaps screens. Anywhere else it reloads scene 0.
+			if(item.name == "Back")
+			{
+				if(Application.loadedLevel == 0)
+					_screenManager.LoadScreen("NewMainMenuScreen11");
+				else
+					Application.LoadLevel(0);
+			}
+			if(item.name == "Next" && Application.loadedLevel == 0)
+			{
+				
+				PlayerPrefs.SetInt("Mode", 1);
+				_screenManager.LoadScreen("LoadingScreen1");
+			}
+			if(item.name == "Next" && Application.loadedLevel == 2)
+			{
+				PlayerPrefs.SetInt("Mode", 1);
+				if(TournamentControll.instances._playerMatchCount == 1)
+				{
+					// Read OppCountry before overwriting it. After match one it still holds the
+					// first opponent, and OppCountry1 then becomes the next.
+					TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+					TournamentControll.instances.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
+					PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry1"));
+					_screenManager.LoadScreen("MainMenuScreen1");
+				}
+				else if(TournamentControll.instances._playerMatchCount == 2)
+				{
+					// After match two, OppCountry holds the second opponent, and OppCountry2
+					// becomes the last one.
+					TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+					TournamentControll.instances.secondOtherTeam2 = TournamentControll.instances._firstTimeOppTeam;
+					PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry2"));
+					_screenManager.LoadScreen("MainMenuScreen1");
+				}
+				else
+				{
+					
+				}
+				// Runs for every match count, including counts that load no screen.
+				TournamentControll.instances.SetGameStatus();
+			}
+			
+		}
+	}
+}
