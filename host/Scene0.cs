@@ -62,6 +62,7 @@ public static partial class Scenes
 		List<Component> screens = new List<Component> { launch, menu, pick, loading };
 		screens.AddRange(GroupScreens());
 		Manager("ScreenManager", screens.ToArray());
+		Effects0();
 	}
 
 	// The group screens "GROUPA".."GROUPH" (scenes 0 and 2): a row a team (its _glowObject, named as
