@@ -170,16 +170,16 @@ namespace UnityEngine
 				for (int i = 0; i < steps && !b.destroyed; i++)
 				{
 					b.transform.position += b.velocity * dt / steps;
-					if (Contacts(b, own, all, now)) break;
+					Contacts(b, own, all, now);
 				}
 			}
 			touching = now;
 		}
 
-		// Sends the messages for what the body's colliders touch; true when a solid hit changed its course.
-		static bool Contacts(Rigidbody b, List<Collider> own, List<Collider> all, HashSet<(Collider, Collider)> now)
+		// Sends the messages for what the body's colliders touch; a solid hit pushes the body out and turns
+		// its velocity, and it moves on with that velocity for the rest of the step.
+		static void Contacts(Rigidbody b, List<Collider> own, List<Collider> all, HashSet<(Collider, Collider)> now)
 		{
-			bool hit = false;
 			foreach (Collider a in own)
 				foreach (Collider o in all)
 				{
@@ -203,18 +203,18 @@ namespace UnityEngine
 					if (d.magnitude < r) b.transform.position += n * (r - d.magnitude);
 					float vn = Vector3.Dot(b.velocity, n);
 					Vector3 before = b.velocity;
-					if (vn < 0) { b.velocity -= n * vn * (1 + Bounce); hit = true; }
+					if (vn < 0) b.velocity -= n * vn * (1 + Bounce);
 					if (!entered) continue;
 					Rigidbody ob = o.attachedRigidbody;
 					Engine.SendToObject(a.gameObject, "OnCollisionEnter", new Collision { collider = o, rigidbody = ob, relativeVelocity = before, contacts = new[] { new ContactPoint { point = p, normal = n, thisCollider = a, otherCollider = o } } });
 					Engine.SendToObject(o.gameObject, "OnCollisionEnter", new Collision { collider = a, rigidbody = b, relativeVelocity = before, contacts = new[] { new ContactPoint { point = p, normal = -n, thisCollider = o, otherCollider = a } } });
 					if (a.gameObject != b.gameObject) Engine.SendToObject(b.gameObject, "OnCollisionEnter", new Collision { collider = o, rigidbody = ob, relativeVelocity = before, contacts = new[] { new ContactPoint { point = p, normal = n } } });
 				}
-			return hit;
 		}
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(origin, direction, out hitInfo, Mathf.Infinity); }
-		// The nearest enabled collider (triggers too, as in Unity 4) that the ray meets within the distance.
+		// The nearest enabled collider (triggers too, as in Unity 4) that the ray meets within the distance;
+		// a collider the ray starts inside is not met.
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance)
 		{
 			hitInfo = new RaycastHit();
@@ -240,16 +240,17 @@ namespace UnityEngine
 			{
 				Vector3 m = o - c;
 				float b = Vector3.Dot(m, d), q = Vector3.Dot(m, m) - r * r;
-				if (q > 0 && b > 0) return false;
+				// A ray that starts inside a collider does not hit it, as in Unity.
+				if (q <= 0 || b > 0) return false;
 				float disc = b * b - q;
 				if (disc < 0) return false;
-				t = Mathf.Max(0, -b - Mathf.Sqrt(disc));
+				t = -b - Mathf.Sqrt(disc);
 				n = (o + d * t - c).normalized;
 				return true;
 			}
 			Vector3[] axes; Vector3 half;
 			col.Box(out c, out axes, out half);
-			float tmin = 0, tmax = float.MaxValue;
+			float tmin = float.MinValue, tmax = float.MaxValue;
 			for (int i = 0; i < 3; i++)
 			{
 				float e = Vector3.Dot(axes[i], c - o), f = Vector3.Dot(axes[i], d);
@@ -262,7 +263,7 @@ namespace UnityEngine
 				if (tmin > tmax) return false;
 			}
 			t = tmin;
-			return true;
+			return t >= 0;
 		}
 	}
 }

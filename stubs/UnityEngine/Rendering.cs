@@ -190,9 +190,10 @@ namespace UnityEngine
 		{
 			AnimationState s = this[animation];
 			if (s == null) { Debug.Log("The animation state " + animation + " could not be played because it couldn't be found!"); return false; }
-			foreach (AnimationState o in states) o.enabled = false;
+			foreach (AnimationState o in states) if (o != s) o.enabled = false;
+			// A clip that is already playing goes on without rewinding, as in Unity.
+			if (!s.enabled) s.time = 0;
 			s.enabled = true;
-			s.time = 0;
 			return true;
 		}
 		public void CrossFade(string animation) { Play(animation); }
