@@ -101,8 +101,8 @@ public class CounterScripting : MonoBehaviour
                 // The game-over event fires 2 seconds later so the buzzer and sound effects can
                 // play first.
                 StartCoroutine(timeAttackGameOver());
-                SoundManager.Instance.PlaySFX("buzzer (alarm)");
-                SoundManager.Instance.PlaySFX("efx- game over1");
+                SoundManager1.Instance.PlaySFX("buzzer (alarm)");
+                SoundManager1.Instance.PlaySFX("efx- game over1");
                 istimeFreeze = true;
 
 			}

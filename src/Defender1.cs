@@ -32,7 +32,7 @@ public class Defender1 : MonoBehaviour
 
        if(_football !=null)
         {
-            if(EventManaging.instance.footBall==null){return;}
+            if(EventManagers.instance.footBall==null){return;}
             
             if (GameManaging.instance.isdefenderIdleanimation)
         {

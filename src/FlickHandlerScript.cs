@@ -303,7 +303,7 @@ public class FlickHandlerScript : MonoBehaviour
 							
 							(_flickItemGO.GetComponent<TrailRenderer>() as TrailRenderer).enabled = true;
 									
-									SoundManager1.Instance.PlaySFX (" efx- football kick"); 
+									SoundManager1.Instance.PlaySFX ("efx- football kick"); 
 									
 									GameManaging.instance.isdefenderAniamtionStart = true;
 									GameManaging.instance.isdefenderIdleanimation =  false;
@@ -457,7 +457,7 @@ public class FlickHandlerScript : MonoBehaviour
 							
 								meFlickStatus = eFLICK_STATUS.CapturingSwing;
 								mvPrevTouchPos = mvTouchEnd;
-								SoundManager1.Instance.PlaySFX (" efx- football kick"); 
+								SoundManager1.Instance.PlaySFX ("efx- football kick"); 
 								
 								GameManaging.instance.isdefenderAniamtionStart = true;
 								GameManaging.instance.isdefenderIdleanimation =  false;

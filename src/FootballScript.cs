@@ -638,7 +638,7 @@ public class FootballScript : MonoBehaviour
 		{
 				
 		case 0:
-			SoundManager1.Instance.PlaySFX(" efx- goal miss 1");
+			SoundManager1.Instance.PlaySFX("efx- goal miss 1");
 			break;
 		case 1:
 			SoundManager1.Instance.PlaySFX("efx- goal miss 2");
@@ -1275,7 +1275,7 @@ public class FootballScript : MonoBehaviour
 			
 			StartCoroutine(glowDelay());
 			
-			SoundManager1.Instance.PlaySFX(" efx-post hit");
+			SoundManager1.Instance.PlaySFX("efx-post hit");
 			
 			isdeflection = true;
 			
