@@ -135,6 +135,8 @@ public static class Host
 		string line = name + ": position " + g.transform.position;
 		if (Camera.main != null) { Vector3 s = Camera.main.WorldToScreenPoint(g.transform.position); line += " screen (" + s.x.ToString("F0", CultureInfo.InvariantCulture) + ", " + s.y.ToString("F0", CultureInfo.InvariantCulture) + ")"; }
 		if (g.rigidbody != null) line += " velocity " + g.rigidbody.velocity;
+		AnimationState clip = g.animation == null ? null : g.animation.FirstOrDefault(a => a.enabled);
+		if (clip != null) line += " playing " + clip.name;
 		Out.WriteLine(line);
 	}
 }

@@ -22,6 +22,7 @@ public static partial class Scenes
 	{
 		foreach (string s in SoundNames) Engine.AddResource(s, Clip(s));
 		Engine.RegisterScene(0, Scene0);
+		Engine.RegisterScene(1, Scene1);
 	}
 
 	public static GameObject Obj(string name, Transform parent = null)
