@@ -123,6 +123,7 @@ public static partial class Scenes
 		Button("CashPlay", o, 660, 150);
 
 		r.AddScreens(three, two, one, hud, resume, over, Loading("Loading1", true), Loading("Loading2", false));
+		Effects1();
 	}
 
 	// A board's colliders under one parent: the rings center, mid and outer, each a little in front of
