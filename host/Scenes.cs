@@ -23,6 +23,7 @@ public static partial class Scenes
 		foreach (string s in SoundNames) Engine.AddResource(s, Clip(s));
 		Engine.RegisterScene(0, Scene0);
 		Engine.RegisterScene(1, Scene1);
+		Engine.RegisterScene(2, Scene2);
 	}
 
 	public static GameObject Obj(string name, Transform parent = null)
