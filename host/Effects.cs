@@ -141,8 +141,8 @@ public static partial class Scenes
 		}
 		Transform last = made[5].transform;
 		Image("Tutorial8", last, 480, 360, 600, 400).gameObject.AddComponent<GUIItem>();
-		Button("Back7", last, 120, 580);
-		Button("Next7", last, 840, 580);
+		Button("Back7", last, 120, 360, 100);
+		Button("Next7", last, 840, 360, 100);
 		return made;
 	}
 

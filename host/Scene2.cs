@@ -101,6 +101,7 @@ public static partial class Scenes
 
 		r.AddScreens(hud, won, lost, tie, bracket, worldCup, failed, resume);
 		r.AddScreens(GroupScreens());
+		Effects2();
 	}
 
 	// The match screen and the result screens: both flags and the five kick markers of each side.
