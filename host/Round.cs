@@ -35,8 +35,9 @@ public static partial class Scenes
 	// plane z -3.5 (GoalkeeperScript); a ball on the ground at y -0.976 (GameManaging's penalty spot).
 	public const float GoalLine = -3.5775f, PostLeft = -3.882f, PostRight = 3.994f, BarTop = 1.357f;
 	public const float Ground = -1.1f, BallRadius = 0.125f, KeeperZ = -3.5f, EyeHeight = 0.6f;
-	// Inspector values: the ball's mass, so that a swipe of the flick's force reaches the goal.
-	public const float BallMass = 1.4f;
+	// Inspector value: the ball's mass, so that a swipe of up to 300 pixels reaches the goal and a longer
+	// one lifts the ball over the bar.
+	public const float BallMass = 1.2f;
 
 	// The keeper's clips: those GoalkeeperScript plays.
 	static readonly string[] KeeperClips = {
@@ -163,15 +164,17 @@ public static partial class Scenes
 		return r;
 	}
 
-	// The goal where the code's numbers put it; the net and its trigger stand behind the target boards,
-	// which the code puts 3 m behind the goal line (a ball on a board comes to rest at z -0.4876).
+	// The goal where the code's numbers put it, with the net's roof (TopPole, from a metre behind the
+	// bar) and the side planes beyond the posts (MissedPlane) as triggers; the net and the goal trigger
+	// Plane30 stand behind the target boards, which the code puts 3 m behind the goal line (a ball on
+	// a board comes to rest at z -0.4876).
 	static void Goal()
 	{
 		float width = PostRight - PostLeft, height = BarTop - Ground, mid = (PostLeft + PostRight) / 2, up = (BarTop + Ground) / 2;
 		Box("Left post", null, new Vector3(PostLeft + 0.06f, up, GoalLine), new Vector3(0.12f, height, 0.12f)).tag = "Pole";
 		Box("Right post", null, new Vector3(PostRight - 0.06f, up, GoalLine), new Vector3(0.12f, height, 0.12f)).tag = "Pole";
 		Box("Crossbar", null, new Vector3(mid, BarTop - 0.06f, GoalLine), new Vector3(width, 0.12f, 0.12f)).tag = "Pole";
-		Trigger("TopPole", new Vector3(mid, BarTop + 0.075f, GoalLine), new Vector3(width, 0.15f, 0.12f)).tag = "TopPole";
+		Trigger("TopPole", new Vector3(mid, BarTop + 0.1f, (GoalLine + 2f) / 2), new Vector3(width, 0.2f, -GoalLine)).tag = "TopPole";
 		Trigger("Left MissedPlane", new Vector3(PostLeft - 4f, up, GoalLine), new Vector3(8, height, 0.1f)).tag = "MissedPlane";
 		Trigger("Right MissedPlane", new Vector3(PostRight + 4f, up, GoalLine), new Vector3(8, height, 0.1f)).tag = "MissedPlane";
 		Trigger("Plane30", new Vector3(mid, up - 0.06f, 0), new Vector3(width - 0.24f, height - 0.12f, 0.1f)).tag = "Plane30";
