@@ -96,7 +96,7 @@ public class EffectsTests : Play
 	}
 
 	[Fact]
-	public void TheGoalParticleAndItsFlashRemoveThemselves()
+	public void TheGoalParticlesAndTheFlashRemoveThemselves()
 	{
 		Scene(1);
 		// As a goal makes it.
@@ -107,6 +107,12 @@ public class EffectsTests : Play
 		Assert.Null(Host.Find("Goal flash"));
 		Assert.True(goal != null);
 		Run("wait 1");
+		Assert.True(goal == null);
+		Scene(2);
+		goal = (GameObject)Object.Instantiate(GameManaging.instance._goalParticle);
+		Run("wait 0.4");
+		Assert.True(goal != null);
+		Run("wait 2");
 		Assert.True(goal == null);
 	}
 
