@@ -16,15 +16,8 @@ namespace UnityEngine
 		}
 
 		public static Vector2 zero { get { return new Vector2(0f, 0f); } }
-		public static Vector2 one { get { return new Vector2(1f, 1f); } }
 
 		public float magnitude { get { return (float)Math.Sqrt((double)x * x + (double)y * y); } }
-
-		public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
-		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-		public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
-		public static Vector2 operator /(Vector2 a, float d) { return new Vector2(a.x / d, a.y / d); }
 
 		public static bool operator ==(Vector2 a, Vector2 b)
 		{
@@ -36,7 +29,6 @@ namespace UnityEngine
 		public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
 
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
 
 		public override bool Equals(object other)
 		{
@@ -250,18 +242,6 @@ namespace UnityEngine
 				(float)(v.z + 2.0 * (w * cz + ccz)));
 		}
 
-		static float Dot(Quaternion a, Quaternion b)
-		{
-			return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
-		}
-
-		public static bool operator ==(Quaternion a, Quaternion b)
-		{
-			return Dot(a, b) > 0.999999f;
-		}
-
-		public static bool operator !=(Quaternion a, Quaternion b) { return !(a == b); }
-
 		public static Quaternion AngleAxis(float angle, Vector3 axis)
 		{
 			double len = Math.Sqrt((double)axis.x * axis.x + (double)axis.y * axis.y + (double)axis.z * axis.z);
@@ -443,14 +423,6 @@ namespace UnityEngine
 			return new Quaternion((float)(-rotation.x / n), (float)(-rotation.y / n), (float)(-rotation.z / n), (float)(rotation.w / n));
 		}
 
-		// Angle in degrees of the rotation that takes a to b.
-		public static float Angle(Quaternion a, Quaternion b)
-		{
-			float d = Math.Abs(Dot(a, b));
-			if (d > 1f) d = 1f;
-			return (float)(Math.Acos(d) * 2.0 * (180.0 / Math.PI));
-		}
-
 		public static Quaternion FromToRotation(Vector3 fromDirection, Vector3 toDirection)
 		{
 			Vector3 f = fromDirection.normalized;
@@ -500,19 +472,6 @@ namespace UnityEngine
 		public float m30, m31, m32, m33;
 
 		public static Matrix4x4 zero { get { return new Matrix4x4(); } }
-
-		public static Matrix4x4 identity
-		{
-			get
-			{
-				Matrix4x4 m = new Matrix4x4();
-				m.m00 = 1f;
-				m.m11 = 1f;
-				m.m22 = 1f;
-				m.m33 = 1f;
-				return m;
-			}
-		}
 
 		public float this[int row, int column]
 		{
@@ -629,18 +588,6 @@ namespace UnityEngine
 			return m;
 		}
 
-		public Matrix4x4 transpose
-		{
-			get
-			{
-				Matrix4x4 r = new Matrix4x4();
-				for (int i = 0; i < 4; i++)
-					for (int j = 0; j < 4; j++)
-						r[i, j] = this[j, i];
-				return r;
-			}
-		}
-
 		// General inverse by Gauss-Jordan elimination with partial pivoting; a singular matrix gives zero.
 		public Matrix4x4 inverse
 		{
@@ -709,28 +656,8 @@ namespace UnityEngine
 			this.a = a;
 		}
 
-		public Color(float r, float g, float b)
-		{
-			this.r = r;
-			this.g = g;
-			this.b = b;
-			this.a = 1f;
-		}
-
 		public static Color red { get { return new Color(1f, 0f, 0f, 1f); } }
-		public static Color green { get { return new Color(0f, 1f, 0f, 1f); } }
-		public static Color blue { get { return new Color(0f, 0f, 1f, 1f); } }
 		public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
-		public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
-		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
-		public static Color grey { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
-		public static Color yellow { get { return new Color(1f, 235f / 255f, 4f / 255f, 1f); } }
-		public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
-
-		public static Color operator +(Color x, Color y) { return new Color(x.r + y.r, x.g + y.g, x.b + y.b, x.a + y.a); }
-		public static Color operator *(Color x, Color y) { return new Color(x.r * y.r, x.g * y.g, x.b * y.b, x.a * y.a); }
-		public static Color operator *(Color x, float d) { return new Color(x.r * d, x.g * d, x.b * d, x.a * d); }
-		public static Color operator *(float d, Color x) { return new Color(x.r * d, x.g * d, x.b * d, x.a * d); }
 
 		// Equal when the four channels are close, as for 4-component vectors.
 		public static bool operator ==(Color x, Color y)
@@ -824,11 +751,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool Contains(Vector2 point)
-		{
-			return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
-		}
-
 		public bool Contains(Vector3 point)
 		{
 			return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
@@ -846,24 +768,14 @@ namespace UnityEngine
 		public const float Infinity = float.PositiveInfinity;
 		public const float Deg2Rad = PI * 2f / 360f;
 		public const float Rad2Deg = 1f / Deg2Rad;
-		public static readonly float Epsilon = float.Epsilon;
 
 		public static float Abs(float f) { return Math.Abs(f); }
-		public static int Abs(int value) { return Math.Abs(value); }
 		public static float Sin(float f) { return (float)Math.Sin(f); }
 		public static float Cos(float f) { return (float)Math.Cos(f); }
 		public static float Tan(float f) { return (float)Math.Tan(f); }
-		public static float Asin(float f) { return (float)Math.Asin(f); }
-		public static float Acos(float f) { return (float)Math.Acos(f); }
-		public static float Atan(float f) { return (float)Math.Atan(f); }
-		public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
 		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-		public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
-		public static float Exp(float power) { return (float)Math.Exp(power); }
-		public static float Log(float f) { return (float)Math.Log(f); }
 
 		public static float Min(float a, float b) { return a < b ? a : b; }
-		public static int Min(int a, int b) { return a < b ? a : b; }
 		public static float Max(float a, float b) { return a > b ? a : b; }
 		public static int Max(int a, int b) { return a > b ? a : b; }
 
@@ -888,11 +800,6 @@ namespace UnityEngine
 			return value;
 		}
 
-		public static float Lerp(float from, float to, float t)
-		{
-			return from + (to - from) * Clamp01(t);
-		}
-
 		public static float MoveTowards(float current, float target, float maxDelta)
 		{
 			if (Math.Abs(target - current) <= maxDelta) return target;
@@ -902,37 +809,10 @@ namespace UnityEngine
 		// Halves go to the even neighbour, as System.Math.Round does.
 		public static float Round(float f) { return (float)Math.Round(f); }
 		public static int RoundToInt(float f) { return (int)Math.Round(f); }
-		public static float Floor(float f) { return (float)Math.Floor(f); }
-		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
-		public static float Ceil(float f) { return (float)Math.Ceiling(f); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
 
 		// 1 for zero and positive numbers, -1 for negative ones.
 		public static float Sign(float f) { return f >= 0f ? 1f : -1f; }
-
-		public static bool Approximately(float a, float b)
-		{
-			return Math.Abs(b - a) < Max(1E-06f * Max(Math.Abs(a), Math.Abs(b)), Epsilon * 8f);
-		}
-
-		public static float Repeat(float t, float length)
-		{
-			return t - (float)Math.Floor(t / length) * length;
-		}
-
-		public static float PingPong(float t, float length)
-		{
-			t = Repeat(t, length * 2f);
-			return length - Math.Abs(t - length);
-		}
-
-		// Shortest signed difference between two angles in degrees, in (-180, 180].
-		public static float DeltaAngle(float current, float target)
-		{
-			float d = Repeat(target - current, 360f);
-			if (d > 180f) d -= 360f;
-			return d;
-		}
 	}
 
 	// Seedable generator (xorshift128); the same seed gives the same sequence.
@@ -969,12 +849,6 @@ namespace UnityEngine
 			return s_W;
 		}
 
-		// In [0, 1], both ends included.
-		public static float value
-		{
-			get { return (float)(NextUInt() / 4294967295.0); }
-		}
-
 		// In [min, max], both ends included.
 		public static float Range(float min, float max)
 		{
@@ -987,27 +861,6 @@ namespace UnityEngine
 			if (max <= min) return min;
 			long span = (long)max - min;
 			return (int)(min + (long)(NextUInt() % (ulong)span));
-		}
-
-		public static Vector3 onUnitSphere
-		{
-			get
-			{
-				double zc = Range(-1f, 1f);
-				double phi = Range(0f, 2f * Mathf.PI);
-				double rr = Math.Sqrt(Math.Max(0.0, 1.0 - zc * zc));
-				return new Vector3((float)(rr * Math.Cos(phi)), (float)(rr * Math.Sin(phi)), (float)zc);
-			}
-		}
-
-		public static Vector3 insideUnitSphere
-		{
-			get
-			{
-				Vector3 dir = onUnitSphere;
-				float radius = (float)Math.Pow(value, 1.0 / 3.0);
-				return dir * radius;
-			}
 		}
 	}
 }

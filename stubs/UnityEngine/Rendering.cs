@@ -20,7 +20,6 @@ namespace UnityEngine
 		readonly Dictionary<string, object> props = new Dictionary<string, object>();
 		public int renderQueue = 2000;
 		public Material() { }
-		public Material(Material source) { foreach (KeyValuePair<string, object> p in source.props) props[p.Key] = p.Value; name = source.name; renderQueue = source.renderQueue; }
 		T Get<T>(string key) { object v; return props.TryGetValue(key, out v) ? (T)v : default(T); }
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
@@ -30,7 +29,6 @@ namespace UnityEngine
 		public void SetTexture(string propertyName, Texture value) { props[propertyName] = value; }
 		public Texture GetTexture(string propertyName) { return Get<Texture>(propertyName); }
 		public void SetFloat(string propertyName, float value) { props[propertyName] = value; }
-		public float GetFloat(string propertyName) { return Get<float>(propertyName); }
 	}
 
 	public class Renderer : Component
@@ -42,7 +40,7 @@ namespace UnityEngine
 		public Material[] materials { get { return sharedMaterials; } set { sharedMaterials = value; } }
 	}
 	public class MeshRenderer : Renderer { }
-	public class TrailRenderer : Renderer { public float time = 1f; }
+	public class TrailRenderer : Renderer { }
 
 	public class Mesh : Object
 	{
@@ -61,9 +59,6 @@ namespace UnityEngine
 		}
 		public int[] GetTriangles(int submesh) { return subMeshes[submesh]; }
 		public void SetTriangles(int[] triangles, int submesh) { subMeshCount = Math.Max(subMeshCount, submesh + 1); subMeshes[submesh] = triangles; }
-		public void RecalculateBounds() { }
-		public void RecalculateNormals() { }
-		public void Optimize() { }
 	}
 	public class MeshFilter : Component
 	{
@@ -77,8 +72,6 @@ namespace UnityEngine
 		public float duration = 1f;
 		float start = -1f;
 		public bool IsAlive(bool withChildren) { if (start < 0) start = Time.time; return Time.time - start < duration; }
-		public void Play() { start = Time.time; }
-		public void Stop() { start = -duration - 1f; }
 	}
 
 	public class GUIElement : Behaviour
@@ -92,7 +85,6 @@ namespace UnityEngine
 	public class GUITexture : GUIElement
 	{
 		public Texture texture;
-		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		public Rect pixelInset;
 		public override Rect GetScreenRect()
 		{
@@ -122,7 +114,7 @@ namespace UnityEngine
 	// A pinhole camera looking along its transform's forward.
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f, nearClipPlane = 0.3f, farClipPlane = 1000f, depth;
+		public float fieldOfView = 60f, nearClipPlane = 0.3f;
 		public float aspect { get { return (float)Screen.width / Screen.height; } }
 		public static Camera main
 		{
@@ -140,20 +132,14 @@ namespace UnityEngine
 			Vector3 v = Direction(position) * position.z;
 			return transform.position + transform.rotation * v;
 		}
-		// The point on the near plane under the screen point, and the direction through it.
-		public Ray ScreenPointToRay(Vector3 position)
-		{
-			Vector3 d = transform.rotation * Direction(position);
-			return new Ray(transform.position + d * nearClipPlane, d);
-		}
 		Vector3 Direction(Vector3 position)
 		{
 			return new Vector3((position.x / Screen.width * 2 - 1) * Tan * aspect, (position.y / Screen.height * 2 - 1) * Tan, 1f);
 		}
 	}
 
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
-	public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+	public enum WrapMode { Default = 0, Once = 1 }
+	public enum PlayMode { StopSameLayer = 0 }
 
 	public class AnimationClip : Object
 	{
@@ -184,7 +170,6 @@ namespace UnityEngine
 			states.RemoveAll(s => s.name == newName);
 			states.Add(new AnimationState { name = newName, clip = clip, wrapMode = clip.wrapMode });
 		}
-		public bool Play() { return clip != null && Play(clip.name); }
 		public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
 		public bool Play(string animation, PlayMode mode)
 		{
@@ -197,11 +182,6 @@ namespace UnityEngine
 			return true;
 		}
 		public void CrossFade(string animation) { Play(animation); }
-		public void CrossFade(string animation, float fadeLength) { Play(animation); }
-		public void Stop() { foreach (AnimationState s in states) s.enabled = false; }
-		public void Stop(string name) { AnimationState s = this[name]; if (s != null) s.enabled = false; }
-		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.enabled; }
-		public bool isPlaying { get { return states.Any(s => s.enabled); } }
 		public IEnumerator<AnimationState> GetEnumerator() { return states.GetEnumerator(); }
 		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
 

@@ -32,7 +32,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum KeyCode { None = 0, Escape = 27 }
+	public enum KeyCode { Escape = 27 }
 
 	// The mouse (the phone's touch screen in the game's desktop path) and the Escape key (the phone's back key).
 	public static class Input
@@ -59,7 +59,6 @@ namespace UnityEngine
 		public static bool GetMouseButton(int button) { return button == 0 && buttonNow; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && buttonDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && buttonUp; }
-		public static bool GetKey(KeyCode key) { return keysNow.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 	}
 
@@ -100,16 +99,14 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { Store(key, value); }
 		public static void SetFloat(string key, float value) { Store(key, value); }
-		public static void SetString(string key, string value) { Store(key, value); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
 		public static float GetFloat(string key) { return GetFloat(key, 0f); }
 		public static float GetFloat(string key, float defaultValue) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-		public static string GetString(string key) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : ""; }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 	}
 
-	public enum RuntimePlatform { OSXEditor = 0, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
+	public enum RuntimePlatform { IPhonePlayer = 8, Android = 11 }
 
 	public static class Application
 	{
@@ -119,7 +116,6 @@ namespace UnityEngine
 		public static void LoadLevel(int index) { Engine.pendingLevel = index; }
 		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 		public static int targetFrameRate { get; set; }
-		public static void Quit() { Engine.Output("quit"); }
 	}
 
 	public static class Resources
@@ -136,14 +132,9 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Output(message == null ? "Null" : message.ToString()); }
-		public static void LogWarning(object message) { Log(message); }
-		public static void LogError(object message) { Log(message); }
 	}
 
-	public class AudioClip : Object
-	{
-		public float length = 1f;
-	}
+	public class AudioClip : Object { }
 
 	public class AudioListener : Behaviour
 	{
@@ -155,15 +146,12 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1f, pitch = 1f;
-		public bool mute, loop, playOnAwake;
-		float endsAt = -1f;
+		public bool mute, loop;
 
-		public bool isPlaying { get { return live && clip != null && (loop ? endsAt >= 0 : Time.time < endsAt); } }
-		public void Play() { if (clip == null) return; endsAt = Time.time + clip.length; Sound(clip); }
+		public void Play() { if (clip == null) return; Sound(clip); }
 		public void PlayOneShot(AudioClip c) { Sound(c); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { Sound(c); }
-		public void Stop() { endsAt = -1f; }
-		public void Pause() { endsAt = -1f; }
+		public void Stop() { }
+		public void Pause() { }
 		void Sound(AudioClip c)
 		{
 			if (c != null && AudioListener.volume > 0f && volume > 0f && !mute && live) Engine.Output("sound: " + c.name);
