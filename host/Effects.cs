@@ -7,15 +7,10 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-	// Scene 0: the pulse of the main menu's Time Attack button (ButtonAnimation, which the menu never
-	// starts itself) and the frame counter on the Main Camera.
+	// Scene 0: the frame counter on the Main Camera (the Time Attack button's pulse, ButtonAnimation,
+	// is built with the button in Scene0).
 	static void Effects0()
 	{
-		GameObject play = Part("ScreenManager", "NewMainMenuScreen11", "TimeAttacked");
-		// Sized by its scale (the same rectangle), so that a pulse of the scale shows.
-		play.transform.localScale = new Vector3(150f / Screen.width, 50f / Screen.height, 1);
-		play.guiTexture.pixelInset = new Rect(0, 0, 0, 0);
-		play.AddComponent<ButtonAnimation>();
 		GameObject.Find("Main Camera").AddComponent<FPSScript>();
 	}
 
@@ -147,12 +142,6 @@ public static partial class Scenes
 	}
 
 	// An object of a screen prefab on the scene's ScreenManager of that name.
-	static GameObject Part(string manager, string screen, string name)
-	{
-		GameObject s = GameObject.Find(manager).GetComponent<ScreenManager>()._screens.First(g => g.name == screen);
-		return s.GetComponentsInChildren<Transform>(true).First(t => t.name == name).gameObject;
-	}
-
 	// A target board's mesh and renderer, without a collider: a disc of 8 triangles (the board) and a
 	// ring of 16 (its rings) around it, each part with its own material.
 	static GameObject Board(string name, Vector3 position, Transform parent = null)

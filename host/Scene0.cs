@@ -22,7 +22,11 @@ public static partial class Scenes
 		MainMenuEvent menu = NewScreen<MainMenuEvent>("NewMainMenuScreen11");
 		Transform m = menu.transform;
 		Image("MenuBackground", m, 480, 320, 960, 640);
-		Button("TimeAttacked", m, 480, 470);
+		// Sized by its scale, so that the pulse of ButtonAnimation (a scale action) shows.
+		GameObject timeAttacked = Button("TimeAttacked", m, 480, 470).gameObject;
+		timeAttacked.transform.localScale = new Vector3(150f / Screen.width, 50f / Screen.height, 1);
+		timeAttacked.guiTexture.pixelInset = new Rect(0, 0, 0, 0);
+		timeAttacked.AddComponent<ButtonAnimation>();
 		Button("TournamentMode", m, 480, 400);
 		Button("TimeAttackedCashPlayed", m, 480, 540);
 		Button("CountrySelectionButton", m, 480, 330);
