@@ -52,7 +52,7 @@ public class AiThrowBall : MonoBehaviour {
 		}
 		else 	
 		{
-			TargetSelection.instances.SetAngle();
+			angle = TargetSelection.instances.SetAngle();
 		}
 		float Speed  = ProjectileSpeed.insatnces.InitialVelocity(mposition.position, Ball, angle);	
 		mspeed = Speed;

@@ -13,13 +13,17 @@ public class AutoDestructShuriken : UnityEngine.MonoBehaviour
 			while(true)
 			{
 				// Polls twice a second, counting child systems too. With OnlyDeactivate the object
-				// stays in place and polling stops.
+				// is only deactivated and polling stops.
 				yield return new UnityEngine.WaitForSeconds(0.5f);
 				if(!particleSystem.IsAlive(true))
 				{
 					if(!OnlyDeactivate)
 					{
 						UnityEngine.Object.Destroy(gameObject);
+					}
+					else
+					{
+						gameObject.SetActive(false);
 					}
 					break;
 				}

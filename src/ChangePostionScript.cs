@@ -38,7 +38,7 @@ public class ChangePostionScript : MonoBehaviour
 	{
 		// Moves back and forth on the x axis: t1 turns positive below _endPos and negative above
 		// _intialPos, so _endPos must be the lower bound.
-		transform.Translate(transform.right *i*t1*Time.deltaTime);
+		transform.localPosition += Vector3.right *i*t1*Time.deltaTime;
 		if(transform.localPosition.x < _endPos)
 		{
 			t1 = 1;

@@ -114,6 +114,14 @@ public class CounterScripting : MonoBehaviour
 
     }
 
+    // The events are static: a destroyed counter leaves them.
+    void OnDestroy()
+    {
+		GameEventManaging.Pause           -= new GameEventManaging.GameEvent(Pause);
+		GameEventManaging.Resume          -= new GameEventManaging.GameEvent(Resume);
+		GameEventManaging.GameOver        -= new GameEventManaging.GameEvent(GameOver);
+    }
+
     IEnumerator timeAttackGameOver()
     {
         yield return new WaitForSeconds(2f);

@@ -32,10 +32,9 @@ public class FlagMotion : MonoBehaviour {
 	  
     		mfTeta = mfTeta+ Time.deltaTime* _Speed;
 		
-			int i = (int)mfTeta;
-    		i = i/360;
-    		if(mfTeta>360)
-    		mfTeta= mfTeta - i*360;
+			int i = (int)(mfTeta/(2*Mathf.PI));
+    		if(mfTeta>2*Mathf.PI)
+    		mfTeta= mfTeta - i*2*Mathf.PI;
     
     		// x and z trace an ellipse with half-axes _ElipseA and _ElipseB. Sin and Cos read
     		// mfTeta in radians, so at speed 5.2 it turns 5.2 radians per second.

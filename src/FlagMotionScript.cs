@@ -31,14 +31,13 @@ public class FlagMotionScript : MonoBehaviour {
 			if(!_checkdevices)
 			{
 				Vector3 Position=transform.localPosition;
-				// mfTeta is passed to Sin and Cos as radians while wrapping happens at 360, so the
-				// path stays continuous.
+				// mfTeta is passed to Sin and Cos as radians and wraps by whole turns, so the path
+				// stays continuous.
 				mfTeta=mfTeta+(Time.deltaTime*_Speed);
-				int k=((int)mfTeta);
-				k=k/360;
-				if(mfTeta>360)
+				int k=((int)(mfTeta/(2*Mathf.PI)));
+				if(mfTeta>2*Mathf.PI)
 				{
-					mfTeta-=(k*360);
+					mfTeta-=(k*2*Mathf.PI);
 				}
 				Position.x=_ElipseA*Mathf.Sin(mfTeta);
 				Position.z=_ElipseB*Mathf.Cos(mfTeta);

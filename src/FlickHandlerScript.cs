@@ -151,11 +151,10 @@ public class FlickHandlerScript : MonoBehaviour
 				{
 					fspeed = swipeDist/mfFlickTime;
 					fspeed/=2;
-					// Speeds above 1200 drop to 1000 instead of 1200, so just over the limit gives
-					// less power than just under it.
+					// Speeds above 1200 are held at 1200.
 					if(fspeed > 1200)
 					{
-						fspeed = 1000;
+						fspeed = 1200;
 					}
 				}break;
 			}
@@ -175,9 +174,13 @@ public class FlickHandlerScript : MonoBehaviour
 				{
 					mvTouchMove = Input.mousePosition;
 					Vector2 touchVector = new Vector2((mvTouchMove.x - mvTouchStart.x),(mvTouchMove.y - mvTouchStart.y));
-					// A downward drag ends the frame early without resetting the state, so capture
-					// continues once the drag turns upward again.
+					// A downward drag ends the frame early, so capture continues once the drag turns
+					// upward again; released there, the flick goes back to idle.
 					if(touchVector.y<0){
+						if(!Input.GetMouseButton(0))
+						{
+							meFlickStatus = eFLICK_STATUS.Ildle;
+						}
 						return;
 					}
 					if(Input.GetMouseButton(0))
@@ -533,7 +536,7 @@ public class FlickHandlerScript : MonoBehaviour
 			meFlickStatus = status;
 		}
 		
-		void FixedUpdate()
+		void Update()
 		{
 			if(_currentState == ePlayingState.PlayerState)
 			{

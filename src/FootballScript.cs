@@ -135,11 +135,10 @@ public class FootballScript : MonoBehaviour
 	void Update ()
 	{
 		// A short forward ray (0.2 units) catches the ball reaching the named out-of-bounds
-		// surfaces just before contact. Because && binds tighter than ||, a "co3" hit passes
-		// without checking monetime or mhitboard; only the "Topplane" test is guarded by them.
+		// surfaces just before contact, once a shot and not after a board hit.
 		if(Physics.Raycast(transform.position, Vector3.forward, out OutHIt, 0.2f))
 		{
-			if(OutHIt.transform.name == "co3" || OutHIt.transform.name == "Topplane" && !monetime && ! mhitboard)
+			if((OutHIt.transform.name == "co3" || OutHIt.transform.name == "Topplane") && !monetime && ! mhitboard)
 			{
 				// monetime is set before missed() so the position checks below, which all require
 				// !monetime, do not report the same shot again.
@@ -286,12 +285,11 @@ public class FootballScript : MonoBehaviour
 				
 				mhitboard = true;
 				
-				// Three counted goals raise the level by one and reset goalCount, so goalCount
-				// stays in the range 0 to 2 after this check.
-				if (GameManaging.instance.goalCount == 3)
+				// Every third counted goal raises the level by one; goalCount runs on for the
+				// achievements.
+				if (GameManaging.instance.goalCount % 3 == 0)
 				{
 					GameManaging.instance._currentLevel = GameManaging.instance._currentLevel + 1; 
-					GameManaging.instance.goalCount = 0;
 				}
 				
 				// A static target and a moving target are shut down through different objects. In
@@ -385,10 +383,9 @@ public class FootballScript : MonoBehaviour
 				_outerCollider = true;
 				mhitboard = true;
 				
-				if (GameManaging.instance.goalCount == 3)
+				if (GameManaging.instance.goalCount % 3 == 0)
 				{
 					GameManaging.instance._currentLevel = GameManaging.instance._currentLevel + 1; 
-					GameManaging.instance.goalCount = 0;
 				}
 				
 				_move = true;			
@@ -461,10 +458,9 @@ public class FootballScript : MonoBehaviour
 				_outerCollider = true;
 				mhitboard = true;
 				
-				if (GameManaging.instance.goalCount == 3)
+				if (GameManaging.instance.goalCount % 3 == 0)
 				{
 					GameManaging.instance._currentLevel = GameManaging.instance._currentLevel + 1; 
-					GameManaging.instance.goalCount = 0;
 				}
 				
 				_move = true;
@@ -974,10 +970,9 @@ public class FootballScript : MonoBehaviour
 			mhitboard = true;
 			_outerCollider = true;
 			
-			if (GameManaging.instance.goalCount == 3)
+			if (GameManaging.instance.goalCount % 3 == 0)
 			{
 				GameManaging.instance._currentLevel = GameManaging.instance._currentLevel + 1; 
-				GameManaging.instance.goalCount = 0;
 			}
 			
 			if(GameManaging.instance._static_target)
@@ -1068,10 +1063,9 @@ public class FootballScript : MonoBehaviour
 			mhitboard = true;
 			_outerCollider = true;
 			
-			if (GameManaging.instance.goalCount == 3)
+			if (GameManaging.instance.goalCount % 3 == 0)
 			{
 				GameManaging.instance._currentLevel = GameManaging.instance._currentLevel + 1; 
-				GameManaging.instance.goalCount = 0;
 			}
 			
 			_move = true;		
@@ -1147,10 +1141,9 @@ public class FootballScript : MonoBehaviour
 			mhitboard = true;
 			_outerCollider = true;
 			
-			if (GameManaging.instance.goalCount == 3)
+			if (GameManaging.instance.goalCount % 3 == 0)
 			{
 				GameManaging.instance._currentLevel = GameManaging.instance._currentLevel + 1; 
-				GameManaging.instance.goalCount = 0;
 			}
 			
 			_move = true;

@@ -273,8 +273,7 @@ public class GoalkeeperScript : MonoBehaviour
 			
 		
 		}
-		// Only brazil records mcurrentanimation for the dive. For other teams it keeps the last
-		// value set in Update, so Pause and Resume act on that clip.
+		// Each team records the clip it plays in mcurrentanimation, so Pause and Resume act on it.
 		switch (countrygoalkeeper) {
 		case CountryGoalkeeper.brazil:
 			switch (CurrentState) {
@@ -284,8 +283,7 @@ public class GoalkeeperScript : MonoBehaviour
 				break;
 			case PlayerState.readypose:
 				animation.Play("readypose");
-				// This records "wormup" although "readypose" is the clip that was played.
-				mcurrentanimation="wormup";
+				mcurrentanimation="readypose";
 				break;
 			case PlayerState.centerdown:
 				animation.CrossFade("centerdown");
@@ -369,71 +367,90 @@ public class GoalkeeperScript : MonoBehaviour
 			switch (CurrentState) {
 			case PlayerState.Wormup:
 				animation.Play("wormup");
+				mcurrentanimation="wormup";
 				break;
 			case PlayerState.readypose:
 				animation.Play("readypose");
 				animation["readypose"].speed=0.75f;
+				mcurrentanimation="readypose";
 				break;
 			case PlayerState.centerdown:
 				animation.Play("centerdown");
+				mcurrentanimation="centerdown";
 				break;
 			case PlayerState.centertop:
 				animation.Play("centertop");
+				mcurrentanimation="centertop";
 				break;
 			case PlayerState.RightSide:
 				animation.Play("right side down far");
 				animation.CrossFade("right side down far");
 				animation["right side down far"].speed=0.75f;
+				mcurrentanimation="right side down far";
 				break;
 			case PlayerState.LeftSideflip:
 				animation.Play("left side down far");
 				animation["left side down far"].speed=0.75f;
+				mcurrentanimation="left side down far";
 				break;
 			case PlayerState.LeftSidemid:
 				animation.Play("left side far mid");
 				animation["left side far mid"].speed=0.75f;
+				mcurrentanimation="left side far mid";
 				break;
 			case PlayerState.rightSidemidflip:
 				animation.Play("right side far mid");
 				animation["right side far mid"].speed=1.3f;
 				// The second assignment wins, so this clip runs at 0.75.
 				animation["right side far mid"].speed=0.75f;
+				mcurrentanimation="right side far mid";
 				break;
 			case PlayerState.LeftSidetop:
 				animation.Play("left side top far");
 				animation["left side top far"].speed=0.75f;
+				mcurrentanimation="left side top far";
 				break;
 			case PlayerState.RightSidetopflip:
 				animation.Play("right side top far");
 				animation["right side top far"].speed=0.75f;
+				mcurrentanimation="right side top far";
 				break;
 			case PlayerState.Leftbend:
 				animation.Play("left bend");
 				animation["left bend"].speed=2f;
+				mcurrentanimation="left bend";
 				break;
 			case PlayerState.Rightbend:
 				animation.Play("right bend");
+				mcurrentanimation="right bend";
 				break;
 			case PlayerState.Leftconfuse:
 				animation.Play("left confuse");
+				mcurrentanimation="left confuse";
 				break;
 			case PlayerState.Rightconfuse:
 				animation.Play("right confuse");
+				mcurrentanimation="right confuse";
 				break;
 			case PlayerState.midleftmid:
 				animation.Play("mid left mid");
+				mcurrentanimation="mid left mid";
 				break;
 			case PlayerState.midleftTop:
 				animation.Play("mid left top");
+				mcurrentanimation="mid left top";
 				break;
 			case PlayerState.midrightmid:
 				animation.Play("mid right mid");
+				mcurrentanimation="mid right mid";
 				break;
 			case PlayerState.midrightTop:
 				animation.Play("mid right top");
+				mcurrentanimation="mid right top";
 				break;
 			default:
 				animation.Play("readypose");
+				mcurrentanimation="readypose";
 				break;
 			}
 			break;
@@ -442,64 +459,83 @@ public class GoalkeeperScript : MonoBehaviour
 			switch (CurrentState) {
 			case PlayerState.Wormup:
 				animation.Play("wormup");
+				mcurrentanimation="wormup";
 				break;
 			case PlayerState.readypose:
 				animation.Play("readypose");
+				mcurrentanimation="readypose";
 				break;
 			case PlayerState.centerdown:
 				animation.Play("centerdown");
+				mcurrentanimation="centerdown";
 				break;
 			case PlayerState.centertop:
 				animation.Play("centertop");
+				mcurrentanimation="centertop";
 				break;
 			case PlayerState.RightSide:
 				animation.Play("right side down far");
 				animation.CrossFade("right side down far");
+				mcurrentanimation="right side down far";
 				break;
 			case PlayerState.LeftSideflip:
 				animation.Play("left side down far");
+				mcurrentanimation="left side down far";
 				break;
 			case PlayerState.LeftSidemid:
 				animation.Play("left side far mid");
+				mcurrentanimation="left side far mid";
 				break;
 			case PlayerState.rightSidemidflip:
 				animation.Play("right side far mid");
 				animation["right side far mid"].speed=1.3f;
+				mcurrentanimation="right side far mid";
 				break;
 			case PlayerState.LeftSidetop:
 				animation.Play("left side top far");
+				mcurrentanimation="left side top far";
 				break;
 			case PlayerState.RightSidetopflip:
 				animation.Play("right side top far");
+				mcurrentanimation="right side top far";
 				break;
 			case PlayerState.Leftbend:
 				animation.Play("left bend");
 				animation["left bend"].speed=2f;
+				mcurrentanimation="left bend";
 				break;
 			case PlayerState.Rightbend:
 				animation.Play("right bend");
 				animation["right bend"].speed=2f;
+				mcurrentanimation="right bend";
 				break;
 			case PlayerState.Leftconfuse:
 				animation.Play("left confuse");
+				mcurrentanimation="left confuse";
 				break;
 			case PlayerState.Rightconfuse:
 				animation.Play("right confuse");
+				mcurrentanimation="right confuse";
 				break;
 			case PlayerState.midleftmid:
 				animation.Play("mid left mid");
+				mcurrentanimation="mid left mid";
 				break;
 			case PlayerState.midleftTop:
 				animation.Play("mid left top");
+				mcurrentanimation="mid left top";
 				break;
 			case PlayerState.midrightmid:
 				animation.Play("mid right mid");
+				mcurrentanimation="mid right mid";
 				break;
 			case PlayerState.midrightTop:
 				animation.Play("mid right top");
+				mcurrentanimation="mid right top";
 				break;
 			default:
 				animation.Play("readypose");
+				mcurrentanimation="readypose";
 				break;
 			}
 			break;
@@ -508,63 +544,81 @@ public class GoalkeeperScript : MonoBehaviour
 			switch (CurrentState) {
 			case PlayerState.Wormup:
 				animation.Play("wormup");
+				mcurrentanimation="wormup";
 				break;
 			case PlayerState.readypose:
 				animation.Play("readypose");
+				mcurrentanimation="readypose";
 				break;
 			case PlayerState.centerdown:
 				animation.Play("centerdown");
+				mcurrentanimation="centerdown";
 				break;
 			case PlayerState.centertop:
 				animation.Play("centertop");
+				mcurrentanimation="centertop";
 				break;
 			case PlayerState.RightSide:
 				animation.Play("right side down far");
 				animation.CrossFade("right side down far");
+				mcurrentanimation="right side down far";
 				break;
 			case PlayerState.LeftSideflip:
 				animation.Play("left side down far");
+				mcurrentanimation="left side down far";
 				break;
 			case PlayerState.LeftSidemid:
 				animation.Play("left side far mid");
+				mcurrentanimation="left side far mid";
 				break;
 			case PlayerState.rightSidemidflip:
 				animation.Play("right side far mid");
 				animation["right side far mid"].speed=1.3f;
+				mcurrentanimation="right side far mid";
 				break;
 			case PlayerState.LeftSidetop:
 				// For italy the top dives reuse the mid-height clips.
 				animation.Play("left side far mid");
+				mcurrentanimation="left side far mid";
 				break;
 			case PlayerState.RightSidetopflip:
 				animation.Play("right side far mid");
 				animation["right side far mid"].speed=1.3f;
+				mcurrentanimation="right side far mid";
 				break;
 			case PlayerState.Leftbend:
 				animation.Play("left bend");
 				animation["left bend"].speed=2f;
+				mcurrentanimation="left bend";
 				break;
 			case PlayerState.Rightbend:
 				animation.Play("right bend");
 				animation["right bend"].speed=2f;
+				mcurrentanimation="right bend";
 				break;
 			case PlayerState.Leftconfuse:
 				animation.Play("left confuse");
+				mcurrentanimation="left confuse";
 				break;
 			case PlayerState.Rightconfuse:
 				animation.Play("right confuse");
+				mcurrentanimation="right confuse";
 				break;
 			case PlayerState.midleftmid:
 				animation.Play("mid left mid");
+				mcurrentanimation="mid left mid";
 				break;
 			case PlayerState.midleftTop:
 				animation.Play("mid left top");
+				mcurrentanimation="mid left top";
 				break;
 			case PlayerState.midrightmid:
 				animation.Play("mid right mid");
+				mcurrentanimation="mid right mid";
 				break;
 			case PlayerState.midrightTop:
 				animation.Play("mid right top");
+				mcurrentanimation="mid right top";
 				break;
 			// For italy an unlisted state plays nothing, unlike the other teams, which fall back
 			// to readypose.

@@ -265,9 +265,8 @@ public class MainMenuEvent : GUIItemsManager {
 					Debug.Log("Print="+PlayerPrefs.GetInt("CashPlay"));
 				}
 				
-				// Counter is not clamped, so stepping past either end of _TotalCountry throws when
-				// the new name is read.
-				if(item.name == "RIGHTBUTTON1111111") 
+				// Counter stays within _TotalCountry: the arrows do nothing at either end.
+				if(item.name == "RIGHTBUTTON1111111" && Counter < _TotalCountry.Length - 1) 
 				{
 					Counter= Counter + 1;
 					// The new index is saved before the name lookup, so Start reads it back on the
@@ -324,7 +323,7 @@ public class MainMenuEvent : GUIItemsManager {
 					}
 					
 				}
-				else if(item.name == "LEFTBUUTON22222222") 
+				else if(item.name == "LEFTBUUTON22222222" && Counter > 0) 
 				{
 					Counter = Counter -1;
 					PlayerPrefs.SetInt("SelectedCountry",Counter);// player prefs save

@@ -285,14 +285,14 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 					_currentDefender=Instantiate(_MediumDefenderRight[index1].gameObject,_MediumDefenderRight[index1].gameObject.transform.position,Quaternion.identity) as GameObject;
 					Vector3 s=_currentDefender.transform.position;
 					// Right-band defender stands 30 units ahead in z; any x above 4 is moved to
-					// -3.
+					// 3.
 					s.z=GameManaging.instance.soccer.transform.position.z+30f;
 					s.x=GameManaging.instance.soccer.transform.position.x;
 					_currentDefender.transform.position=s;
 					if(_currentDefender.transform.position.x>4f)
 					{
 						Vector3 pst=_currentDefender.transform.position;
-						pst.x=-3f;
+						pst.x=3f;
 						_currentDefender.transform.position=	pst;
 					}
 					}

@@ -74,13 +74,12 @@ public class QualifyTeamEvent : GUIItemsManager {
 	{
 		if(_quat && Time.time - mtime > _delay)
 		{
-			_quat = false;
 			// Level 2 is where this advance runs; other levels only show flags.
 			if(Application.loadedLevel == 2)
 			{
-				// _quat was cleared just above, so this branch does not run as written.
 				if(_quat)
 				{
+					_quat = false;
 					if(TournamentControll.instances._myTeamqualify)
 					{
 						// Opponents pair by adjacent slots: 0 with 1, 2 with 3, 4 with 5, 6 with

@@ -67,13 +67,13 @@ public class SoundManagerImplementation : MonoBehaviour {
 		}
 	}
 	
-	/// <summary>
-	/// Unlike the pause and stop calls, these assume both players exist and throw if either box was
-	/// not found.
-	/// </summary>
 	public void OnSlowDown( bool pState ) {
-		mBGMusicPlayer.OnSlowDown( pState );
-		mSoundFXPlayer.OnSlowDown( pState );
+		if( mBGMusicPlayer != null ) {
+			mBGMusicPlayer.OnSlowDown( pState );
+		}
+		if( mSoundFXPlayer != null ) {
+			mSoundFXPlayer.OnSlowDown( pState );
+		}
 	} 
 	
 	public void OnStop() {
@@ -88,13 +88,21 @@ public class SoundManagerImplementation : MonoBehaviour {
 	}
 	
 	public void GamePaused() {
-		mBGMusicPlayer.GamePaused();
-		mSoundFXPlayer.GamePaused();
+		if( mBGMusicPlayer != null ) {
+			mBGMusicPlayer.GamePaused();
+		}
+		if( mSoundFXPlayer != null ) {
+			mSoundFXPlayer.GamePaused();
+		}
 	}
 	
 	public void GameResumed() {
-		mBGMusicPlayer.GameResumed();
-		mSoundFXPlayer.GameResumed();
+		if( mBGMusicPlayer != null ) {
+			mBGMusicPlayer.GameResumed();
+		}
+		if( mSoundFXPlayer != null ) {
+			mSoundFXPlayer.GameResumed();
+		}
 	}
 	
 	void OnDestroy() {

@@ -32,7 +32,7 @@ public class SoundManagerImplementation1 : MonoBehaviour {
 	{
 		// Effects play only when the stored "Audio" value is 0, which is also PlayerPrefs' result
 		// for a missing key.
-		if(PlayerPrefs.GetInt("Audio") == 0)
+		if(PlayerPrefs.GetInt("Audio") == 0 && mSoundFXPlayer != null)
 		{
 			mSoundFXPlayer.PlaySound(pString);
 		}
@@ -74,13 +74,16 @@ public class SoundManagerImplementation1 : MonoBehaviour {
 	}
 	
 	
-	/// <summary>
-	/// Both players must have been found in Awake before this, GamePaused or GameResumed is called.
-	/// </summary>
 	public void OnSlowDown(bool pState)
 	{
-		mBGMusicPlayer.OnSlowDown(pState);
-		mSoundFXPlayer.OnSlowDown(pState);
+		if(mBGMusicPlayer != null)
+		{
+			mBGMusicPlayer.OnSlowDown(pState);
+		}
+		if(mSoundFXPlayer != null)
+		{
+			mSoundFXPlayer.OnSlowDown(pState);
+		}
 	}
 	
 	
@@ -99,15 +102,27 @@ public class SoundManagerImplementation1 : MonoBehaviour {
 	
 	public void GamePaused()
 	{
-		mBGMusicPlayer.GamePaused();
-		mSoundFXPlayer.GamePaused();
+		if(mBGMusicPlayer != null)
+		{
+			mBGMusicPlayer.GamePaused();
+		}
+		if(mSoundFXPlayer != null)
+		{
+			mSoundFXPlayer.GamePaused();
+		}
 	}
 	
 	
 	public void GameResumed()
 	{
-		mBGMusicPlayer.GameResumed();
-		mSoundFXPlayer.GameResumed();
+		if(mBGMusicPlayer != null)
+		{
+			mBGMusicPlayer.GameResumed();
+		}
+		if(mSoundFXPlayer != null)
+		{
+			mSoundFXPlayer.GameResumed();
+		}
 	}
 	  
 	/// <summary>

@@ -161,9 +161,7 @@ public class SoundPlayer1 : MonoBehaviour {
 				
 				_ClipNames[oldClipNames.Length] = pClipName;
 				
-				// oldClipNames.Length is the new clip's slot only while both arrays have the same
-				// length.
-				audio.PlayOneShot(_ArrayClips[oldClipNames.Length]);
+				audio.PlayOneShot(_ArrayClips[oldAudiClips.Length]);
 			}
 		}
 		catch

@@ -54,8 +54,10 @@ public class SplitMeshIntoTriangles : MonoBehaviour
 				GO.AddComponent<BoxCollider>();
 				GO.AddComponent<Rigidbody>().AddExplosionForce(100f, transform.position, 30f);
 				// Each shard lives 0.2 to 1.2 seconds; some outlive the 0.8 s wait for the source
-				// object.
-				Destroy(GO, 0.2f + Random.Range(0.0f, 1.0f));
+				// object. Its mesh goes with it.
+				float life = 0.2f + Random.Range(0.0f, 1.0f);
+				Destroy(GO, life);
+				Destroy(mesh, life);
 			}
 		}
 		// Hides the source at once while shards spawn; the object itself is destroyed after 0.8 s.

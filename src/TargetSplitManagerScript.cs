@@ -30,7 +30,7 @@ public class TargetSplitManagerScript : MonoBehaviour
 			_targetObject[i1].active = false;
 			// Spins around the local up axis by i degrees each frame, which ties the speed to the
 			// frame rate.
-			transform.Rotate(transform.up*i);
+			transform.Rotate(Vector3.up*i);
 			if( Time.time - mti > 0.1f )
 			{
 				mti = mti - 1f;

@@ -760,7 +760,7 @@ public class TournamentControll : MonoBehaviour {
 			
 			if(_playerHitGoalCount - _aiHitGoalCount>0)
 			{
-			_currentCountry[mcurrentOppTeam]._goalDiff=_currentCountry[mcurrentOppTeam]._goalDiff+(_playerHitGoalCount - _aiHitGoalCount);
+			_currentCountry[mcurrentOppTeam]._goalDiff=_currentCountry[mcurrentOppTeam]._goalDiff-(_playerHitGoalCount - _aiHitGoalCount);
 			}else
 			if(_currentCountry[mcurrentOppTeam]._goalDiff<0)
 			{
@@ -784,7 +784,7 @@ public class TournamentControll : MonoBehaviour {
 				}
 				if(_currentCountry[secondOtherTeam1]._hitCount-_currentCountry[secondOtherTeam2]._hitCount>0)
 				{
-					_currentCountry[secondOtherTeam2]._goalDiff=_currentCountry[secondOtherTeam2]._goalDiff;
+					_currentCountry[secondOtherTeam2]._goalDiff=_currentCountry[secondOtherTeam2]._goalDiff-(_currentCountry[secondOtherTeam1]._hitCount-_currentCountry[secondOtherTeam2]._hitCount);
 				}
 				
 			}else
@@ -797,7 +797,7 @@ public class TournamentControll : MonoBehaviour {
 					
 				if(_currentCountry[secondOtherTeam2]._hitCount-_currentCountry[secondOtherTeam1]._hitCount>0)
 				{
-					_currentCountry[secondOtherTeam1]._goalDiff=_currentCountry[secondOtherTeam1]._goalDiff;
+					_currentCountry[secondOtherTeam1]._goalDiff=_currentCountry[secondOtherTeam1]._goalDiff-(_currentCountry[secondOtherTeam2]._hitCount-_currentCountry[secondOtherTeam1]._hitCount);
 				}
 				if(_currentCountry[secondOtherTeam2]._hitCount-_currentCountry[secondOtherTeam1]._hitCount>0)
 				{
@@ -865,13 +865,13 @@ public class TournamentControll : MonoBehaviour {
 			
 			_currentCountry[mcurrentOppTeam]._ptsPoint	=	_currentCountry[mcurrentOppTeam]._ptsPoint+3;
 			
-			if(_playerHitGoalCount-_aiHitGoalCount>0)
+			if(_aiHitGoalCount-_playerHitGoalCount>0)
 			{
 				_currentCountry[_playerTeam]._goalDiff=_currentCountry[_playerTeam]._goalDiff+(_playerHitGoalCount - _aiHitGoalCount);
 			}
-			if(_playerHitGoalCount-_aiHitGoalCount>0)
+			if(_aiHitGoalCount-_playerHitGoalCount>0)
 			{
-				_currentCountry[mcurrentOppTeam]._goalDiff=_currentCountry[mcurrentOppTeam]._goalDiff+(_playerHitGoalCount - _aiHitGoalCount);
+				_currentCountry[mcurrentOppTeam]._goalDiff=_currentCountry[mcurrentOppTeam]._goalDiff+(_aiHitGoalCount - _playerHitGoalCount);
 			}
 			
 			if(_currentCountry[secondOtherTeam1]._hitCount>=_currentCountry[secondOtherTeam2]._hitCount)
@@ -889,7 +889,7 @@ public class TournamentControll : MonoBehaviour {
 				
 				if(_currentCountry[secondOtherTeam1]._hitCount-_currentCountry[secondOtherTeam2]._hitCount>0)
 				{
-					_currentCountry[secondOtherTeam2]._goalDiff=_currentCountry[secondOtherTeam2]._goalDiff	+(_currentCountry[secondOtherTeam1]._hitCount-_currentCountry[secondOtherTeam2]._hitCount);
+					_currentCountry[secondOtherTeam2]._goalDiff=_currentCountry[secondOtherTeam2]._goalDiff	-(_currentCountry[secondOtherTeam1]._hitCount-_currentCountry[secondOtherTeam2]._hitCount);
 				}
 				
 			}else
@@ -902,7 +902,7 @@ public class TournamentControll : MonoBehaviour {
 				
 					_currentCountry[secondOtherTeam1]._goalDiff=_currentCountry[secondOtherTeam1]._goalDiff+(_currentCountry[secondOtherTeam1]._hitCount-_currentCountry[secondOtherTeam2]._hitCount);
 				
-					_currentCountry[secondOtherTeam2]._goalDiff=_currentCountry[secondOtherTeam2]._goalDiff	+(_currentCountry[secondOtherTeam1]._hitCount-_currentCountry[secondOtherTeam2]._hitCount);
+					_currentCountry[secondOtherTeam2]._goalDiff=_currentCountry[secondOtherTeam2]._goalDiff	+(_currentCountry[secondOtherTeam2]._hitCount-_currentCountry[secondOtherTeam1]._hitCount);
 			}
 			
 			// A loss in the qualifying match or the semifinal ends the run through _goMainMenu. A

@@ -56,16 +56,16 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 		Counter = PlayerPrefs.GetInt("SelectedCountry");
 		mtime = Time.time;
 
-		// When ToStates is 1, markers 4 down to 1 are reset to the blank texture; marker 0 is
-		// never reset by this loop. ChangeColorPlayer and ChangeAiColor run after it, so any
-		// recorded shot still repaints its marker.
+		// When ToStates is 1, markers 4 down to 0 are reset to the blank texture.
+		// ChangeColorPlayer and ChangeAiColor run after it, so any recorded shot still repaints
+		// its marker.
 		if (PlayerPrefs.GetInt("ToStates") == 1) {
-			for (int I = 4; I > 0; I--) {
+			for (int I = 4; I >= 0; I--) {
 				if (_aiChance[I] != null) {
 					_aiChance[I].guiTexture.texture = _alpha;
 				}
 			}
-			for (int I = 4; I > 0; I--) {
+			for (int I = 4; I >= 0; I--) {
 				if (_playerChance[I] != null) {
 					_playerChance[I].guiTexture.texture = _alpha;
 				}

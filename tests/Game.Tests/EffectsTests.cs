@@ -114,6 +114,59 @@ public class EffectsTests : Play
 		Assert.True(goal != null);
 		Run("wait 2");
 		Assert.True(goal == null);
+		// Kept for reuse: only deactivated.
+		goal = (GameObject)Object.Instantiate(GameManaging.instance._goalParticle);
+		goal.GetComponent<AutoDestructShuriken>().OnlyDeactivate = true;
+		Run("wait 2.4");
+		Assert.True(goal != null);
+		Assert.False(goal.activeSelf);
+	}
+
+	[Fact]
+	public void TheSlidingTargetSweepsBetweenItsBoundsHoweverItIsTurned()
+	{
+		Scene(1);
+		Transform board = Host.Find("Sliding Target").transform;
+		board.eulerAngles = new Vector3(0, 90, 0);
+		float low = 4, high = 4;
+		for (int i = 0; i < 300; i++)
+		{
+			Host.Frame();
+			low = Mathf.Min(low, board.position.x);
+			high = Mathf.Max(high, board.position.x);
+		}
+		Assert.True(low < -3.9f && high < 4.1f);
+	}
+
+	[Fact]
+	public void TheFlagsCircleOnWithoutAJumpWhenTheirAngleWraps()
+	{
+		Scene(2);
+		FlagMotionScript stand = Host.Find("Flag1").GetComponent<FlagMotionScript>();
+		FlagMotion loose = new GameObject("Loose flag").AddComponent<FlagMotion>();
+		// 7.2 radians a frame: the angle passes 360 within a second.
+		stand._Speed = loose._Speed = 360;
+		foreach (Transform flag in new[] { stand.transform, loose.transform })
+		{
+			double last = double.NaN;
+			for (int i = 0; i < 80; i++)
+			{
+				Host.Frame();
+				double angle = System.Math.Atan2(flag.localPosition.x / 1.5, flag.localPosition.z / 3);
+				if (!double.IsNaN(last)) Assert.Equal(0, System.Math.IEEERemainder(angle - last - 7.2, 2 * System.Math.PI), 2);
+				last = angle;
+			}
+		}
+	}
+
+	[Fact]
+	public void WithoutAnEffectsBoxEffectsAreSilent()
+	{
+		Start();
+		Object.Destroy(GameObject.Find("SoundFXBox"));
+		Run("wait 0.1");
+		SoundManager1.Instance.PlaySFX("button click");
+		Assert.False(Has("sound: button click"));
 	}
 
 	[Fact]

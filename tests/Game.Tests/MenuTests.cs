@@ -52,6 +52,21 @@ public class MenuTests : Play
 	}
 
 	[Fact]
+	public void TheArrowsStopAtTheFirstAndTheLastTeam()
+	{
+		Start();
+		Run("wait 5", "tap LEFTBUUTON22222222");
+		Assert.Equal(0, PlayerPrefs.GetInt("SelectedCountry"));
+		Assert.Contains("CountryName: Brazil", Look());
+		Assert.Equal(0, Engine.Errors);
+		Start();
+		PlayerPrefs.SetInt("SelectedCountry", 31);
+		Run("wait 5", "tap RIGHTBUTTON1111111");
+		Assert.Equal(31, PlayerPrefs.GetInt("SelectedCountry"));
+		Assert.Equal(0, Engine.Errors);
+	}
+
+	[Fact]
 	public void StoreAndSocialButtonsSendTheirRequests()
 	{
 		Start();

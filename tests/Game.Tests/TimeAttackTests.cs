@@ -30,7 +30,7 @@ public class TimeAttackTests : Play
 	void Miss() { Send(null, new Vector3(6, 0, -5)); }
 	void Send(Transform board, Vector3 from)
 	{
-		Run("flick Football 0 150");
+		Run("flick Football 0 150", "wait 0.02");
 		Ball.transform.position = (board == null ? Vector3.zero : board.position) + from;
 		Ball.rigidbody.velocity = new Vector3(0, 0, 15);
 		Run("wait 2.5");
@@ -56,7 +56,7 @@ public class TimeAttackTests : Play
 	{
 		Round();
 		GameObject first = Ball;
-		Run("flick Football -60 150");
+		Run("flick Football -60 150", "wait 0.02");
 		Assert.True(Has("sound: efx- football kick"));
 		Assert.True(first.rigidbody.velocity.z > 20 && first.rigidbody.velocity.y > 0);
 		Assert.Equal(-5.1f, Physics.gravity.y);
@@ -66,6 +66,28 @@ public class TimeAttackTests : Play
 		Assert.True(first == null);
 		Assert.NotNull(Ball);
 		Assert.Equal(-30f, Camera.main.transform.position.z, 3);
+	}
+
+	[Fact]
+	public void APressReleasedBelowTheBallKicksNothingAndTheNextPressMustBeOnTheBall()
+	{
+		Round();
+		Vector3 s = Camera.main.WorldToScreenPoint(Ball.transform.position);
+		Run($"press {s.x} {s.y}", $"move {s.x} {s.y - 30}", "release", $"press {s.x + 400} {s.y}", $"move {s.x + 400} {s.y + 150}", "release", "wait 0.5");
+		Assert.False(Has("sound: efx- football kick"));
+		Run("flick Football 0 150");
+		Assert.True(Has("sound: efx- football kick"));
+	}
+
+	[Fact]
+	public void ABallThatLingersBeforeTheOutWallIsMissedOnce()
+	{
+		Round();
+		GameObject wall = new GameObject("co3");
+		wall.AddComponent<BoxCollider>().size = new Vector3(4, 4, 0.02f);
+		wall.transform.position = Ball.transform.position + new Vector3(0, 0, 0.15f);
+		Run("wait 0.5");
+		Assert.Equal(1, Lines.Count(l => l.StartsWith("sound: efx- goal miss")));
 	}
 
 	[Fact]
@@ -93,7 +115,7 @@ public class TimeAttackTests : Play
 
 	[Theory]
 	[InlineData("80 150", "Bullseye (1)", 600, "+:03")]
-	[InlineData("80 200", "Middle (1)", 300, "+:02")]
+	[InlineData("80 190", "Middle (1)", 300, "+:02")]
 	[InlineData("60 150", "Outside (1)", 200, "+:01")]
 	public void ARingScoresAddsTimeAndRaisesTheCombo(string flick, string sound, int score, string time)
 	{
@@ -110,7 +132,7 @@ public class TimeAttackTests : Play
 	[Theory]
 	[InlineData("-60 150", "sound: New crowd cheer", "screen GoalPopUP")]
 	[InlineData("-240 150", "sound: efx- goal miss 2", "screen MissedPopUP")]
-	[InlineData("0 350", "sound: efx- goal miss 2", "screen MissedPopUP")]
+	[InlineData("0 350 0.2", "sound: efx- goal miss 2", "screen MissedPopUP")]
 	[InlineData("-160 100", "sound: efx-post hit", "screen PoleHit")]
 	[InlineData("-100 150", "sound: blocked", "screen defenderhitPopUP")]
 	public void AGoalAMissAPostOrTheWallEachGiveTheirPopUp(string flick, string sound, string popup)
@@ -184,9 +206,14 @@ public class TimeAttackTests : Play
 		Assert.Contains("FourthAchievement = 1", Engine.Prefs());
 		Assert.Contains("SecondAchievement = 1", Engine.Prefs());
 		Assert.DoesNotContain("FifthAchiveMentCom = 1", Engine.Prefs());
+		Assert.DoesNotContain("FirstAchiveMentCom = 1", Engine.Prefs());
+		// Twenty goals, though the level rose with every third.
+		for (int i = 0; i < 10; i++) Hit("center");
+		Assert.Contains("FirstAchiveMentCom = 1", Engine.Prefs());
+		Assert.Equal(6, Game._currentLevel);
 		Clear();
 		Run("tap Pause", "wait 0.5", "tap MianMenu", "wait 0.5");
-		Assert.True(Has("request Send_Achievement 2") && Has("request Send_Achievement 4"));
+		Assert.True(Has("request Send_Achievement 1") && Has("request Send_Achievement 2") && Has("request Send_Achievement 4"));
 		Assert.False(Has("request Send_Achievement 5"));
 	}
 

@@ -103,6 +103,20 @@ public class TournamentTests : Play
 	}
 
 	[Fact]
+	public void TheBackKeyFreezesTheKeepersDive()
+	{
+		Enter(seed: 3);
+		Until(Ready);
+		Run("flick Football 0 250", "wait 0.6");
+		Animation keeper = Host.Find("Football character").animation;
+		string dive = keeper.Where(s => s.enabled).Select(s => s.name).First();
+		Assert.DoesNotContain(dive, new[] { "readypose", "wormup" });
+		Run("back");
+		Assert.True(Has("screen Resume1"));
+		Assert.Equal(0f, keeper[dive].speed);
+	}
+
+	[Fact]
 	public void TheComputerAimsAtATargetAndLaunchesTheSpeedThatReachesIt()
 	{
 		Enter(seed: 3);
@@ -260,21 +274,36 @@ public class TournamentTests : Play
 		Enter();
 		int opponent = Pref("OppCountry");
 		CountryStates me = Cup._currentCountry[0], them = Cup._currentCountry[opponent];
+		// The other pair's match, settled with each of the player's: a winner gains its margin, a loser loses it.
+		CountryStates first = Cup._currentCountry[Cup.secondOtherTeam1], second = Cup._currentCountry[Cup.secondOtherTeam2];
+		first._hitCount = 3;
+		second._hitCount = 1;
 		Cup._playerHitGoalCount = 4;
 		Cup._aiHitGoalCount = 2;
 		Cup.CheckWin();
 		Assert.Equal(new[] { 1, 0, 3, 2 }, new[] { me._winCount, me._loseCount, me._ptsPoint, me._goalDiff });
-		Assert.Equal(new[] { 0, 1, 0 }, new[] { them._winCount, them._loseCount, them._ptsPoint });
+		Assert.Equal(new[] { 0, 1, 0, -2 }, new[] { them._winCount, them._loseCount, them._ptsPoint, them._goalDiff });
+		Assert.Equal(new[] { 2, -2 }, new[] { first._goalDiff, second._goalDiff });
+		first._hitCount = 1;
+		second._hitCount = 4;
 		Cup._playerHitGoalCount = 1;
 		Cup._aiHitGoalCount = 3;
 		Cup.CheckWin();
-		Assert.Equal(new[] { 1, 1, 3, 2 }, new[] { me._winCount, me._loseCount, me._ptsPoint, me._goalDiff });
-		Assert.Equal(new[] { 1, 1, 3 }, new[] { them._winCount, them._loseCount, them._ptsPoint });
-		Assert.Equal(2, Cup._playerMatchCount);
+		Assert.Equal(new[] { 1, 1, 3, 0 }, new[] { me._winCount, me._loseCount, me._ptsPoint, me._goalDiff });
+		Assert.Equal(new[] { 1, 1, 3, 0 }, new[] { them._winCount, them._loseCount, them._ptsPoint, them._goalDiff });
+		Assert.Equal(new[] { -1, 1 }, new[] { first._goalDiff, second._goalDiff });
+		first._hitCount = 5;
+		second._hitCount = 1;
+		Cup._playerHitGoalCount = 0;
+		Cup._aiHitGoalCount = 1;
+		Cup.CheckWin();
+		Assert.Equal(new[] { 3, -3 }, new[] { first._goalDiff, second._goalDiff });
+		Assert.Equal(new[] { -1, 1 }, new[] { me._goalDiff, them._goalDiff });
+		Assert.Equal(3, Cup._playerMatchCount);
 		Cup._playerHitGoalCount = Cup._aiHitGoalCount = 2;
 		Cup.CheckWin();
-		Assert.Equal(new[] { 1, 1, 3, 2 }, new[] { me._winCount, me._loseCount, me._ptsPoint, me._goalDiff });
-		Assert.Equal(2, Cup._playerMatchCount);
+		Assert.Equal(new[] { 1, 2, 3, -1 }, new[] { me._winCount, me._loseCount, me._ptsPoint, me._goalDiff });
+		Assert.Equal(3, Cup._playerMatchCount);
 		Assert.Equal(1, Pref("ToStates"));
 		Run("wait 0.2");
 		Assert.True(Has("screen TournaMentTie"));
