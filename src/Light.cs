@@ -42,7 +42,7 @@ public class Light : MonoBehaviour {
 		}
         if (rotate)
         {
-            this.transform.Rotate(transform.right * 5 * Time.deltaTime);
+            this.transform.Rotate(Vector3.right * 5 * Time.deltaTime);
         }
 	}
     /// <summary>
