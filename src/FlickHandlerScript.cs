@@ -196,6 +196,12 @@ public class FlickHandlerScript : MonoBehaviour
 						}
 						mfFlickTime += Time.deltaTime;
 					}
+					// Released without a valid flick, the flick goes back to idle.
+					if(!mbValidFlickFound && !Input.GetMouseButton(0))
+					{
+						meFlickStatus = eFLICK_STATUS.Ildle;
+						return;
+					}
 					if(mbValidFlickFound)
 					{
 						// Fires either on release or once the flick runs longer than
@@ -216,7 +222,7 @@ public class FlickHandlerScript : MonoBehaviour
 							{
 								mbValidFlickFound = false;
 							}
-							if(mbValidFlickFound && swipeDist > _iComfortZone)
+							if(mbValidFlickFound && swipeDist >= _iComfortZone)
 							{
 								mvTouchEnd = mvTouchMove;
 								GetAngle();
@@ -332,8 +338,7 @@ public class FlickHandlerScript : MonoBehaviour
 								}
 								
 							}
-							// Clears gamestart even when the swipe is rejected, so on this path
-							// input is ignored until something else sets it back to true.
+							// Cleared with the kick; the next ball sets it back to true.
 							gamestart =   false;
 						}
 					}

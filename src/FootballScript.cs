@@ -831,13 +831,13 @@ public class FootballScript : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Once ispopcalled is set, the outcome of the shot is fixed, and every later trigger is
-	/// ignored.
+	/// Once ispopcalled is set, or the ball is out (monetime), the outcome of the shot is fixed,
+	/// and every later trigger is ignored.
 	/// </summary>
 	void OnTriggerEnter(Collider other)
 	{
 		
-		if(ispopcalled)
+		if(ispopcalled || monetime)
 			return;
 		
 		if(other.collider.tag == "MissedPlane" && !ispopcalled)

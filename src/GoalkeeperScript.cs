@@ -641,8 +641,9 @@ public class GoalkeeperScript : MonoBehaviour
     }
     public void Resume()
     {
-        // Restores the speed saved by Pause. Calling Resume without a prior Pause applies the
-        // default 0 and freezes the clip.
+        // Restores the speed saved by Pause; without a Pause before it (Pause disables the
+        // component) there is nothing to restore.
+        if (enabled) return;
         animation[mcurrentanimation].speed = manimationspeed;
         enabled = true;
     }

@@ -265,6 +265,8 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 	//-------------------------------------------------------------------------
 
 	public override void OnBackButton() {
+		// A result screen moves on by itself; the back key does not pause over it.
+		if (_won || _tie) return;
 		EventManaging.instance.GamePause();
 		_screenManager.LoadScreen("Resume1");
 	}

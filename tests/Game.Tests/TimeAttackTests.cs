@@ -69,13 +69,18 @@ public class TimeAttackTests : Play
 	}
 
 	[Fact]
-	public void APressReleasedBelowTheBallKicksNothingAndTheNextPressMustBeOnTheBall()
+	public void APressReleasedWithoutASwipeKicksNothingAndTheNextPressMustBeOnTheBall()
 	{
 		Round();
 		Vector3 s = Camera.main.WorldToScreenPoint(Ball.transform.position);
-		Run($"press {s.x} {s.y}", $"move {s.x} {s.y - 30}", "release", $"press {s.x + 400} {s.y}", $"move {s.x + 400} {s.y + 150}", "release", "wait 0.5");
-		Assert.False(Has("sound: efx- football kick"));
-		Run("flick Football 0 150");
+		// Released below the ball, then released on it: a press beside the ball after either kicks nothing.
+		foreach (string release in new[] { $"move {s.x} {s.y - 30}", $"move {s.x} {s.y}" })
+		{
+			Run($"press {s.x} {s.y}", release, "release", $"press {s.x + 400} {s.y}", $"move {s.x + 400} {s.y + 150}", "release", "wait 0.5");
+			Assert.False(Has("sound: efx- football kick"));
+		}
+		// The shortest swipe that counts kicks.
+		Run("flick Football 0 20");
 		Assert.True(Has("sound: efx- football kick"));
 	}
 
@@ -319,6 +324,11 @@ public class TimeAttackTests : Play
 	public void PauseFreezesTheKeeper()
 	{
 		Round();
+		// The back key in mid-shot pauses nothing, so its Resume has nothing to restore.
+		Run("flick Football 0 150", "wait 0.6");
+		string dive = Clip("Football character");
+		Run("back", "wait 0.5", "tap Resume", "wait 2.5");
+		Assert.Equal(1f, Live<Animation>("Football character")[dive].speed);
 		Run("tap Pause", "wait 0.5");
 		Assert.Equal(0f, Live<Animation>("Football character")["readypose"].speed);
 		Run("tap Resume", "wait 1");

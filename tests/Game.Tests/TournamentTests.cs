@@ -117,6 +117,16 @@ public class TournamentTests : Play
 	}
 
 	[Fact]
+	public void AKickOverTheBarIsOneMiss()
+	{
+		Enter(seed: 3);
+		Until(Ready);
+		Run("flick Football 0 340 0.2", "wait 2");
+		Assert.Equal(new[] { 2, 0, 0, 0, 0 }, Cup._playerGoalCountNo);
+		Assert.Equal(1, Cup._playerMissHitCount);
+	}
+
+	[Fact]
 	public void TheComputerAimsAtATargetAndLaunchesTheSpeedThatReachesIt()
 	{
 		Enter(seed: 3);
@@ -143,6 +153,9 @@ public class TournamentTests : Play
 		int opponent = Pref("OppCountry"), other1 = Pref("OppCountry1"), other2 = Pref("OppCountry2");
 		Assert.Equal("TournaMentWon", Decide(true));
 		Assert.True(Has("request Show_FullScreen_Ads"));
+		// The back key on a result screen pauses nothing: the table follows.
+		Run("wait 0.5", "back");
+		Assert.False(Has("screen Resume1"));
 		Until(() => Host.Find("GROUPA") != null);
 		string table = Look();
 		Assert.Contains("C1WpPoints: 1", table);
