@@ -1,7 +1,7 @@
-// The scene effects (job 25): each effect component on the object of the scene where the game shows
+// The scene effects: each effect component on the object of the scene where the game shows
 // it, with the inspector values it needs. Each scene's builder ends with one call here. The round
 // scenes also get here what their shared screens lack: the buttons of "MainMenuScreen1" and the
-// tutorial pages (jobs 23 and 24).
+// tutorial pages.
 using System.Linq;
 using UnityEngine;
 
@@ -22,18 +22,18 @@ public static partial class Scenes
 		g._goalParticle.AddComponent<CFX_AutoDestructShuriken>();
 
 		// The bonus target grows in, then moves as the goal count sets its way (along the wave points).
-		ZoomingObjectScript zoom = Board("Bonus Target", new Vector3(0, 2.4f, -0.4f)).AddComponent<ZoomingObjectScript>();
+		ZoomingObjectScript zoom = Board("Bonus Target", new Vector3(0, 2.4f, BoardZ)).AddComponent<ZoomingObjectScript>();
 		zoom._scaleValue = 1f;
 		zoom._timeFactor = 2f;
 		g._WavePoints = new Transform[5];
-		for (int i = 0; i < 5; i++) g._WavePoints[i] = Obj("Wave point", null, new Vector3(-3 + 1.5f * i, 2.4f + 0.4f * (i % 2), -0.4f)).transform;
+		for (int i = 0; i < 5; i++) g._WavePoints[i] = Obj("Wave point", null, new Vector3(-3 + 1.5f * i, 2.4f + 0.4f * (i % 2), BoardZ)).transform;
 
 		// The target that can break: it slides to and fro; its board splits, its glow shows on a hit.
-		GameObject split = Obj("Split Target", null, new Vector3(-3, 3.3f, -0.4f));
+		GameObject split = Obj("Split Target", null, new Vector3(-3, 3.3f, BoardZ));
 		TargetMomentScript slide = split.AddComponent<TargetMomentScript>();
 		slide._currentMomentstate = TargetMomentScript.eMomentState.HorizontalMoment;
 		slide._movingIntialPoint = split.transform.position;
-		slide._movingEndingPoint = new Vector3(3, 3.3f, -0.4f);
+		slide._movingEndingPoint = new Vector3(3, 3.3f, BoardZ);
 		slide._speed = 1f;
 		TargetSplitManagerScript breaker = split.AddComponent<TargetSplitManagerScript>();
 		breaker._targetMoment = slide;
@@ -42,16 +42,16 @@ public static partial class Scenes
 		glow.SetActive(false);
 		breaker._targetObject = new[] { glow.transform };
 
-		ChangePostionScript across = Board("Sliding Target", new Vector3(4, 4.2f, -0.4f)).AddComponent<ChangePostionScript>();
+		ChangePostionScript across = Board("Sliding Target", new Vector3(4, 4.2f, BoardZ)).AddComponent<ChangePostionScript>();
 		across._intialPos = 4f;
 		across._endPos = -4f;
 		across.i = 1.5f;
-		DigonalMoveScript diagonal = Board("Diagonal Board", new Vector3(-7, 4, -0.4f)).AddComponent<DigonalMoveScript>();
+		DigonalMoveScript diagonal = Board("Diagonal Board", new Vector3(-7, 4, BoardZ)).AddComponent<DigonalMoveScript>();
 		diagonal._target = diagonal.transform;
-		diagonal._finalPos = Obj("Diagonal Board end", null, new Vector3(-5, 2, -0.4f)).transform;
+		diagonal._finalPos = Obj("Diagonal Board end", null, new Vector3(-5, 2, BoardZ)).transform;
 		diagonal._speed = 0.5f;
 		// Nothing in the game starts a split, and this one splits as it starts: it breaks as the round opens.
-		Board("Broken Target", new Vector3(6, 3, -0.4f)).AddComponent<SplitMeshIntoTriangles>();
+		Board("Broken Target", new Vector3(6, 3, BoardZ)).AddComponent<SplitMeshIntoTriangles>();
 
 		GameObject bar = Obj("Time Bar", GameObject.Find("Main Camera").transform);
 		bar.transform.localPosition = new Vector3(0, 0.35f, 1);
@@ -141,7 +141,6 @@ public static partial class Scenes
 		return made;
 	}
 
-	// An object of a screen prefab on the scene's ScreenManager of that name.
 	// A target board's mesh and renderer, without a collider: a disc of 8 triangles (the board) and a
 	// ring of 16 (its rings) around it, each part with its own material.
 	static GameObject Board(string name, Vector3 position, Transform parent = null)

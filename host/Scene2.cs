@@ -26,10 +26,10 @@ public static partial class Scenes
 
 		TournamentControll t = Obj("TournamentControll").AddComponent<TournamentControll>();
 		t._team = Countries;
-		t._teamFlag = new Texture2D[32];
-		t._goalKeeperImage = new Texture[32];
-		t._currentCountry = new CountryStates[32];
-		for (int i = 0; i < 32; i++)
+		t._teamFlag = new Texture2D[Countries.Length];
+		t._goalKeeperImage = new Texture[Countries.Length];
+		t._currentCountry = new CountryStates[Countries.Length];
+		for (int i = 0; i < Countries.Length; i++)
 		{
 			t._teamFlag[i] = Tex(Countries[i]);
 			t._goalKeeperImage[i] = Tex(Countries[i] + " keeper");

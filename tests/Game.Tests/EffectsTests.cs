@@ -1,4 +1,4 @@
-// The tutorial, the round screen's mute buttons and the scene effects (jobs 23-25).
+// The tutorial, the round screen's mute buttons and the scene effects.
 using System.Linq;
 using UnityEngine;
 using Xunit;

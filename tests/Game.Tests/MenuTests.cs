@@ -1,4 +1,4 @@
-// Scene 0: launch, main menu, sound, team pick, store requests, Time Attack start (jobs 1-5).
+// Scene 0: launch, main menu, sound, team pick, store requests, Time Attack start.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Scene 1, Time Attack (jobs 6-14), then the rules they rest on.
+// Scene 1, Time Attack, then the rules it rests on.
 using System.Linq;
 using UnityEngine;
 using Xunit;

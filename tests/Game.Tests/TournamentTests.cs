@@ -1,4 +1,4 @@
-// The tournament: the team pick and group draw in scene 0, then the matches of scene 2 (jobs 15-22).
+// The tournament: the team pick and group draw in scene 0, then the matches of scene 2.
 using System;
 using System.Linq;
 using UnityEngine;
