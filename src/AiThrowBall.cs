@@ -12,15 +12,15 @@ public class AiThrowBall : MonoBehaviour {
 		
 	float mspeed;
 	float angle;
-	bool monetimeforce;
+	bool mlaunched;
 	bool mcurve;
-	float mtime;
+	float mlaunchTime;
 	public bool givenCurve;
 	Vector3 mvLateralVelToSet;
 	Vector3 mvLateralVelocity;
 	public Vector3[] _storeCurvePointRight;
 	public Vector3[] _storeCurvePointLeft;
-	float msecondtime;
+	float mcurveStartTime;
 	
 	GameObject shadow;
 
@@ -30,7 +30,7 @@ public class AiThrowBall : MonoBehaviour {
 	/// </summary>
 	void Start () 
 	{
-		Transform mposition = TargetSelection.instances.Target(transform);	
+		Transform target = TargetSelection.instances.Target(transform);	
 		Transform Ball = transform;	
 
 		shadow = GameObject.Find("football shadow");
@@ -54,20 +54,19 @@ public class AiThrowBall : MonoBehaviour {
 		{
 			angle = TargetSelection.instances.SetAngle();
 		}
-		float Speed  = ProjectileSpeed.insatnces.InitialVelocity(mposition.position, Ball, angle);	
-		mspeed = Speed;
+		mspeed = ProjectileSpeed.insatnces.InitialVelocity(target.position, Ball, angle);
 	}
 	
 	
 	void Update ()
 	{
-		// monetimeforce makes the launch run only once, on the first frame
+		// mlaunched makes the launch run only once, on the first frame
 		// GameManaging.instance._throwAi is true.
-		if(!monetimeforce)
+		if(!mlaunched)
 		{
 			if(GameManaging.instance._throwAi == true)
 			{		
-				monetimeforce =true;
+				mlaunched =true;
 				 
 				// Launches along forward at 1.3 times the computed speed, so a speed of 10 gives
 				// 13.
@@ -79,28 +78,26 @@ public class AiThrowBall : MonoBehaviour {
 				}
 				rigidbody.angularVelocity = transform.forward.normalized * 10;	
 				
-				GameObject came = GameObject.Find("Main Camera");
-				
-				mscript = came.GetComponent<CameraScripting>();
+				mscript = GameObject.Find("Main Camera").GetComponent<CameraScripting>();
 				
 				mscript.SwitchCamera(transform,true);
 				GameManaging.instance.PlayerHItGoal = false;
 				
-				mtime = Time.time;
+				mlaunchTime = Time.time;
 				// The int overload returns 0 to 3, so half of all shots roll on for a curve.
 				int mrand = UnityEngine.Random.Range(0,4);
 				
 				if(mrand == 0 || mrand ==1 )
 				{
 					mcurve = true;
-					msecondtime = Time.time;
+					mcurveStartTime = Time.time;
 				}
 			}				
 		}
 		if(mcurve)
 		{
 			// The curve is decided 0.1 s after launch rather than at launch.
-			if(Time.time- mtime > 0.1f)
+			if(Time.time- mlaunchTime > 0.1f)
 			{
 				mcurve = false;
 				
@@ -114,15 +111,13 @@ public class AiThrowBall : MonoBehaviour {
 					{
 						// The chosen array must hold at least one point, or indexing fails.
 						int i = UnityEngine.Random.Range(0,_storeCurvePointLeft.Length); 
-						Vector3 storepoints = _storeCurvePointLeft[i];
-						mvLateralVelToSet = storepoints;
+						mvLateralVelToSet = _storeCurvePointLeft[i];
 						givenCurve = true;
 					}
 					else if(transform.position.x > 0.0108784f )
 					{
 						int i = UnityEngine.Random.Range(0,_storeCurvePointRight.Length); 
-						Vector3 storepoints = _storeCurvePointRight[i];
-						mvLateralVelToSet = storepoints;
+						mvLateralVelToSet = _storeCurvePointRight[i];
 						givenCurve = true;
 					}
 					break;
@@ -131,15 +126,13 @@ public class AiThrowBall : MonoBehaviour {
 					if(transform.position.x < -0.108784f)
 					{
 						int i = UnityEngine.Random.Range(0,_storeCurvePointLeft.Length); 
-						Vector3 storepoints = _storeCurvePointLeft[i];
-						mvLateralVelToSet = storepoints;
+						mvLateralVelToSet = _storeCurvePointLeft[i];
 						givenCurve = true;
 					}
 					else if(transform.position.x > 0.108784f )
 					{
 						int i = UnityEngine.Random.Range(0,_storeCurvePointRight.Length); 
-						Vector3 storepoints = _storeCurvePointRight[i];
-						mvLateralVelToSet = storepoints;
+						mvLateralVelToSet = _storeCurvePointRight[i];
 						givenCurve = true;
 					}
 					break;
@@ -154,15 +147,13 @@ public class AiThrowBall : MonoBehaviour {
 					if(transform.position.x < -0.108784f )
 					{
 						int i = UnityEngine.Random.Range(0,_storeCurvePointLeft.Length); 
-						Vector3 storepoints = _storeCurvePointLeft[i];
-						mvLateralVelToSet = storepoints;
+						mvLateralVelToSet = _storeCurvePointLeft[i];
 						givenCurve = true;
 					}
 					else if(transform.position.x > 0.108784f )
 					{
 						int i = UnityEngine.Random.Range(0,_storeCurvePointRight.Length); 
-						Vector3 storepoints = _storeCurvePointRight[i];
-						mvLateralVelToSet = storepoints;
+						mvLateralVelToSet = _storeCurvePointRight[i];
 						givenCurve = true;
 					}
 					break;
@@ -177,7 +168,7 @@ public class AiThrowBall : MonoBehaviour {
 		{
 			// The push lasts until 0.6 s after launch, about 0.5 s after the curve is chosen. The
 			// frame that clears the flag still applies it.
-			if(Time.time-  msecondtime > 0.6f)
+			if(Time.time-  mcurveStartTime > 0.6f)
 			{
 				givenCurve =false;
 			}
@@ -209,9 +200,7 @@ public class AiThrowBall : MonoBehaviour {
 		
 		rigidbody.angularVelocity = transform.forward.normalized * 10;	
 		
-		GameObject came = GameObject.Find("Main Camera");
-		
-		mscript = came.GetComponent<CameraScripting>();
+		mscript = GameObject.Find("Main Camera").GetComponent<CameraScripting>();
 		
 		mscript.SwitchCamera(transform,true);
 		GameManaging.instance.PlayerHItGoal = false;

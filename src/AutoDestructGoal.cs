@@ -29,11 +29,11 @@ public class AutoDestructGoal : MonoBehaviour
 	{
 		if(isAlpha)
 		{
-			Color A=renderer.material.color;
+			Color color=renderer.material.color;
 			// Subtracts a whole 1 from alpha, whose range is 0 to 1, so any alpha at or below 1
 			// drops to 0 or below on the first frame.
-			A.a--;
-			renderer.material.color=A;
+			color.a--;
+			renderer.material.color=color;
 		}
 	}
 	

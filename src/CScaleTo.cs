@@ -27,11 +27,11 @@ public class CScaleTo : CAction {
 		float begin = Time.time;
 		while(mTarget != null)
 		{
-			float k = mDuration > 0f ? (Time.time - begin) / mDuration : 1f;
-			if(k > 1f)
-				k = 1f;
-			mTarget.transform.localScale = Vector3.Lerp(from, to, k);
-			if(k >= 1f)
+			float progress = mDuration > 0f ? (Time.time - begin) / mDuration : 1f;
+			if(progress > 1f)
+				progress = 1f;
+			mTarget.transform.localScale = Vector3.Lerp(from, to, progress);
+			if(progress >= 1f)
 				yield break;
 			yield return null;
 		}

@@ -24,12 +24,12 @@ public class CameraRotationScript : MonoBehaviour
 	{
 		if(rotation)
 		{
-			Vector3 v1 = transform.position;
+			Vector3 pos = transform.position;
 			// Ellipse centred on (0, -12) in the x-z plane, with radii 10 in x and 6 in z. At 0.2
 			// rad/s a full lap takes about 31.4 seconds.
-			v1.z = -12f + b * Mathf.Sin(Time.time * 0.2f);
-			v1.x = 0f + -a * Mathf.Cos(Time.time * 0.2f);
-			transform.position = v1;
+			pos.z = -12f + b * Mathf.Sin(Time.time * 0.2f);
+			pos.x = 0f + -a * Mathf.Cos(Time.time * 0.2f);
+			transform.position = pos;
 			if(GoalkeeperScript.instance != null)
 			{
 				

@@ -23,8 +23,8 @@ public class CameraScripting : MonoBehaviour
 	Vector3 centerOnScreen;
 	
 	public float mfcameraDistance=15f;
-	private float mfmultiplierIndex1=6f;
-	private float mfmultiplierIndex2=2.2f;
+	private float mftiltSpeed=6f;
+	private float mfturnSpeed=2.2f;
 	public float _movingSpeed=5f;
 	
 
@@ -38,7 +38,7 @@ public class CameraScripting : MonoBehaviour
 	bool isSidecamactive;
     float mtime;
 	
-	bool hit;
+	bool resetPending;
 	void Start() 
 	{
 		instance = this;
@@ -68,21 +68,21 @@ public class CameraScripting : MonoBehaviour
 				// The look target keeps the camera's own height, so the Slerp only turns about the
 				// vertical axis.
 				Quaternion dest=Quaternion.LookRotation(new Vector3(ball.position.x,transform.position.y,ball.transform.position.z)-transform.position);
-				transform.rotation=Quaternion.Slerp(transform.rotation,dest,mfmultiplierIndex2*Time.deltaTime);
+				transform.rotation=Quaternion.Slerp(transform.rotation,dest,mfturnSpeed*Time.deltaTime);
 				transform.Translate(Time.deltaTime*Vector3.up,Space.Self);
-				transform.Rotate(mfmultiplierIndex1*Time.deltaTime*(Vector3.right));
+				transform.Rotate(mftiltSpeed*Time.deltaTime*(Vector3.right));
 
-				// The reset waits at least 2 seconds after the kick; hit makes it happen once per
-				// kick.
+				// The reset waits at least 2 seconds after the kick; resetPending makes it happen once
+				// per kick.
 				if((Time.time-mtime)>2)
 				{
-					if(hit)
+					if(resetPending)
 					{
 						startflag=false;
 						SwitchCamera(null,false);	
 						startpoint.y=0;
 						centerOnScreen.y=0;
-						hit=false;
+						resetPending=false;
 					}
 				}
 
@@ -107,7 +107,7 @@ public class CameraScripting : MonoBehaviour
 		centerOnScreen =camera.WorldToScreenPoint(target.position);
 		fwd=true;
 		startflag=true;
-		hit=true;
+		resetPending=true;
 		enabled=true;
 		mtime=Time.time;
 		}
@@ -152,16 +152,16 @@ public class CameraScripting : MonoBehaviour
 		
 		if(GameManaging.instance._hitTarget)
 		{
-			int i=GameManaging.instance._levelStoreValue ;
-			if  (i==0)
+			int storedMove=GameManaging.instance._levelStoreValue ;
+			if  (storedMove==0)
 			{
 				TargetMomScript.instances.SetObjectRight();
 			}
-			else if(i==1)
+			else if(storedMove==1)
 			{
 				TargetMomScript.instances.SetObjectLeft();
 			}
-			else if (i==2)
+			else if (storedMove==2)
 			{
 				TargetMomScript.instances.MoveUp();
 			}

@@ -10,8 +10,8 @@ public class ChangeOffset : MonoBehaviour {
 	public float scrollSpeedY;
 	float offsetX;
 	float offsetY;
-	float currentTimeX;
-	float currentTimeY;
+	float startTimeX;
+	float startTimeY;
 	public bool _cloud;
 	public float _timeLimitX;
 	public float _timeLimitY;
@@ -19,12 +19,12 @@ public class ChangeOffset : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		currentTimeX = 0f;
-		currentTimeY = 0f;
+		startTimeX = 0f;
+		startTimeY = 0f;
 		renderer.material.mainTextureOffset = new Vector2(0.0f, 0.0f);
 
-		currentTimeX = Time.time;
-		currentTimeY = Time.time;
+		startTimeX = Time.time;
+		startTimeY = Time.time;
 
 		mdelaytime = Time.time;
 	}
@@ -33,25 +33,25 @@ public class ChangeOffset : MonoBehaviour {
 	void Update () 
 	{
 		// Example: speed 0.1 after 5 seconds gives an offset of 0.5.
-		offsetX = (Time.time - currentTimeX) * scrollSpeedX;
-		offsetY = (Time.time - currentTimeY) * scrollSpeedY;
+		offsetX = (Time.time - startTimeX) * scrollSpeedX;
+		offsetY = (Time.time - startTimeY) * scrollSpeedY;
 		renderer.material.mainTextureOffset = new Vector2(offsetX, offsetY);
 
 		if(_timeLimitX >= 0f && offsetX > _timeLimitX)
 		{
-			currentTimeX = Time.time;	
+			startTimeX = Time.time;	
 		}
 
 		// A negative limit is for scrolling in the negative direction; the Y limit is only checked
 		// for growing offsets.
 		if(_timeLimitX < 0f && offsetX < _timeLimitX)
 		{
-			currentTimeX = Time.time;	
+			startTimeX = Time.time;	
 		}
 		
 		if(offsetY > _timeLimitY)
 		{
-			currentTimeY = Time.time;	
+			startTimeY = Time.time;	
 		}
 
 

@@ -9,7 +9,7 @@ public class CounterScripting : MonoBehaviour
     bool istimeFreeze = false;
 	private float mftimer=0.0f;
 	private float mfCountDownNumber;
-	private float maddCountdown;
+	private float mshowCountdown;
 	private float mfinitialTime;
 	/// <summary>
 	/// 61 rather than 60 because the round ends when the count reaches 1, giving 60 seconds of
@@ -78,20 +78,20 @@ public class CounterScripting : MonoBehaviour
         // The countdown runs only in mode 2; in other modes Update never changes the timer.
         if (PlayerPrefs.GetInt("Mode") == 2)
         {
-            mcheckGameMode = true;
+            mtimeAttackMode = true;
         }
 	}
 	
-	bool mcheckGameMode=false;
+	bool mtimeAttackMode=false;
 
 	void Update () 
 	{
-        if (mcheckGameMode && !istimeFreeze && !GameManaging.instance._timeStop)
+        if (mtimeAttackMode && !istimeFreeze && !GameManaging.instance._timeStop)
 		if(mfCountDownNumber>=0)
 		{
           mftimer += Time.deltaTime;
 		  mfCountDownNumber = mfgameTime-mftimer;
-		  maddCountdown = mfshowGameTime-mftimer;
+		  mshowCountdown = mfshowGameTime-mftimer;
 			// Ending at 1 instead of 0 stops the display from showing 0 for a full second;
 			// istimeFreeze stops this branch from firing again.
 			if(mfCountDownNumber<=1)
@@ -107,7 +107,7 @@ public class CounterScripting : MonoBehaviour
 
 			}
 			mftimeleft = Mathf.Round(mfCountDownNumber).ToString();
-            mleft = Mathf.Round(maddCountdown).ToString();
+            mleft = Mathf.Round(mshowCountdown).ToString();
 			GameManaging.instance._timeCounter=(int)mfCountDownNumber;
 			_time=mfCountDownNumber;
 		}

@@ -3,9 +3,9 @@ using UnityEngine;
 public class CounterTextScript : MonoBehaviour 
 {
 	
-	private bool _onetime;
+	private bool _warningStarted;
 	
-	private float _time;
+	private float _lastTickTime;
 	
 	public GameplayScrManaging _mscript;
 	public GUITexture _timecir;
@@ -32,24 +32,24 @@ public class CounterTextScript : MonoBehaviour
 			{
 				
 				gameObject.guiText.color=Color.red;
-				// _onetime starts the once-per-second cycle only on entering the last 10 seconds;
-				// the else branch resets it.
-				if(!_onetime)
+				// _warningStarted starts the once-per-second cycle only on entering the last 10
+				// seconds; the else branch resets it.
+				if(!_warningStarted)
 				{
-					_time=Time.time;
-					_onetime=true;
+					_lastTickTime=Time.time;
+					_warningStarted=true;
 					if(_timecir!=null)
                     _timecir.texture=_timec[2];
 				}
-				if(_onetime)
+				if(_warningStarted)
 				{
-					if(Time.time-_time>=1)
+					if(Time.time-_lastTickTime>=1)
 					{
 						if(CounterScripting.instance._time>0)
 						{
 						SoundManager1.Instance.PlaySFX("Timer");
 						transform.GetComponent<ScoreScallingScript>().BeginAnimation();	
-						_time=Time.time;
+						_lastTickTime=Time.time;
 						}
 					}
 				}
@@ -64,7 +64,7 @@ public class CounterTextScript : MonoBehaviour
                     _timecir.texture=_timec[1];
 				}
 				gameObject.guiText.color=Color.white;
-				_onetime=false;
+				_warningStarted=false;
 			}
 			
 			

@@ -3,7 +3,7 @@ using UnityEngine;
 public class CountrySelection : GUIItemsManager {
 	int currentCo;
 	public GameObject _scroll;
-	ScreenManager _screenManager1;
+	ScreenManager _scrollScreenManager;
 	public GUITexture _countryname;
 	public Texture2D[] _CountryImage;
 	public Texture2D[] _image;
@@ -14,7 +14,7 @@ public class CountrySelection : GUIItemsManager {
 	
 		Init();
 		GameObject scroll = Instantiate(_scroll) as GameObject;
-		_screenManager1 = scroll.GetComponent<ScreenManager>();
+		_scrollScreenManager = scroll.GetComponent<ScreenManager>();
 		// A missing key reads as 0, so the saved country is shown only after FirstTimeCall is set
 		// nonzero.
 		if (PlayerPrefs.GetInt("FirstTimeCall") == 0)
@@ -37,7 +37,7 @@ public class CountrySelection : GUIItemsManager {
 				_screenManager.LoadScreen("NewMainMenuScreen11");
 				// The scroll manager instantiated in Start is closed along with leaving this
 				// screen.
-				_screenManager1.closeScreenManager();
+				_scrollScreenManager.closeScreenManager();
 			}
 		}
 	}
@@ -45,7 +45,7 @@ public class CountrySelection : GUIItemsManager {
 	public override void OnBackButton()
 	{
 			_screenManager.LoadScreen("NewMainMenuScreen11");
-			_screenManager1.closeScreenManager();
+			_scrollScreenManager.closeScreenManager();
 	}
 	
 	public override void OnEntryAnimationCompleted()
@@ -62,10 +62,10 @@ public class CountrySelection : GUIItemsManager {
 	}
 	
 	
-	public void Changefil(int i)
+	public void Changefil(int selected)
 	{
 		// 0 and 1 swap which image each highlight shows. Other values leave both unchanged.
-		switch (i)
+		switch (selected)
 		{
 			case 0 :
 				_fil[0].texture = _image[0];

@@ -32,9 +32,9 @@ public class FlagMotion : MonoBehaviour {
 	  
     		mfTeta = mfTeta+ Time.deltaTime* _Speed;
 		
-			int i = (int)(mfTeta/(2*Mathf.PI));
+			int turns = (int)(mfTeta/(2*Mathf.PI));
     		if(mfTeta>2*Mathf.PI)
-    		mfTeta= mfTeta - i*2*Mathf.PI;
+    		mfTeta= mfTeta - turns*2*Mathf.PI;
     
     		// x and z trace an ellipse with half-axes _ElipseA and _ElipseB. Sin and Cos read
     		// mfTeta in radians, so at speed 5.2 it turns 5.2 radians per second.

@@ -34,10 +34,10 @@ public class FlagMotionScript : MonoBehaviour {
 				// mfTeta is passed to Sin and Cos as radians and wraps by whole turns, so the path
 				// stays continuous.
 				mfTeta=mfTeta+(Time.deltaTime*_Speed);
-				int k=((int)(mfTeta/(2*Mathf.PI)));
+				int turns=(int)(mfTeta/(2*Mathf.PI));
 				if(mfTeta>2*Mathf.PI)
 				{
-					mfTeta-=(k*2*Mathf.PI);
+					mfTeta-=(turns*2*Mathf.PI);
 				}
 				Position.x=_ElipseA*Mathf.Sin(mfTeta);
 				Position.z=_ElipseB*Mathf.Cos(mfTeta);
