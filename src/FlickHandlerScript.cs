@@ -166,7 +166,7 @@ public class FlickHandlerScript : MonoBehaviour
 		
 		void HandleCapturingInput()
 		{
-			float speed,mSpeed1;
+			float speed,baseSpeed;
 			Vector3 axisOfRotation;
 			if(!iosDevice)
 			{
@@ -228,7 +228,7 @@ public class FlickHandlerScript : MonoBehaviour
 								GetAngle();
 								speed = GetSpeed(swipeDist);
 								
-								mSpeed1 = -1200; 
+								baseSpeed = -1200; 
 									
 								// Squeezes the vertical aim into a low band: an aim of 0.5 becomes
 								// -0.28 + 0.3 = 0.02, and an aim of 0 becomes -0.28.
@@ -259,24 +259,24 @@ public class FlickHandlerScript : MonoBehaviour
 						mvWorldAngle.y = -0.06f;
 						StartCoroutine(ToslowDelay());
 					}else{
-					speed = (mSpeed1+mfspeedmultiplier2*speed);
+					speed = (baseSpeed+mfspeedmultiplier2*speed);
 					}
 					break;
 					
 				case 1:
 					_flickItemGO.renderer.material.SetTexture("_MainTex",GameManaging.instance.ballsTexture[ballIndex]);
-					speed = (mSpeed1+mfspeedmultiplier3*speed);
+					speed = (baseSpeed+mfspeedmultiplier3*speed);
 					break;
 					
 				case 2:
 					_flickItemGO.renderer.material.SetTexture("_MainTex",GameManaging.instance.ballsTexture[ballIndex]);
-					speed = (mSpeed1+mfspeedmultiplier2*speed);
+					speed = (baseSpeed+mfspeedmultiplier2*speed);
 					_flickItemGO.GetComponent<FlickItemHandlerScript>().swingIndex = 1;
 					break;
 					
 				case 3:
 					_flickItemGO.renderer.material.SetTexture("_MainTex",GameManaging.instance.ballsTexture[ballIndex]);
-					speed = (mSpeed1+mfspeedmultiplier1*speed);
+					speed = (baseSpeed+mfspeedmultiplier1*speed);
 					mvWorldAngle.y = -0.16f;
 					// Unreachable as written: y was just set to -0.16, which is never below -0.17.
 					if(swipeDist > 300 && mvWorldAngle.y < -0.17)
@@ -310,7 +310,7 @@ public class FlickHandlerScript : MonoBehaviour
 							axisOfRotation = Vector3.Cross(Vector3.up,Vector3.forward);
 							_flickItemGO.rigidbody.AddTorque(axisOfRotation * mitorqueMultiplier,ForceMode.Force);
 							
-							(_flickItemGO.GetComponent<TrailRenderer>() as TrailRenderer).enabled = true;
+							_flickItemGO.GetComponent<TrailRenderer>().enabled = true;
 									
 									SoundManager1.Instance.PlaySFX ("efx- football kick"); 
 									
@@ -410,12 +410,11 @@ public class FlickHandlerScript : MonoBehaviour
 							GetAngle();
 							speed = GetSpeed(swipeDist);
 							
-							mSpeed1 = -1200; 
+							baseSpeed = -1200; 
 						
 							mvWorldAngle.y = -0.28f+(mvWorldAngle.y*0.6f);
 							
-							 int index = ballIndex;
-							switch(index)
+							switch(ballIndex)
 							{
 							case 0:
 								_flickItemGO.renderer.material.SetTexture("_MainTex",GameManaging.instance.ballsTexture[ballIndex]);
@@ -429,7 +428,7 @@ public class FlickHandlerScript : MonoBehaviour
 								}
 								else
 								{
-									speed = (mSpeed1+3.5f*speed);
+									speed = (baseSpeed+3.5f*speed);
 								}
 								break;
 				
@@ -461,7 +460,7 @@ public class FlickHandlerScript : MonoBehaviour
 							_flickItemGO.rigidbody.AddTorque(axisOfRotation * mitorqueMultiplier,ForceMode.Force);
 								
 								mfSlowMotionPlayedTime = 0.0f;
-								(_flickItemGO.GetComponent<TrailRenderer>() as TrailRenderer).enabled = true;
+								_flickItemGO.GetComponent<TrailRenderer>().enabled = true;
 							
 								meFlickStatus = eFLICK_STATUS.CapturingSwing;
 								mvPrevTouchPos = mvTouchEnd;
@@ -566,7 +565,7 @@ public class FlickHandlerScript : MonoBehaviour
 					{
 					case eFLICK_STATUS.Ildle:
 							
-							Vector3 vpostouch11 = Input.mousePosition;
+							Vector3 touchPos = Input.mousePosition;
 							
 							var vscreenpos = Camera.main.WorldToScreenPoint(_flickItemGO.transform.position);
 							
@@ -580,8 +579,8 @@ public class FlickHandlerScript : MonoBehaviour
 							   inputposeX > ((vscreenpos.x-200))&&
 							   inputposeY < ((vscreenpos.y+200)))
 							{
-								mvTouchStart = vpostouch11;
-								mvTouchMove = vpostouch11;
+								mvTouchStart = touchPos;
+								mvTouchMove = touchPos;
 								mfFlickTime = 0.0f;
 								meFlickStatus = eFLICK_STATUS.CapturingInput;
 							}

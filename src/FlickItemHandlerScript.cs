@@ -13,7 +13,7 @@ public class FlickItemHandlerScript : MonoBehaviour
 	
 	Vector3 mvLateralVelToSet = Vector3.zero;	
 	Vector3 mvLateralVelocity = Vector3.zero;
-	bool mbUpdateLineatVelocity = true;
+	bool mbUpdateLateralVelocity = true;
 	float mfTimeForPos = 1.0f;
 	void Start()
 	{
@@ -93,13 +93,13 @@ public class FlickItemHandlerScript : MonoBehaviour
 		// After the first contact the curve is no longer applied for the rest of the flight.
 		if(meFlickItemState == eFLICK_ITEM_STATE.flicked)
 		{
-			mbUpdateLineatVelocity = false;
+			mbUpdateLateralVelocity = false;
 		}
 	}
 	
 	void FixedUpdate()
 	{
-		if((meFlickItemState != eFLICK_ITEM_STATE.flicked) || (!mbUpdateLineatVelocity))
+		if((meFlickItemState != eFLICK_ITEM_STATE.flicked) || (!mbUpdateLateralVelocity))
 		{
 			return;	
 		}

@@ -53,11 +53,11 @@ public class FootballScript : MonoBehaviour
 	
 	public bool mhitboard = false;
 	bool _move;
-	bool _poolhit;
+	bool _polehit;
 	public GameObject _crossBar;
 
 
-	bool defenderhitbool = true;
+	bool firstDefenderHit = true;
 	bool _outerCollider;
 	bool moveTarget;
 	float XhitPoint;
@@ -66,9 +66,9 @@ public class FootballScript : MonoBehaviour
 
 	public float Xpoint;
 
-	bool monetime;
+	bool mballOut;
 	bool t1;
-	bool onetime1 ;
+	bool boardTouched ;
 
 	public EGameMode _currentGameMode = EGameMode.TournamentMode;
 
@@ -138,11 +138,11 @@ public class FootballScript : MonoBehaviour
 		// surfaces just before contact, once a shot and not after a board hit.
 		if(Physics.Raycast(transform.position, Vector3.forward, out OutHIt, 0.2f))
 		{
-			if((OutHIt.transform.name == "co3" || OutHIt.transform.name == "Topplane") && !monetime && ! mhitboard)
+			if((OutHIt.transform.name == "co3" || OutHIt.transform.name == "Topplane") && !mballOut && ! mhitboard)
 			{
-				// monetime is set before missed() so the position checks below, which all require
-				// !monetime, do not report the same shot again.
-				monetime = true;
+				// mballOut is set before missed() so the position checks below, which all require
+				// !mballOut, do not report the same shot again.
+				mballOut = true;
 				_outerCollider = true;
 				if (_currentGameMode == EGameMode.TimeAttackedMode)
 				{
@@ -157,13 +157,13 @@ public class FootballScript : MonoBehaviour
 		// The next three blocks share one rule: once the ball is past z -3.577513 it is out of
 		// play if it is above y 1.356995 or beyond x -3.882065 / 3.994462. Only Time Attack mode
 		// reports these as misses.
-		if (this.transform.position.z > -3.577513f &&  !monetime)
+		if (this.transform.position.z > -3.577513f &&  !mballOut)
 		{
 			if (this.transform.position.y > 1.356995f)
 			{
 				if (_currentGameMode == EGameMode.TimeAttackedMode)
 				{
-					monetime = true;
+					mballOut = true;
 					_outerCollider = true;
 					if (_currentGameMode == EGameMode.TimeAttackedMode)
 					{
@@ -178,13 +178,13 @@ public class FootballScript : MonoBehaviour
 
 
 
-		if (this.transform.position.z > -3.577513f &&  !monetime)
+		if (this.transform.position.z > -3.577513f &&  !mballOut)
 		{
 			if (this.transform.position.x < -3.882065f)
 			{
 				if (_currentGameMode == EGameMode.TimeAttackedMode)
 				{
-					monetime = true;
+					mballOut = true;
 					_outerCollider = true;
 					if (_currentGameMode == EGameMode.TimeAttackedMode)
 					{
@@ -197,21 +197,21 @@ public class FootballScript : MonoBehaviour
 		}
 
 
-		if (this.transform.position.z > -3.577513f &&  !monetime)
+		if (this.transform.position.z > -3.577513f &&  !mballOut)
 		{
 			if (this.transform.position.x > 3.994462f)
 			{
 				if (_currentGameMode == EGameMode.TimeAttackedMode)
 				{
-					// Here monetime is set after missed(), unlike the two blocks above; all three
-					// still run at most once per shot because each requires !monetime.
+					// Here mballOut is set after missed(), unlike the two blocks above; all three
+					// still run at most once per shot because each requires !mballOut.
 					_outerCollider = true;
 					if (_currentGameMode == EGameMode.TimeAttackedMode)
 					{
 						MaskTargetLevelCreating.instances.DisableTargetCollider ();
 					}
 					missed();
-					monetime = true;
+					mballOut = true;
 				}
 			}
 			
@@ -314,8 +314,6 @@ public class FootballScript : MonoBehaviour
 				this.transform.rigidbody.transform.collider.enabled = false;
 				
 				
-				Vector3 pp = hit.point;
-				
 				GameManaging.instance._TargetHItPoint = hit.point;
 				GameManaging.instance.ChangeHitPoint();
 				
@@ -402,8 +400,7 @@ public class FootballScript : MonoBehaviour
 				}
 				
 				this.transform.rigidbody.transform.collider.enabled = false;
-				Vector3 pp = hit.point;
-				GameManaging.instance._TargetHItPoint = pp;
+				GameManaging.instance._TargetHItPoint = hit.point;
 				GameManaging.instance.ChangeHitPoint();
 				
 				levelManager.PlusPop();
@@ -479,9 +476,7 @@ public class FootballScript : MonoBehaviour
 				this.transform.rigidbody.transform.collider.enabled = false;
 				
 				
-				Vector3 pp = hit.point;
-				
-				GameManaging.instance._TargetHItPoint = pp ;
+				GameManaging.instance._TargetHItPoint = hit.point ;
 				GameManaging.instance.ChangeHitPoint();
 				
 				levelManager.PlusPop();
@@ -575,10 +570,10 @@ public class FootballScript : MonoBehaviour
 		{
 			if(hit.collider.tag == "base")
 			{
-				Vector3 pp = shadow.transform.position;
-				pp.x = hit.point.x ;
-				pp.z = hit.point.z ;
-				shadow.transform.position = pp;
+				Vector3 shadowPos = shadow.transform.position;
+				shadowPos.x = hit.point.x ;
+				shadowPos.z = hit.point.z ;
+				shadow.transform.position = shadowPos;
 				
 				
 			}
@@ -604,7 +599,7 @@ public class FootballScript : MonoBehaviour
 		
 		// In Time Attack mode, a miss caused by the top pole shows no popup here. Tournament mode
 		// already showed one above.
-		if(!_poolhit)
+		if(!_polehit)
 		{
 			if(_currentGameMode != EGameMode.TournamentMode)
 			levelManager.missedPopUP();
@@ -626,10 +621,10 @@ public class FootballScript : MonoBehaviour
 
 		// Random.Range with int bounds excludes the upper bound, so this picks 0 or 1 and one of
 		// the two miss sounds.
-		int killnumber = UnityEngine.Random.Range(0,2);
+		int missSoundIndex = UnityEngine.Random.Range(0,2);
 		
 		
-		switch (killnumber)
+		switch (missSoundIndex)
 			
 		{
 				
@@ -689,7 +684,7 @@ public class FootballScript : MonoBehaviour
 			TournamentControll.instances.AiHitGoalCount();
 		}
 		
-		bool callNescore  = false;
+		bool scoreHandled  = false;
 		SoundManager1.Instance.PlaySFX("New crowd cheer");
 		
 
@@ -697,7 +692,7 @@ public class FootballScript : MonoBehaviour
 		{
 		
 		SoundManager1.Instance.PlaySFX("top corner");
-		callNescore = true;
+		scoreHandled = true;
 		}
 		
 		
@@ -705,13 +700,13 @@ public class FootballScript : MonoBehaviour
 		{
 			
 			SoundManager1.Instance.PlaySFX("top corner");
-			callNescore = true;
+			scoreHandled = true;
 		}
 		
 		
 		else if(!ispopcalled && !mhitboard)
 		{
-			callNescore = true;
+			scoreHandled = true;
 		}
 
 			
@@ -728,16 +723,16 @@ public class FootballScript : MonoBehaviour
 			// the ray hit point. In that case no second particle is spawned at the ball.
 			if ((_crossBar == null))
 			{
-				GameObject pnn  = Instantiate(GameManaging.instance._goalParticle) as GameObject;
+				GameObject goalParticle  = Instantiate(GameManaging.instance._goalParticle) as GameObject;
 				
-				 	Vector3 ppp2 = pnn.transform.position;
+				 	Vector3 particlePos = goalParticle.transform.position;
 					
-					ppp2 = this.transform.position;
+					particlePos = this.transform.position;
 				
 				// The particle is drawn at z -2, in front of the goal, whatever depth the ball is
 				// at.
-				ppp2.z = -2;
-				pnn.transform.position = ppp2;
+				particlePos.z = -2;
+				goalParticle.transform.position = particlePos;
 			}
 			
 			if(_currentGameMode == EGameMode.TimeAttackedMode)
@@ -764,7 +759,7 @@ public class FootballScript : MonoBehaviour
 			
 			GameManaging.instance._currentScore =  100 *  GameManaging.instance._goalContinuty;
 			
-			callNescore = true;			
+			scoreHandled = true;			
 			
 			if(_currentGameMode == EGameMode.TimeAttackedMode)
 			{
@@ -773,23 +768,23 @@ public class FootballScript : MonoBehaviour
 			}
 		}
 		
-		// This second scoring path is reached only when callNescore is still false, and it runs
+		// This second scoring path is reached only when scoreHandled is still false, and it runs
 		// once per _onetimeScorePopup value of 0. Start resets that value to 0.
-		if(!callNescore)
+		if(!scoreHandled)
 		{
 			if(GameManaging.instance._onetimeScorePopup == 0)
 			{
 				
 				if ((_crossBar == null))
 				{
-					GameObject p1f = Instantiate(GameManaging.instance._goalParticle) as GameObject;
+					GameObject goalParticle = Instantiate(GameManaging.instance._goalParticle) as GameObject;
 					
-					Vector3 p1 = p1f.transform.position;
+					Vector3 particlePos = goalParticle.transform.position;
 					
-					p1 = this.transform.position;
+					particlePos = this.transform.position;
 					
-					p1.z = -2;
-					p1f.transform.position = p1;
+					particlePos.z = -2;
+					goalParticle.transform.position = particlePos;
 				}
 				
 				if(PlayerPrefs.GetInt("Mode") == 2)
@@ -822,7 +817,7 @@ public class FootballScript : MonoBehaviour
 					levelManager.scorePopUp();
 					levelManager.MultiplierPopUP();
 				}
-				callNescore = true;
+				scoreHandled = true;
 				
 			}
 		}
@@ -831,13 +826,13 @@ public class FootballScript : MonoBehaviour
 	
 	
 	/// <summary>
-	/// Once ispopcalled is set, or the ball is out (monetime), the outcome of the shot is fixed,
+	/// Once ispopcalled is set, or the ball is out (mballOut), the outcome of the shot is fixed,
 	/// and every later trigger is ignored.
 	/// </summary>
 	void OnTriggerEnter(Collider other)
 	{
 		
-		if(ispopcalled || monetime)
+		if(ispopcalled || mballOut)
 			return;
 		
 		if(other.collider.tag == "MissedPlane" && !ispopcalled)
@@ -852,7 +847,7 @@ public class FootballScript : MonoBehaviour
 		
 		else if(other.collider.tag == "TopPole" && !ispopcalled)
 		{
-			_poolhit = true;
+			_polehit = true;
 			missed();
 			
 			issidehit = true;
@@ -877,15 +872,15 @@ public class FootballScript : MonoBehaviour
 			{
 				if(hit.collider.tag == "GoalPost")
 				{
-					GameObject pnn  = Instantiate(GameManaging.instance._goalParticle) as GameObject;
-					_crossBar = pnn;
+					GameObject goalParticle  = Instantiate(GameManaging.instance._goalParticle) as GameObject;
+					_crossBar = goalParticle;
 					
-					Vector3 ppp2 = pnn.transform.position;
+					Vector3 particlePos = goalParticle.transform.position;
 					
-					ppp2 = hit.point;
+					particlePos = hit.point;
 					
-					ppp2.z = -2;
-					pnn.transform.position = ppp2;
+					particlePos.z = -2;
+					goalParticle.transform.position = particlePos;
 					
 					if(hit.point.x > -0.75f)
 					{
@@ -899,16 +894,16 @@ public class FootballScript : MonoBehaviour
 				}
 				else
 				{
-					GameObject pnn  = Instantiate(GameManaging.instance._goalParticle) as GameObject;
-					_crossBar = pnn;
+					GameObject goalParticle  = Instantiate(GameManaging.instance._goalParticle) as GameObject;
+					_crossBar = goalParticle;
 					
 					
-					Vector3 ppp3 = pnn.transform.position;
+					Vector3 particlePos = goalParticle.transform.position;
 					
-					ppp3 = hit.point;
+					particlePos = hit.point;
 					
-					ppp3.z = -2;
-					pnn.transform.position = ppp3;
+					particlePos.z = -2;
+					goalParticle.transform.position = particlePos;
 					
 					
 					if(hit.point.x > -0.75f)
@@ -937,10 +932,10 @@ public class FootballScript : MonoBehaviour
 	void OnCollisionEnter(Collision collision)
 	{
 		// In Time Attack mode the first touch of the board stops the ball dead, once per ball.
-		if (collision.transform.name == "BoardCollider" && !onetime1 && _currentGameMode == EGameMode.TimeAttackedMode)
+		if (collision.transform.name == "BoardCollider" && !boardTouched && _currentGameMode == EGameMode.TimeAttackedMode)
 		{
 			this.rigidbody.velocity = Vector3.zero;
-			onetime1 = true;
+			boardTouched = true;
 		}
 		
 		
@@ -996,8 +991,7 @@ public class FootballScript : MonoBehaviour
 			
 			// contacts[0] is the first contact point Unity reports, and it is used as the hit
 			// location for the target.
-			ContactPoint pp = collision.contacts[0];
-			GameManaging.instance._TargetHItPoint = pp.point;
+			GameManaging.instance._TargetHItPoint = collision.contacts[0].point;
 			GameManaging.instance.ChangeHitPoint();
 			
 			levelManager.PlusPop();
@@ -1083,8 +1077,7 @@ public class FootballScript : MonoBehaviour
 			
 			this.transform.rigidbody.transform.collider.enabled = false;
 			
-			ContactPoint pp = collision.contacts[0];
-			GameManaging.instance._TargetHItPoint = pp.point;
+			GameManaging.instance._TargetHItPoint = collision.contacts[0].point;
 			GameManaging.instance.ChangeHitPoint();
 			
 			levelManager.PlusPop();
@@ -1159,8 +1152,7 @@ public class FootballScript : MonoBehaviour
 				MaskTargetLevelCreating.instances.DisableTargetCollider();
 			}	
 			
-			ContactPoint pp = collision.contacts[0];
-			GameManaging.instance._TargetHItPoint = pp.point;
+			GameManaging.instance._TargetHItPoint = collision.contacts[0].point;
 			GameManaging.instance.ChangeHitPoint();
 			
 			levelManager.PlusPop();
@@ -1209,18 +1201,18 @@ public class FootballScript : MonoBehaviour
 		
 
 		// A defender block pushes the ball back, breaks the combo, and ends scoring for the shot.
-		// defenderhitbool limits the popup and sound to once per ball.
+		// firstDefenderHit limits the popup and sound to once per ball.
 		if (collision.collider.tag == "AIS" && !mhitboard)
 		{
 
 			rigidbody.velocity = new Vector3(0,0,-2);
 			
 			
-			if(defenderhitbool)
+			if(firstDefenderHit)
 			{
 				levelManager.defenderhitHitPopUP();
 				SoundManager1.Instance.PlaySFX("blocked");
-				defenderhitbool = false;
+				firstDefenderHit = false;
 			}
 			
 			GameManaging.instance.isdefenderAniamtionStart = false;
@@ -1243,9 +1235,9 @@ public class FootballScript : MonoBehaviour
 		if(collision.collider.tag == "Pole" && !mhitboard)
 		{
 			
-			monetime = true;
+			mballOut = true;
 			
-			_poolhit = true;
+			_polehit = true;
 			_outerCollider = true;
 			
 			rigidbody.drag = 2;
@@ -1277,8 +1269,7 @@ public class FootballScript : MonoBehaviour
 						StartCoroutine(ballposition());
 
 			}
-			ContactPoint pp = collision.contacts[0];
-			hitPoint = pp.point;
+			hitPoint = collision.contacts[0].point;
 			
 			// The dust effect removes itself after 1 second.
 			dustObject = Instantiate(dustPrefab,hitPoint,Quaternion.identity)as GameObject;
@@ -1316,8 +1307,7 @@ public class FootballScript : MonoBehaviour
 			StartCoroutine(ballposition());
 			FlickHandlerScript.instance.meFlickStatus = eFLICK_STATUS.Ildle;
 
-			ContactPoint pp = collision.contacts[0];
-			hitPoint = pp.point;
+			hitPoint = collision.contacts[0].point;
 			
 			Vector3 wallDirection = (GameObject.Find("GenerationPoint").transform.position - hit.point).normalized;
 			

@@ -151,14 +151,14 @@ public class GUIItemsManager : MonoBehaviour {
 		{
 			if(run != mRun || target == null)
 				yield break;
-			float k = (Time.time - begin) / ItemAnimationTime;
-			if(k > 1f)
-				k = 1f;
+			float progress = (Time.time - begin) / ItemAnimationTime;
+			if(progress > 1f)
+				progress = 1f;
 			if(moves)
-				target.position = Vector3.Lerp(fromPos, toPos, k);
+				target.position = Vector3.Lerp(fromPos, toPos, progress);
 			if(scales)
-				target.localScale = Vector3.Lerp(fromScale, toScale, k);
-			if(k >= 1f)
+				target.localScale = Vector3.Lerp(fromScale, toScale, progress);
+			if(progress >= 1f)
 				yield break;
 			yield return null;
 		}

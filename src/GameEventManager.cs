@@ -8,10 +8,10 @@ public class GameEventManager : MonoBehaviour {
     public static event GameEvent Resume;
     public static event GameEvent Pause;
 
-    private static List<GameObject> activeObject = new List<GameObject>();
+    private static List<GameObject> activeObjects = new List<GameObject>();
 
     public static List<GameObject> ActiveObjectList {
-        get { return activeObject; }
+        get { return activeObjects; }
     }
 
     /// <summary>

@@ -6,11 +6,11 @@ public class GameEventManaging : MonoBehaviour {
 	public static event GameEvent GameOver;
 	public static event GameEvent Resume;
 	public static event GameEvent Pause;
-	private static List<GameObject> activeObject=new List <GameObject>();
+	private static List<GameObject> activeObjects=new List <GameObject>();
 	public static List<GameObject> ActiveObjectList
 	{
 		get{
-			return activeObject;
+			return activeObjects;
 		}
 	}
 	public delegate void GameEvent();

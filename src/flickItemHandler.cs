@@ -11,7 +11,7 @@ public class FlickItemHandler : MonoBehaviour {
 	
 	Vector3 mvLateralVelToSet = Vector3.zero;
 	Vector3 mvLateralVelocity = Vector3.zero;
-	bool mbUpdateLineatVelocity = true;
+	bool mbUpdateLateralVelocity = true;
 	public int swingIndex;
 	
 	// Use this for initialization
@@ -88,13 +88,13 @@ public class FlickItemHandler : MonoBehaviour {
 		// The first hit after the flick stops the lateral push for the rest of the flight.
 		if(meFlickItemState == eFLICK_ITEM_STATE.flicked)
 		{
-			mbUpdateLineatVelocity = false;
+			mbUpdateLateralVelocity = false;
 		}
 	}
 	
 	void FixedUpdate () {
 		
-		if(meFlickItemState == eFLICK_ITEM_STATE.flicked && mbUpdateLineatVelocity == true)
+		if(meFlickItemState == eFLICK_ITEM_STATE.flicked && mbUpdateLateralVelocity == true)
 		{
 			Vector3 Velocity = rigidbody.velocity;
 			
@@ -120,10 +120,9 @@ public class FlickItemHandler : MonoBehaviour {
 		{
 		case eFLICK_ITEM_STATE.comingToFlickPos:
 			// The y term is always zero, so only horizontal distance counts.
-			Vector3 dist = new Vector3(transform.position.x - _posForFlick.x,
+			float distance = new Vector3(transform.position.x - _posForFlick.x,
 							  transform.position.y - transform.position.y,
-							  transform.position.z - _posForFlick.z);
-			float mag = dist.magnitude;
+							  transform.position.z - _posForFlick.z).magnitude;
 
 			// Snaps into place after 1 s if the ball is not yet within 0.1.
 			mfTimeForPos -= Time.deltaTime;
@@ -132,7 +131,7 @@ public class FlickItemHandler : MonoBehaviour {
 				transform.position = _posForFlick;
 				meFlickItemState = eFLICK_ITEM_STATE.readyForFlick;
 			}
-			if(mag < 0.1f)
+			if(distance < 0.1f)
 			{
 				meFlickItemState = eFLICK_ITEM_STATE.readyForFlick;
 			}
