@@ -256,20 +256,20 @@ public class GameManaging : MonoBehaviour {
 
 		TargetMomScript.instances.ActiveObject();
 		MaskTargetLevelCreating.instances.EnableCollider();
-		// Random.Range with ints excludes the upper bound, so val is 0 to 3 and each of the four
-		// branches can occur.
-		int val=Random.Range(0,4);
-		_levelStoreValue=val;
+		// Random.Range with ints excludes the upper bound, so targetMove is 0 to 3 and each of the
+		// four branches can occur.
+		int targetMove=Random.Range(0,4);
+		_levelStoreValue=targetMove;
 		
-		if(val==0)
+		if(targetMove==0)
 		{
 			TargetMomScript.instances.SetObjectRight();
 		
-		}else if(val==1)
+		}else if(targetMove==1)
 		{
 			TargetMomScript.instances.SetObjectLeft();
 		
-		}else if(val==2)
+		}else if(targetMove==2)
 		{
 			TargetMomScript.instances.MoveUp();
 		}else{
@@ -453,10 +453,10 @@ public class GameManaging : MonoBehaviour {
 	{
 		if(bonousList.Count>0)
 		{
-			foreach(GameObject row in bonousList)
+			foreach(GameObject bonousTarget in bonousList)
 			{
-				if(row!=null)
-					Destroy(row);
+				if(bonousTarget!=null)
+					Destroy(bonousTarget);
 			}
 			bonousList.Clear();
 		}
@@ -466,10 +466,10 @@ public class GameManaging : MonoBehaviour {
 	public	void ChangeHitPoint()
 	{
 		// Hit marker lasts half a second.
-		Vector3	newHItPoitn=new Vector3(_TargetHItPoint.x,_TargetHItPoint.y,_TargetHItPoint.z+5);	
-		GameObject	bouceObj=Instantiate(_plus,_TargetHItPoint,_plus.transform.rotation) as GameObject;
+		Vector3	newHitPoint=new Vector3(_TargetHItPoint.x,_TargetHItPoint.y,_TargetHItPoint.z+5);	
+		GameObject	hitMarker=Instantiate(_plus,_TargetHItPoint,_plus.transform.rotation) as GameObject;
 	
-		Destroy(bouceObj,0.5f);
+		Destroy(hitMarker,0.5f);
 	}
 	//coroutine
 	public	void	Timecheck()
@@ -517,9 +517,9 @@ public class GameManaging : MonoBehaviour {
 		_goalkeeper.transform.renderer.enabled=false;
 	}
 	//Screen Function declaration
-	public void CheckGameOnPauseOrResume(bool Checkbool)
+	public void CheckGameOnPauseOrResume(bool pause)
 	{
-		if(Checkbool)
+		if(pause)
 		{
 			SoundManager1.Instance.mBGMusicPlayer.Pause();
 			_ScreenManager.LoadScreen("OnPauseAndResume");

@@ -1,7 +1,7 @@
 public class GameplayScrManaging : GUIItemsManager
 {
 	public GUIItemButton _pause;
-	bool mcheck;
+	bool mpauseEnabled;
 	
 	public UnityEngine.GUIText _playerScore;
 	public UnityEngine.GUITexture _timecir;
@@ -37,17 +37,17 @@ public class GameplayScrManaging : GUIItemsManager
 
 	void Update ()
 	{
-		// mcheck holds the last state applied, so setDisabled runs only on a change. Pause is
+		// mpauseEnabled holds the last state applied, so setDisabled runs only on a change. Pause is
 		// enabled only while _checkPause is true.
-		if(mcheck && !GameManaging.instance._checkPause && !mcashPlay)
+		if(mpauseEnabled && !GameManaging.instance._checkPause && !mcashPlay)
 		{
 			_pause.setDisabled(true);
-			mcheck=false;
+			mpauseEnabled=false;
 		}
-		if(!mcheck && GameManaging.instance._checkPause && !mcashPlay)
+		if(!mpauseEnabled && GameManaging.instance._checkPause && !mcashPlay)
 		{
 			_pause.setDisabled(false);
-			mcheck=true;
+			mpauseEnabled=true;
 		}
 		checkUserButtonInput();
 	}

@@ -192,13 +192,13 @@ public class Goalkeeper : MonoBehaviour
 
     /// <summary>
     /// Marks the keeper as committed, then picks CurrentState from the predicted crossing x and the
-    /// ball height A.y, then plays the clip for that state in the country's style.
+    /// ball height ballPos.y, then plays the clip for that state in the country's style.
     /// </summary>
     public void CheckStateChange()
     {
         ReadyState = true;
 		WormState = true;
-        Vector3 A = EventManager.instance.footBall.transform.position;
+        Vector3 ballPos = EventManager.instance.footBall.transform.position;
         // The x-band choice is used only while the keeper's y rotation lies strictly between 125
         // and 240 degrees; otherwise the choice comes from the shot angle.
         if (GoalkeeperChar.eulerAngles.y > 125 && GoalkeeperChar.eulerAngles.y < 240)
@@ -209,7 +209,7 @@ public class Goalkeeper : MonoBehaviour
             // above 2 far. Exact values 1 and 2 fall through every band here.
             if (x >= 0f && x < 0.22f)
             {
-                if (A.y > 0.8f)
+                if (ballPos.y > 0.8f)
                     CurrentState = PlayerState.centertop;
                 else
                 {
@@ -230,13 +230,13 @@ public class Goalkeeper : MonoBehaviour
 
                 else
                 {
-                    if (A.y < 0.35f)
+                    if (ballPos.y < 0.35f)
                     {
                         CurrentState = PlayerState.Rightbend;
 
                     }
 
-                    else if (A.y >= 0.35f)
+                    else if (ballPos.y >= 0.35f)
                     {
                         CurrentState = PlayerState.midrightTop;
                     }
@@ -249,12 +249,12 @@ public class Goalkeeper : MonoBehaviour
 
             else if (x > 1f && x < 2f)
             {
-                if (A.y < 0.45f)
+                if (ballPos.y < 0.45f)
                 {
                     CurrentState = PlayerState.midrightmid;
                 }
 
-                else if (A.y > 0.45f && A.y < 0.8f)
+                else if (ballPos.y > 0.45f && ballPos.y < 0.8f)
                 {
                     CurrentState = PlayerState.rightSidemidflip;
                 }
@@ -275,12 +275,12 @@ public class Goalkeeper : MonoBehaviour
 				
                 else
                 {
-                    if (A.y < 0.5f)
+                    if (ballPos.y < 0.5f)
                     {
                         CurrentState = PlayerState.RightSide;
                     }
 
-                    else if (A.y >= 0.5f && A.y < 0.6f)
+                    else if (ballPos.y >= 0.5f && ballPos.y < 0.6f)
                     {
                         CurrentState = PlayerState.rightSidemidflip;
                     }
@@ -297,7 +297,7 @@ public class Goalkeeper : MonoBehaviour
             // x is still tested here; -0.15 to 0 counts as centre.
             if (x >= -0.15f && x < 0f)
             {
-                if (A.y > 0.8f)
+                if (ballPos.y > 0.8f)
                     CurrentState = PlayerState.centertop;
                 else
                 {
@@ -316,13 +316,13 @@ public class Goalkeeper : MonoBehaviour
 
                 else
                 {
-                    if (A.y < 0.35f)
+                    if (ballPos.y < 0.35f)
                     {
                         CurrentState = PlayerState.Leftbend;
 
                     }
 
-                    else if (A.y >= 0.35f && x >= -1f && x < -0.35f)
+                    else if (ballPos.y >= 0.35f && x >= -1f && x < -0.35f)
                     {
                         CurrentState = PlayerState.midleftTop;
                     }
@@ -335,12 +335,12 @@ public class Goalkeeper : MonoBehaviour
 
             else if (x < -1f && x > -2f)
             {
-                if (A.y < 0.45f)
+                if (ballPos.y < 0.45f)
                 {
                     CurrentState = PlayerState.midleftmid;
                 }
 
-                else if (A.y > 0.45f && A.y < 0.8f)
+                else if (ballPos.y > 0.45f && ballPos.y < 0.8f)
                 {
                     CurrentState = PlayerState.LeftSidemid;
                 }
@@ -363,11 +363,11 @@ public class Goalkeeper : MonoBehaviour
 
                 else
                 {
-                    if (A.y < 0.5f)
+                    if (ballPos.y < 0.5f)
                     {
                         CurrentState = PlayerState.LeftSideflip;
                     }
-                    else if (A.y >= 0.5f && A.y < 0.6f)
+                    else if (ballPos.y >= 0.5f && ballPos.y < 0.6f)
                     {
 
                         CurrentState = PlayerState.LeftSidemid;
@@ -403,7 +403,7 @@ public class Goalkeeper : MonoBehaviour
                 {
                     CurrentState = PlayerState.Leftbend;
                 }
-                else if (A.y > 0.6f)
+                else if (ballPos.y > 0.6f)
                 {
                     CurrentState = PlayerState.centertop;
                 }

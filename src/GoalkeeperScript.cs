@@ -69,14 +69,14 @@ public class GoalkeeperScript : MonoBehaviour
 				// cleared after the first choice. It is never set back to true here, so another
 				// shot gets no reaction until something outside this method resets it.
 				if ((transform.position-EventManagers.instance.footBall.transform.position).magnitude<8f&&constraint) {
-				Vector3 Vsrc=EventManagers.instance.footBall.transform.position+EventManagers.instance.footBall.transform.rigidbody.velocity*8f;
+				Vector3 Vahead=EventManagers.instance.footBall.transform.position+EventManagers.instance.footBall.transform.rigidbody.velocity*8f;
 				Vector3 Vfirst=EventManagers.instance.footBall.transform.position;
 				// Projects the ball's path straight onto the plane z = -3.5, using the current
 				// position and a point 8 s of velocity ahead. Example: ball at (1,0,5) with a
-				// velocity of (0.5,0,-10) gives Vsrc (5,0,-75), so x = 1 + (-8.5)(4)/(-80) =
+				// velocity of (0.5,0,-10) gives Vahead (5,0,-75), so x = 1 + (-8.5)(4)/(-80) =
 				// 1.425. If the velocity has no z part the divisor is zero and x becomes infinite
 				// or NaN.
-				x=Vfirst.x+((-3.5f-Vfirst.z)*(Vsrc.x-Vfirst.x)/(Vsrc.z-Vfirst.z));
+				x=Vfirst.x+((-3.5f-Vfirst.z)*(Vahead.x-Vfirst.x)/(Vahead.z-Vfirst.z));
 				CheckStateChange();
 				constraint=false;
 			}
@@ -87,9 +87,9 @@ public class GoalkeeperScript : MonoBehaviour
 		if (EventManagers.instance.footBall!=null) {
 			if(transform.position.x>EventManagers.instance.footBall.transform.position.x){
 				if ((transform.position-EventManagers.instance.footBall.transform.position).magnitude<8f&&constraint) {
-				Vector3 Vsrc=EventManagers.instance.footBall.transform.position+EventManagers.instance.footBall.transform.rigidbody.velocity*8f;
+				Vector3 Vahead=EventManagers.instance.footBall.transform.position+EventManagers.instance.footBall.transform.rigidbody.velocity*8f;
 				Vector3 Vfirst=EventManagers.instance.footBall.transform.position;
-				x=Vfirst.x+((-3.5f-Vfirst.z)*(Vsrc.x-Vfirst.x)/(Vsrc.z-Vfirst.z));
+				x=Vfirst.x+((-3.5f-Vfirst.z)*(Vahead.x-Vfirst.x)/(Vahead.z-Vfirst.z));
 				CheckStateChange();
 				constraint=false;
 			}

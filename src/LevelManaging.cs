@@ -81,7 +81,7 @@ public class LevelManaging : MonoBehaviour {
 		cameraPos = cameraScript.transform.position;
 		
 		 posX = UnityEngine.Random.Range (-10, 10);
-		 int x = UnityEngine.Random.Range (0, ValueXEasy.Length);
+		 int xIndex = UnityEngine.Random.Range (0, ValueXEasy.Length);
 		 
 		 cameraPos.x = -0.0001746873f;
 		
@@ -97,8 +97,7 @@ public class LevelManaging : MonoBehaviour {
 		// The cast truncates z, so -32 is stored as -32; a fractional z would lose its fraction
 		// here.
 		this.currentDistance = (int)cameraPos.z;
-		int dis = (int)cameraPos.z;
-		GameManaging.instance.saveDistance.Add(dis);
+		GameManaging.instance.saveDistance.Add((int)cameraPos.z);
 
 		 this._cam.mfcameraDistance = 20;
 		 this._cam._movingSpeed = 5;
@@ -133,7 +132,7 @@ public class LevelManaging : MonoBehaviour {
 		  	 cameraPos = cameraScript.transform.position;
 		
 		 this.posX = UnityEngine.Random.Range (-10, 10);
-		 int x = UnityEngine.Random.Range (0, ValueXEasy.Length);
+		 int veryEasyXIndex = UnityEngine.Random.Range (0, ValueXEasy.Length);
 		 
 		
 		 // The integer Range overload excludes its upper bound, so x lands in -10..9, never 10.
@@ -149,8 +148,7 @@ public class LevelManaging : MonoBehaviour {
 		 * **********************************/
 		Distance = Distance + cameraPos.z;
 		this.currentDistance = (int)cameraPos.z;
-		int dis = (int)cameraPos.z;
-		GameManaging.instance.saveDistance.Add(dis);
+		GameManaging.instance.saveDistance.Add((int)cameraPos.z);
 
 		 this._cam.mfcameraDistance = 20;
 		 this._cam._movingSpeed = 5;
@@ -163,7 +161,7 @@ public class LevelManaging : MonoBehaviour {
 		
 		 cameraPos = cameraScript.transform.position;
 		
-		 int x1 = UnityEngine.Random.Range (0,  ValueXEasy.Length);
+		 int easyXIndex = UnityEngine.Random.Range (0,  ValueXEasy.Length);
 		
 		
 		
@@ -179,8 +177,7 @@ public class LevelManaging : MonoBehaviour {
 		 * **********************************/
 		Distance = Distance + cameraPos.z;
 		this.currentDistance = (int)cameraPos.z;
-		int dis1 = (int)cameraPos.z;
-		GameManaging.instance.saveDistance.Add(dis1);
+		GameManaging.instance.saveDistance.Add((int)cameraPos.z);
 
 		 this._cam.mfcameraDistance = 20;
 		 this._cam._movingSpeed = 5;
@@ -193,7 +190,7 @@ public class LevelManaging : MonoBehaviour {
 		
 		 cameraPos = cameraScript.transform.position;
 		
-		 int x2 = UnityEngine.Random.Range (0,  ValueXMedium.Length);
+		 int mediumXIndex = UnityEngine.Random.Range (0,  ValueXMedium.Length);
 		
 		 // Medium onward also sets a longer camera distance (22) and faster movement (6) than the
 		 // easier levels (20 and 5).
@@ -209,8 +206,7 @@ public class LevelManaging : MonoBehaviour {
 		 * **********************************/
 		Distance = Distance + cameraPos.z;
 		this.currentDistance = (int)cameraPos.z;
-		int dis2 = (int)cameraPos.z;
-		GameManaging.instance.saveDistance.Add(dis2);
+		GameManaging.instance.saveDistance.Add((int)cameraPos.z);
 
 		this._cam.mfcameraDistance = 22;
 		 this._cam._movingSpeed = 6;
@@ -221,7 +217,7 @@ public class LevelManaging : MonoBehaviour {
 		
 		cameraPos = cameraScript.transform.position;
 		
-		 int x3 = UnityEngine.Random.Range (0,  ValueXHard.Length);
+		 int hardXIndex = UnityEngine.Random.Range (0,  ValueXHard.Length);
 		
 		 cameraPos.x =  UnityEngine.Random.Range (-18, 18);
 		
@@ -235,8 +231,7 @@ public class LevelManaging : MonoBehaviour {
 		 * **********************************/
 		Distance = Distance + cameraPos.z;
 		this.currentDistance = (int)cameraPos.z;
-		int dis3 = (int)cameraPos.z;
-		GameManaging.instance.saveDistance.Add(dis3);
+		GameManaging.instance.saveDistance.Add((int)cameraPos.z);
 
 		this._cam.mfcameraDistance = 22;
 		 this._cam._movingSpeed = 6;
@@ -248,7 +243,7 @@ public class LevelManaging : MonoBehaviour {
 		
 		cameraPos = cameraScript.transform.position;
 		
-		 int x4 = UnityEngine.Random.Range (0,  ValueXHard.Length);
+		 int veryHardXIndex = UnityEngine.Random.Range (0,  ValueXHard.Length);
 			
 		 cameraPos.x =  UnityEngine.Random.Range (-20, 20);
 		
@@ -263,8 +258,7 @@ public class LevelManaging : MonoBehaviour {
 		 * **********************************/
 		Distance = Distance + cameraPos.z;
 		this.currentDistance = (int)cameraPos.z;
-		int dis4 = (int)cameraPos.z;
-		GameManaging.instance.saveDistance.Add(dis4);
+		GameManaging.instance.saveDistance.Add((int)cameraPos.z);
 
 		this._cam.mfcameraDistance = 22;
 		 this._cam._movingSpeed = 6;

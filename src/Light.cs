@@ -3,7 +3,7 @@ using System.Collections;
 
 public class Light : MonoBehaviour {
 	private float mTime;
-	private bool mMove;
+	private bool mGrowing;
 	public float _maxValue;
     public float _minValue;
     private bool rotate;
@@ -18,18 +18,18 @@ public class Light : MonoBehaviour {
 	void Update () {
 		// While shrinking, x moves at 1 unit per second and y at 10, so y reaches _minValue well
 		// before x; only x decides when the phase ends.
-		if (!mMove)
+		if (!mGrowing)
 		{
             this.transform.localScale = new Vector3(Mathf.MoveTowards (this.transform.localScale.x,_minValue,  1 * Time.deltaTime),Mathf.MoveTowards (this.transform.localScale.y, _minValue, 10 * Time.deltaTime),this.transform.localScale.z);
             if (this.transform.localScale.x <= _minValue)
 			{
-                // This runs every frame until the coroutine flips mMove, so several ballposition
+                // This runs every frame until the coroutine flips mGrowing, so several reversePulse
                 // coroutines can be started at once.
-                StartCoroutine(ballposition());
+                StartCoroutine(reversePulse());
 			}
 		}
 
-		if (mMove)
+		if (mGrowing)
 		{
             this.transform.localScale = new Vector3(Mathf.MoveTowards (this.transform.localScale.x,_maxValue, 1 * Time.deltaTime),Mathf.MoveTowards (this.transform.localScale.y,_maxValue, 10 * Time.deltaTime),this.transform.localScale.z);
             if (this.transform.localScale.x >= _maxValue)
@@ -37,7 +37,7 @@ public class Light : MonoBehaviour {
                 // Tilting runs only after the light has grown to _maxValue, and stops when a
                 // coroutine clears rotate.
                 rotate = true;
-			StartCoroutine(ballposition());
+			StartCoroutine(reversePulse());
 			}
 		}
         if (rotate)
@@ -49,19 +49,18 @@ public class Light : MonoBehaviour {
     /// Waits a random 3 to 6 seconds, then reverses the pulse direction according to which end of
     /// the range x has reached.
     /// </summary>
-    IEnumerator ballposition()
+    IEnumerator reversePulse()
     {
-        float i = Random.Range(3f, 6f);
-        yield return new WaitForSeconds(i);
+        yield return new WaitForSeconds(Random.Range(3f, 6f));
             rotate = false;
             if (this.transform.localScale.x <= _minValue)
             {
-                mMove = true;
+                mGrowing = true;
             }
 
             if (this.transform.localScale.x >= _maxValue)
             {
-                mMove = false;
+                mGrowing = false;
             }
 
 
