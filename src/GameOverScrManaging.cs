@@ -29,7 +29,7 @@ public class GameOverScrManaging : GUIItemsManager
 		UnityEngine.PlayerPrefs.SetInt("CashPlayCount",(UnityEngine.PlayerPrefs.GetInt("CashPlayCount")+1));
 		if ((UnityEngine.PlayerPrefs.GetInt("RateApp")!=1)&& UnityEngine.PlayerPrefs.GetInt("CashPlayCount")>=4) 
 		{
-			  ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.RateApplication, string.Empty, new ExternalInterfaceHandler.ReceivedCallBack(this.InAppPurchase));
+			  ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.RateApplication, string.Empty, new ExternalInterfaceHandler.ReceivedCallBack(this.OnRateAppResult));
 		}
 		GameManaging.instance._ScreenBeforePause=gameObject.name;
 		
@@ -182,7 +182,7 @@ public class GameOverScrManaging : GUIItemsManager
 	/// <summary>
 	/// Only RateApplication is handled. The callback ignores every other request type.
 	/// </summary>
-	void InAppPurchase(eEXTERNAL_REQ_TYPE reqType, string requestedId, string receivedStatus){
+	void OnRateAppResult(eEXTERNAL_REQ_TYPE reqType, string requestedId, string receivedStatus){
 		switch(reqType)
 		{
 			case eEXTERNAL_REQ_TYPE.RateApplication:

@@ -30,10 +30,10 @@ public class GroupAEvent : GUIItemsManager {
 	public  Texture2D _tex;
 	private void Start () {
 		Init ();
-		int index = PlayerPrefs.GetInt("SelectedCountry");
+		int selectedCountry = PlayerPrefs.GetInt("SelectedCountry");
 		// Only SelectedCountry 0 to 3 highlights a row, so _glowObject needs four entries in group
 		// order. Any other country leaves every row plain.
-		switch (index) {
+		switch (selectedCountry) {
 		case 0:
 			_glowObject[0].transform.guiTexture.texture =  _tex;
 			break;
@@ -50,11 +50,11 @@ public class GroupAEvent : GUIItemsManager {
 		if(Application.loadedLevel == 2)
 		{
 			// Matches played is the player's own match count, shown for all four teams.
-			int totalMacth = TournamentControll.instances._playerMatchCount;
-			C1MpPoints.text = totalMacth.ToString();
-			C2MpPoints.text = totalMacth.ToString();
-			C3MpPoints.text = totalMacth.ToString();
-			C4MpPoints.text = totalMacth.ToString();
+			int playerMatchCount = TournamentControll.instances._playerMatchCount;
+			C1MpPoints.text = playerMatchCount.ToString();
+			C2MpPoints.text = playerMatchCount.ToString();
+			C3MpPoints.text = playerMatchCount.ToString();
+			C4MpPoints.text = playerMatchCount.ToString();
 			
 			C1WpPoints.text = TournamentControll.instances._currentCountry[0]._winCount.ToString();
 			C2WpPoints.text = TournamentControll.instances._currentCountry[1]._winCount.ToString();
@@ -83,9 +83,9 @@ public class GroupAEvent : GUIItemsManager {
 				// Unity's integer Random.Range excludes its upper bound, so this gives 1, 2 or 3.
 				// OppCountry is the first opponent, OppCountry1 the second and OppCountry2 the
 				// third. Each branch writes the other three group members once each.
-				int random = Random.Range(1,4);
-				PlayerPrefs.SetInt("OppCountry", random); 
-				switch (random) {
+				int randomTeam = Random.Range(1,4);
+				PlayerPrefs.SetInt("OppCountry", randomTeam); 
+				switch (randomTeam) {
 				case 1:
 					PlayerPrefs.SetInt("OppCountry1", 2);
 					PlayerPrefs.SetInt("OppCountry2", 3);
@@ -104,18 +104,18 @@ public class GroupAEvent : GUIItemsManager {
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 1)
 			{
 				// The first opponent is 0 half the time, and 2 or 3 a quarter of the time each.
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
 					PlayerPrefs.SetInt("OppCountry", 0); 
 					PlayerPrefs.SetInt("OppCountry1", 2);
 					PlayerPrefs.SetInt("OppCountry2", 3);
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
-					int random1 = Random.Range(2,4);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(2,4);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 2:
 						PlayerPrefs.SetInt("OppCountry1", 0);
 						PlayerPrefs.SetInt("OppCountry2", 3);
@@ -129,12 +129,12 @@ public class GroupAEvent : GUIItemsManager {
 			}
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 2)
 			{
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
-					int random1 = Random.Range(0,2);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(0,2);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 0:
 						PlayerPrefs.SetInt("OppCountry1", 1);
 						PlayerPrefs.SetInt("OppCountry2", 3);
@@ -145,7 +145,7 @@ public class GroupAEvent : GUIItemsManager {
 						break;
 					}
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
 					PlayerPrefs.SetInt("OppCountry", 3); 
 					PlayerPrefs.SetInt("OppCountry1", 0);
@@ -155,9 +155,9 @@ public class GroupAEvent : GUIItemsManager {
 			else
 			{
 				// Reached for any SelectedCountry other than 0, 1 or 2. Gives 0, 1 or 2.
-				int random = Random.Range(0,3);
-				PlayerPrefs.SetInt("OppCountry", random);
-				switch (random) {
+				int randomTeam = Random.Range(0,3);
+				PlayerPrefs.SetInt("OppCountry", randomTeam);
+				switch (randomTeam) {
 				case 0:
 					PlayerPrefs.SetInt("OppCountry1", 1);
 					PlayerPrefs.SetInt("OppCountry2", 2);

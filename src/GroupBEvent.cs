@@ -29,10 +29,10 @@ public class GroupBEvent : GUIItemsManager {
 	public  Texture2D _tex;
 	private void Start () {
 		Init ();
-		int index = PlayerPrefs.GetInt("SelectedCountry");
+		int selectedCountry = PlayerPrefs.GetInt("SelectedCountry");
 		// Only SelectedCountry 4 to 7 highlights a row, so _glowObject needs four entries in group
 		// order. Any other country leaves every row plain.
-		switch (index) {
+		switch (selectedCountry) {
 		case 4:
 			_glowObject[0].transform.guiTexture.texture =  _tex;
 			break;
@@ -49,11 +49,11 @@ public class GroupBEvent : GUIItemsManager {
 		if(Application.loadedLevel == 2)
 		{
 			// Matches played is the player's own match count, shown for all four teams.
-			int totalMacth = TournamentControll.instances._playerMatchCount;
-			C1MpPoints.text = totalMacth.ToString();
-			C2MpPoints.text = totalMacth.ToString();
-			C3MpPoints.text = totalMacth.ToString();
-			C4MpPoints.text = totalMacth.ToString();
+			int playerMatchCount = TournamentControll.instances._playerMatchCount;
+			C1MpPoints.text = playerMatchCount.ToString();
+			C2MpPoints.text = playerMatchCount.ToString();
+			C3MpPoints.text = playerMatchCount.ToString();
+			C4MpPoints.text = playerMatchCount.ToString();
 			
 			C1WpPoints.text = TournamentControll.instances._currentCountry[4]._winCount.ToString();
 			C2WpPoints.text = TournamentControll.instances._currentCountry[5]._winCount.ToString();
@@ -82,9 +82,9 @@ public class GroupBEvent : GUIItemsManager {
 				// The upper bound is exclusive, so this gives 5, 6 or 7. OppCountry is the first
 				// opponent, OppCountry1 the second and OppCountry2 the third. Each branch writes
 				// the other three group members once each.
-				int random = Random.Range(5,8);
-				PlayerPrefs.SetInt("OppCountry", random); 
-				switch (random) {
+				int randomTeam = Random.Range(5,8);
+				PlayerPrefs.SetInt("OppCountry", randomTeam); 
+				switch (randomTeam) {
 				case 5:
 					PlayerPrefs.SetInt("OppCountry1", 6);
 					PlayerPrefs.SetInt("OppCountry2", 7);
@@ -103,18 +103,18 @@ public class GroupBEvent : GUIItemsManager {
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 5)
 			{
 				// The first opponent is 4 half the time, and 6 or 7 a quarter of the time each.
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
 					PlayerPrefs.SetInt("OppCountry", 4); 
 					PlayerPrefs.SetInt("OppCountry1", 6);
 					PlayerPrefs.SetInt("OppCountry2", 7);
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
-					int random1 = Random.Range(6,8);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(6,8);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 6:
 						PlayerPrefs.SetInt("OppCountry1", 4);
 						PlayerPrefs.SetInt("OppCountry2", 7);
@@ -128,12 +128,12 @@ public class GroupBEvent : GUIItemsManager {
 			}
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 6)
 			{
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
-					int random1 = Random.Range(4,6);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(4,6);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 4:
 						PlayerPrefs.SetInt("OppCountry1", 5);
 						PlayerPrefs.SetInt("OppCountry2", 7);
@@ -144,7 +144,7 @@ public class GroupBEvent : GUIItemsManager {
 						break;
 					}
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
 					PlayerPrefs.SetInt("OppCountry", 7); 
 					PlayerPrefs.SetInt("OppCountry1", 4);
@@ -154,9 +154,9 @@ public class GroupBEvent : GUIItemsManager {
 			else
 			{
 				// Reached for any SelectedCountry other than 4, 5 or 6. Gives 4, 5 or 6.
-				int random = Random.Range(4,7);
-				PlayerPrefs.SetInt("OppCountry", random);
-				switch (random) {
+				int randomTeam = Random.Range(4,7);
+				PlayerPrefs.SetInt("OppCountry", randomTeam);
+				switch (randomTeam) {
 				case 4:
 					PlayerPrefs.SetInt("OppCountry1", 5);
 					PlayerPrefs.SetInt("OppCountry2", 6);

@@ -31,10 +31,10 @@ public class GroupCEvent : GUIItemsManager {
 	
 	private void Start () {
 		Init ();
-		int index = PlayerPrefs.GetInt("SelectedCountry");
+		int selectedCountry = PlayerPrefs.GetInt("SelectedCountry");
 		// Only SelectedCountry 8 to 11 highlights a row, so _glowObject needs four entries in
 		// group order. Any other country leaves every row plain.
-		switch (index) {
+		switch (selectedCountry) {
 		case 8:
 			_glowObject[0].transform.guiTexture.texture =  _tex;
 			break;
@@ -51,11 +51,11 @@ public class GroupCEvent : GUIItemsManager {
 		if(Application.loadedLevel == 2)
 		{
 			// Matches played is the player's own match count, shown for all four teams.
-			int totalMacth = TournamentControll.instances._playerMatchCount;
-			C1MpPoints.text = totalMacth.ToString();
-			C2MpPoints.text = totalMacth.ToString();
-			C3MpPoints.text = totalMacth.ToString();
-			C4MpPoints.text = totalMacth.ToString();
+			int playerMatchCount = TournamentControll.instances._playerMatchCount;
+			C1MpPoints.text = playerMatchCount.ToString();
+			C2MpPoints.text = playerMatchCount.ToString();
+			C3MpPoints.text = playerMatchCount.ToString();
+			C4MpPoints.text = playerMatchCount.ToString();
 			
 			C1WpPoints.text = TournamentControll.instances._currentCountry[8]._winCount.ToString();
 			C2WpPoints.text = TournamentControll.instances._currentCountry[9]._winCount.ToString();
@@ -85,9 +85,9 @@ public class GroupCEvent : GUIItemsManager {
 				// The upper bound is exclusive, so this gives 9, 10 or 11. OppCountry is the first
 				// opponent, OppCountry1 the second and OppCountry2 the third. Each branch writes
 				// the other three group members once each.
-				int random = Random.Range(9,12);
-				PlayerPrefs.SetInt("OppCountry", random); 
-				switch (random) {
+				int randomTeam = Random.Range(9,12);
+				PlayerPrefs.SetInt("OppCountry", randomTeam); 
+				switch (randomTeam) {
 				case 9:
 					PlayerPrefs.SetInt("OppCountry1", 10);
 					PlayerPrefs.SetInt("OppCountry2", 11);
@@ -106,18 +106,18 @@ public class GroupCEvent : GUIItemsManager {
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 9)
 			{
 				// The first opponent is 8 half the time, and 10 or 11 a quarter of the time each.
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
 					PlayerPrefs.SetInt("OppCountry", 8); 
 					PlayerPrefs.SetInt("OppCountry1", 10);
 					PlayerPrefs.SetInt("OppCountry2", 11);
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
-					int random1 = Random.Range(10,12);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(10,12);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 10:
 						PlayerPrefs.SetInt("OppCountry1", 8);
 						PlayerPrefs.SetInt("OppCountry2", 11);
@@ -131,12 +131,12 @@ public class GroupCEvent : GUIItemsManager {
 			}
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 10)
 			{
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
-					int random1 = Random.Range(8,10);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(8,10);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 8:
 						PlayerPrefs.SetInt("OppCountry1", 9);
 						PlayerPrefs.SetInt("OppCountry2", 11);
@@ -147,7 +147,7 @@ public class GroupCEvent : GUIItemsManager {
 						break;
 					}
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
 					PlayerPrefs.SetInt("OppCountry", 11); 
 					PlayerPrefs.SetInt("OppCountry1", 8);
@@ -157,9 +157,9 @@ public class GroupCEvent : GUIItemsManager {
 			else
 			{
 				// Reached for any SelectedCountry other than 8, 9 or 10. Gives 8, 9 or 10.
-				int random = Random.Range(8,11);
-				PlayerPrefs.SetInt("OppCountry", random);
-				switch (random) {
+				int randomTeam = Random.Range(8,11);
+				PlayerPrefs.SetInt("OppCountry", randomTeam);
+				switch (randomTeam) {
 				case 8:
 					PlayerPrefs.SetInt("OppCountry1", 9);
 					PlayerPrefs.SetInt("OppCountry2", 10);

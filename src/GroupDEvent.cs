@@ -29,10 +29,10 @@ public class GroupDEvent : GUIItemsManager {
 	public  Texture2D _tex;
 	private void Start () {
 		Init ();
-		int index = PlayerPrefs.GetInt("SelectedCountry");
+		int selectedCountry = PlayerPrefs.GetInt("SelectedCountry");
 		// Only SelectedCountry 12 to 15 highlights a row, so _glowObject needs four entries in group
 		// order. Any other country leaves every row plain.
-		switch (index) {
+		switch (selectedCountry) {
 		case 12:
 			_glowObject[0].transform.guiTexture.texture =  _tex;
 			break;
@@ -49,11 +49,11 @@ public class GroupDEvent : GUIItemsManager {
 		if(Application.loadedLevel == 2)
 		{
 			// Matches played is the player's own match count, shown for all four teams.
-			int totalMacth = TournamentControll.instances._playerMatchCount;
-			C1MpPoints.text = totalMacth.ToString();
-			C2MpPoints.text = totalMacth.ToString();
-			C3MpPoints.text = totalMacth.ToString();
-			C4MpPoints.text = totalMacth.ToString();
+			int playerMatchCount = TournamentControll.instances._playerMatchCount;
+			C1MpPoints.text = playerMatchCount.ToString();
+			C2MpPoints.text = playerMatchCount.ToString();
+			C3MpPoints.text = playerMatchCount.ToString();
+			C4MpPoints.text = playerMatchCount.ToString();
 			
 			C1WpPoints.text = TournamentControll.instances._currentCountry[12]._winCount.ToString();
 			C2WpPoints.text = TournamentControll.instances._currentCountry[13]._winCount.ToString();
@@ -82,9 +82,9 @@ public class GroupDEvent : GUIItemsManager {
 				// The upper bound is exclusive, so this gives 13, 14 or 15. OppCountry is the first
 				// opponent, OppCountry1 the second and OppCountry2 the third. Each branch writes
 				// the other three group members once each.
-				int random = Random.Range(13,16);
-				PlayerPrefs.SetInt("OppCountry", random); 
-				switch (random) {
+				int randomTeam = Random.Range(13,16);
+				PlayerPrefs.SetInt("OppCountry", randomTeam); 
+				switch (randomTeam) {
 				case 13:
 					PlayerPrefs.SetInt("OppCountry1", 14);
 					PlayerPrefs.SetInt("OppCountry2", 15);
@@ -103,18 +103,18 @@ public class GroupDEvent : GUIItemsManager {
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 13)
 			{
 				// The first opponent is 12 half the time, and 14 or 15 a quarter of the time each.
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
 					PlayerPrefs.SetInt("OppCountry", 12); 
 					PlayerPrefs.SetInt("OppCountry1", 14);
 					PlayerPrefs.SetInt("OppCountry2", 15);
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
-					int random1 = Random.Range(14,16);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(14,16);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 14:
 						PlayerPrefs.SetInt("OppCountry1", 12);
 						PlayerPrefs.SetInt("OppCountry2", 15);
@@ -128,12 +128,12 @@ public class GroupDEvent : GUIItemsManager {
 			}
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 14)
 			{
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
-					int random1 = Random.Range(12,14);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(12,14);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 12:
 						PlayerPrefs.SetInt("OppCountry1", 13);
 						PlayerPrefs.SetInt("OppCountry2", 15);
@@ -144,7 +144,7 @@ public class GroupDEvent : GUIItemsManager {
 						break;
 					}
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
 					PlayerPrefs.SetInt("OppCountry", 15); 
 					PlayerPrefs.SetInt("OppCountry1", 12);
@@ -154,9 +154,9 @@ public class GroupDEvent : GUIItemsManager {
 			else
 			{
 				// Reached for any SelectedCountry other than 12, 13 or 14. Gives 12, 13 or 14.
-				int random = Random.Range(12,15);
-				PlayerPrefs.SetInt("OppCountry", random);
-				switch (random) {
+				int randomTeam = Random.Range(12,15);
+				PlayerPrefs.SetInt("OppCountry", randomTeam);
+				switch (randomTeam) {
 				case 12:
 					PlayerPrefs.SetInt("OppCountry1", 13);
 					PlayerPrefs.SetInt("OppCountry2", 14);

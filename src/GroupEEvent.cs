@@ -29,10 +29,10 @@ public class GroupEEvent : GUIItemsManager {
 	public  Texture2D _tex;
 	private void Start () {
 		Init ();
-		int index = PlayerPrefs.GetInt("SelectedCountry");
+		int selectedCountry = PlayerPrefs.GetInt("SelectedCountry");
 		// Only SelectedCountry 16 to 19 highlights a row, so _glowObject needs four entries in group
 		// order. Any other country leaves every row plain.
-		switch (index) {
+		switch (selectedCountry) {
 		case 16:
 			_glowObject[0].transform.guiTexture.texture =  _tex;
 			break;
@@ -49,11 +49,11 @@ public class GroupEEvent : GUIItemsManager {
 		if(Application.loadedLevel == 2)
 		{
 			// Matches played is the player's own match count, shown for all four teams.
-			int totalMacth = TournamentControll.instances._playerMatchCount;
-			C1MpPoints.text = totalMacth.ToString();
-			C2MpPoints.text = totalMacth.ToString();
-			C3MpPoints.text = totalMacth.ToString();
-			C4MpPoints.text = totalMacth.ToString();
+			int playerMatchCount = TournamentControll.instances._playerMatchCount;
+			C1MpPoints.text = playerMatchCount.ToString();
+			C2MpPoints.text = playerMatchCount.ToString();
+			C3MpPoints.text = playerMatchCount.ToString();
+			C4MpPoints.text = playerMatchCount.ToString();
 			
 			C1WpPoints.text = TournamentControll.instances._currentCountry[16]._winCount.ToString();
 			C2WpPoints.text = TournamentControll.instances._currentCountry[17]._winCount.ToString();
@@ -82,9 +82,9 @@ public class GroupEEvent : GUIItemsManager {
 				// The upper bound is exclusive, so this gives 17, 18 or 19. OppCountry is the first
 				// opponent, OppCountry1 the second and OppCountry2 the third. Each branch writes
 				// the other three group members once each.
-				int random = Random.Range(17,20);
-				PlayerPrefs.SetInt("OppCountry", random); 
-				switch (random) {
+				int randomTeam = Random.Range(17,20);
+				PlayerPrefs.SetInt("OppCountry", randomTeam); 
+				switch (randomTeam) {
 				case 17:
 					PlayerPrefs.SetInt("OppCountry1", 18);
 					PlayerPrefs.SetInt("OppCountry2", 19);
@@ -103,18 +103,18 @@ public class GroupEEvent : GUIItemsManager {
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 17)
 			{
 				// The first opponent is 16 half the time, and 18 or 19 a quarter of the time each.
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
 					PlayerPrefs.SetInt("OppCountry", 16); 
 					PlayerPrefs.SetInt("OppCountry1", 18);
 					PlayerPrefs.SetInt("OppCountry2", 19);
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
-					int random1 = Random.Range(18,20);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(18,20);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 18:
 						PlayerPrefs.SetInt("OppCountry1", 16);
 						PlayerPrefs.SetInt("OppCountry2", 19);
@@ -128,12 +128,12 @@ public class GroupEEvent : GUIItemsManager {
 			}
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 18)
 			{
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
-					int random1 = Random.Range(16,18);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(16,18);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 16:
 						PlayerPrefs.SetInt("OppCountry1", 17);
 						PlayerPrefs.SetInt("OppCountry2", 19);
@@ -144,7 +144,7 @@ public class GroupEEvent : GUIItemsManager {
 						break;
 					}
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
 					PlayerPrefs.SetInt("OppCountry", 19); 
 					PlayerPrefs.SetInt("OppCountry1", 16);
@@ -154,9 +154,9 @@ public class GroupEEvent : GUIItemsManager {
 			else
 			{
 				// Reached for any SelectedCountry other than 16, 17 or 18. Gives 16, 17 or 18.
-				int random = Random.Range(16,19);
-				PlayerPrefs.SetInt("OppCountry", random);
-				switch (random) {
+				int randomTeam = Random.Range(16,19);
+				PlayerPrefs.SetInt("OppCountry", randomTeam);
+				switch (randomTeam) {
 				case 16:
 					PlayerPrefs.SetInt("OppCountry1", 17);
 					PlayerPrefs.SetInt("OppCountry2", 18);

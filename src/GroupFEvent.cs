@@ -29,10 +29,10 @@ public class GroupFEvent : GUIItemsManager {
 	public  Texture2D _tex;
 	private void Start () {
 		Init ();
-		int index = PlayerPrefs.GetInt("SelectedCountry");
+		int selectedCountry = PlayerPrefs.GetInt("SelectedCountry");
 		// Only SelectedCountry 20 to 23 highlights a row, so _glowObject needs four entries in group
 		// order. Any other country leaves every row plain.
-		switch (index) {
+		switch (selectedCountry) {
 		case 20:
 			_glowObject[0].transform.guiTexture.texture =  _tex;
 			break;
@@ -49,11 +49,11 @@ public class GroupFEvent : GUIItemsManager {
 		if(Application.loadedLevel == 2)
 		{
 			// Matches played is the player's own match count, shown for all four teams.
-			int totalMacth = TournamentControll.instances._playerMatchCount;
-			C1MpPoints.text = totalMacth.ToString();
-			C2MpPoints.text = totalMacth.ToString();
-			C3MpPoints.text = totalMacth.ToString();
-			C4MpPoints.text = totalMacth.ToString();
+			int playerMatchCount = TournamentControll.instances._playerMatchCount;
+			C1MpPoints.text = playerMatchCount.ToString();
+			C2MpPoints.text = playerMatchCount.ToString();
+			C3MpPoints.text = playerMatchCount.ToString();
+			C4MpPoints.text = playerMatchCount.ToString();
 			
 			C1WpPoints.text = TournamentControll.instances._currentCountry[20]._winCount.ToString();
 			C2WpPoints.text = TournamentControll.instances._currentCountry[21]._winCount.ToString();
@@ -82,9 +82,9 @@ public class GroupFEvent : GUIItemsManager {
 				// The upper bound is exclusive, so this gives 21, 22 or 23. OppCountry is the first
 				// opponent, OppCountry1 the second and OppCountry2 the third. Each branch writes
 				// the other three group members once each.
-				int random = Random.Range(21,24);
-				PlayerPrefs.SetInt("OppCountry", random); 
-				switch (random) {
+				int randomTeam = Random.Range(21,24);
+				PlayerPrefs.SetInt("OppCountry", randomTeam); 
+				switch (randomTeam) {
 				case 21:
 					PlayerPrefs.SetInt("OppCountry1", 22);
 					PlayerPrefs.SetInt("OppCountry2", 23);
@@ -103,18 +103,18 @@ public class GroupFEvent : GUIItemsManager {
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 21)
 			{
 				// The first opponent is 20 half the time, and 22 or 23 a quarter of the time each.
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
 					PlayerPrefs.SetInt("OppCountry", 20); 
 					PlayerPrefs.SetInt("OppCountry1", 22);
 					PlayerPrefs.SetInt("OppCountry2", 23);
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
-					int random1 = Random.Range(22,24);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(22,24);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 22:
 						PlayerPrefs.SetInt("OppCountry1", 20);
 						PlayerPrefs.SetInt("OppCountry2", 23);
@@ -128,12 +128,12 @@ public class GroupFEvent : GUIItemsManager {
 			}
 			else if(PlayerPrefs.GetInt("SelectedCountry") == 22)
 			{
-				int random = Random.Range(0,2);
-				if(random == 0)
+				int coinFlip = Random.Range(0,2);
+				if(coinFlip == 0)
 				{
-					int random1 = Random.Range(20,22);
-					PlayerPrefs.SetInt("OppCountry", random1); 
-					switch (random1) {
+					int randomTeam = Random.Range(20,22);
+					PlayerPrefs.SetInt("OppCountry", randomTeam); 
+					switch (randomTeam) {
 					case 20:
 						PlayerPrefs.SetInt("OppCountry1", 21);
 						PlayerPrefs.SetInt("OppCountry2", 23);
@@ -144,7 +144,7 @@ public class GroupFEvent : GUIItemsManager {
 						break;
 					}
 				}
-				if(random == 1)
+				if(coinFlip == 1)
 				{
 					PlayerPrefs.SetInt("OppCountry", 23); 
 					PlayerPrefs.SetInt("OppCountry1", 20);
@@ -154,9 +154,9 @@ public class GroupFEvent : GUIItemsManager {
 			else
 			{
 				// Reached for any SelectedCountry other than 20, 21 or 22. Gives 20, 21 or 22.
-				int random = Random.Range(20,23);
-				PlayerPrefs.SetInt("OppCountry", random);
-				switch (random) {
+				int randomTeam = Random.Range(20,23);
+				PlayerPrefs.SetInt("OppCountry", randomTeam);
+				switch (randomTeam) {
 				case 20:
 					PlayerPrefs.SetInt("OppCountry1", 21);
 					PlayerPrefs.SetInt("OppCountry2", 22);

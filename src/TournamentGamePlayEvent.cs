@@ -19,14 +19,14 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 	public GUIText _OppTeamName;
 
 	// New variables
-	int Counter;
+	int mselectedCountry;
 	/// <summary>
 	/// Set in Start, so it holds whichever instance of this screen started last.
 	/// </summary>
 	public static TournamentGamePlayEvent instances;
 
 	public GUIItemButton _PauseButton;
-	bool mcheck = false;
+	bool mpauseEnabled = false;
 
 	public Texture2D[] _falsgImage;
 	public GUITexture _playerFlag;
@@ -53,7 +53,7 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 		// Read once per screen start; the group screen is picked from this value in blocks of
 		// four, 0 to 3 giving GROUPA up to 28 to 31 giving GROUPH. A value of 32 or more matches
 		// no group.
-		Counter = PlayerPrefs.GetInt("SelectedCountry");
+		mselectedCountry = PlayerPrefs.GetInt("SelectedCountry");
 		mtime = Time.time;
 
 		// When ToStates is 1, markers 4 down to 0 are reset to the blank texture.
@@ -118,34 +118,34 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 				// Group tables are shown only while fewer than 3 matches are played and no
 				// knockout flag is set; from then on the qualify screen is used.
 				if (TournamentControll.instances._playerMatchCount < 3 && TournamentControll.instances._myTeamqualify == false && TournamentControll.instances._semifinalQualify == false && TournamentControll.instances._finalQualify == false && TournamentControll.instances._finalWin == false) {
-					if (Counter < 4) { _screenManager.LoadScreen("GROUPA"); }
+					if (mselectedCountry < 4) { _screenManager.LoadScreen("GROUPA"); }
 					;
 
-					if (Counter >= 4 && Counter < 8) {
+					if (mselectedCountry >= 4 && mselectedCountry < 8) {
 						_screenManager.LoadScreen("GROUPB");
 					}
 
-					if (Counter >= 8 && Counter < 12) {
+					if (mselectedCountry >= 8 && mselectedCountry < 12) {
 						_screenManager.LoadScreen("GROUPC");
 					}
 
-					if (Counter >= 12 && Counter < 16) {
+					if (mselectedCountry >= 12 && mselectedCountry < 16) {
 						_screenManager.LoadScreen("GROUPD");
 					}
 
-					if (Counter >= 16 && Counter < 20) {
+					if (mselectedCountry >= 16 && mselectedCountry < 20) {
 						_screenManager.LoadScreen("GROUPE");
 					}
 
-					if (Counter >= 20 && Counter < 24) {
+					if (mselectedCountry >= 20 && mselectedCountry < 24) {
 						_screenManager.LoadScreen("GROUPF");
 					}
 
-					if (Counter >= 24 && Counter < 28) {
+					if (mselectedCountry >= 24 && mselectedCountry < 28) {
 						_screenManager.LoadScreen("GROUPG");
 					}
 
-					if (Counter >= 28 && Counter < 32) {
+					if (mselectedCountry >= 28 && mselectedCountry < 32) {
 						_screenManager.LoadScreen("GROUPH");
 					}
 				}
@@ -169,17 +169,17 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 			}
 		}
 
-		// mcheck records whether pause was enabled for the current shot. When the shot flag
+		// mpauseEnabled records whether pause was enabled for the current shot. When the shot flag
 		// clears, pause is disabled again and _afterPopOver is set, which keeps it off after that.
-		if (mcheck == true && GameManaging.instance._playerchanceHit == false) {
+		if (mpauseEnabled == true && GameManaging.instance._playerchanceHit == false) {
 			TournamentControll.instances._afterPopOver = true;
 			_PauseButton.setDisabled(true);
-			mcheck = false;
+			mpauseEnabled = false;
 		}
 
-		if (mcheck == false && GameManaging.instance._playerchanceHit == true && TournamentControll.instances._firstTimeMainmenucall == true && TournamentControll.instances._afterPopOver == false) {
+		if (mpauseEnabled == false && GameManaging.instance._playerchanceHit == true && TournamentControll.instances._firstTimeMainmenucall == true && TournamentControll.instances._afterPopOver == false) {
 			_PauseButton.setDisabled(false);
-			mcheck = true;
+			mpauseEnabled = true;
 		}
 
 		// Input Key Handle...
@@ -202,36 +202,36 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 			}
 
 			// Uses the same group rule as Update: fewer than 3 matches and no qualify or final
-			// flag, with Counter picking the group in blocks of four.
+			// flag, with mselectedCountry picking the group in blocks of four.
 			if (item.name == "Table1" && TournamentControll.instances._playerMatchCount < 3 && TournamentControll.instances._myTeamqualify == false && TournamentControll.instances._semifinalQualify == false && TournamentControll.instances._finalQualify == false && TournamentControll.instances._finalWin == false) {
-				if (Counter < 4) { _screenManager.LoadScreen("GROUPA"); }
+				if (mselectedCountry < 4) { _screenManager.LoadScreen("GROUPA"); }
 				;
 
-				if (Counter >= 4 && Counter < 8) {
+				if (mselectedCountry >= 4 && mselectedCountry < 8) {
 					_screenManager.LoadScreen("GROUPB");
 				}
 
-				if (Counter >= 8 && Counter < 12) {
+				if (mselectedCountry >= 8 && mselectedCountry < 12) {
 					_screenManager.LoadScreen("GROUPC");
 				}
 
-				if (Counter >= 12 && Counter < 16) {
+				if (mselectedCountry >= 12 && mselectedCountry < 16) {
 					_screenManager.LoadScreen("GROUPD");
 				}
 
-				if (Counter >= 16 && Counter < 20) {
+				if (mselectedCountry >= 16 && mselectedCountry < 20) {
 					_screenManager.LoadScreen("GROUPE");
 				}
 
-				if (Counter >= 20 && Counter < 24) {
+				if (mselectedCountry >= 20 && mselectedCountry < 24) {
 					_screenManager.LoadScreen("GROUPF");
 				}
 
-				if (Counter >= 24 && Counter < 28) {
+				if (mselectedCountry >= 24 && mselectedCountry < 28) {
 					_screenManager.LoadScreen("GROUPG");
 				}
 
-				if (Counter >= 28 && Counter < 32) {
+				if (mselectedCountry >= 28 && mselectedCountry < 32) {
 					_screenManager.LoadScreen("GROUPH");
 				}
 			}

@@ -14,7 +14,7 @@ public class WorldCupEvent : GUIItemsManager {
 		// callback, so the request repeats until the callback reports back.
 		if (PlayerPrefs.GetInt("RateApp") != 1) {
 			// Send Request to Rate Application..
-			ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.RateApplication, string.Empty, InAppPurchase);
+			ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.RateApplication, string.Empty, OnRateAppResult);
 		}
 	}
 
@@ -33,7 +33,7 @@ public class WorldCupEvent : GUIItemsManager {
 
 	//-------------------------------------------------------------------------
 
-	private void InAppPurchase(eEXTERNAL_REQ_TYPE reqType, string requestedId, string receivedStatus) {
+	private void OnRateAppResult(eEXTERNAL_REQ_TYPE reqType, string requestedId, string receivedStatus) {
 		switch (reqType) {
 			case eEXTERNAL_REQ_TYPE.RateApplication:
 				// Any RateApplication callback marks the rating as done, whatever status string it

@@ -128,16 +128,16 @@ public class GroupGEvent : GUIItemsManager
             else if (PlayerPrefs.GetInt("SelectedCountry") == 25)
             {
                 // The draw is two-step: 24 comes up half the time, 26 and 27 a quarter each.
-                int randomTeam = Random.Range(0, 2);
+                int coinFlip = Random.Range(0, 2);
 
-                if (randomTeam == 0)
+                if (coinFlip == 0)
                 {
                     PlayerPrefs.SetInt("OppCountry", 24);
                     PlayerPrefs.SetInt("OppCountry1", 26);
                     PlayerPrefs.SetInt("OppCountry2", 27);
                 }
 
-                if (randomTeam == 1)
+                if (coinFlip == 1)
                 {
                     int _randomTeam = Random.Range(26, 28);
 
@@ -160,9 +160,9 @@ public class GroupGEvent : GUIItemsManager
             else if (PlayerPrefs.GetInt("SelectedCountry") == 26)
             {
                 // 24 and 25 come up a quarter of the time each, 27 half the time.
-                int randomTeam = Random.Range(0, 2);
+                int coinFlip = Random.Range(0, 2);
 
-                if (randomTeam == 0)
+                if (coinFlip == 0)
                 {
                     int _randomTeam = Random.Range(24, 26);//24,25
                     PlayerPrefs.SetInt("OppCountry", _randomTeam);
@@ -181,7 +181,7 @@ public class GroupGEvent : GUIItemsManager
                     }
                 }
 
-                if (randomTeam == 1)
+                if (coinFlip == 1)
                 {
                     PlayerPrefs.SetInt("OppCountry", 27);
                     PlayerPrefs.SetInt("OppCountry1", 24);

@@ -123,16 +123,16 @@ public class GroupHEvent : GUIItemsManager {
             else if (PlayerPrefs.GetInt("SelectedCountry") == 29)
             {
                 // 28 comes up half the time, 30 and 31 a quarter each.
-                int randomTeam = Random.Range(0, 2);
+                int coinFlip = Random.Range(0, 2);
 
-                if (randomTeam == 0)
+                if (coinFlip == 0)
                 {
                     PlayerPrefs.SetInt("OppCountry", 28);
                     PlayerPrefs.SetInt("OppCountry1", 30);
                     PlayerPrefs.SetInt("OppCountry2", 31);
                 }
 
-                if (randomTeam == 1)
+                if (coinFlip == 1)
                 {
                     int _randomTeam = Random.Range(30, 32);
 
@@ -155,9 +155,9 @@ public class GroupHEvent : GUIItemsManager {
             else if (PlayerPrefs.GetInt("SelectedCountry") == 30)
             {
                 // 28 and 29 come up a quarter of the time each, 31 half the time.
-                int randomTeam = Random.Range(0, 2);
+                int coinFlip = Random.Range(0, 2);
 
-                if (randomTeam == 0)
+                if (coinFlip == 0)
                 {
                     int _randomTeam = Random.Range(28, 30);//28,29
                     PlayerPrefs.SetInt("OppCountry", _randomTeam);
@@ -176,7 +176,7 @@ public class GroupHEvent : GUIItemsManager {
                     }
                 }
 
-                if (randomTeam == 1)
+                if (coinFlip == 1)
                 {
                     PlayerPrefs.SetInt("OppCountry", 31);
                     PlayerPrefs.SetInt("OppCountry1", 28);
