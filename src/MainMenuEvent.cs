@@ -21,7 +21,7 @@ public class MainMenuEvent : GUIItemsManager {
 	public int _groupSelection;
 	public string[] _loadScreen;
 	public AudioSource _clip;
-	GameObject  o1;
+	GameObject  mmainCamera;
 	public Texture2D[] _audioImage;
 	public GUIItemButton _audioButton;
 	public GameObject  _subScreenManager;
@@ -85,7 +85,7 @@ public class MainMenuEvent : GUIItemsManager {
 				_groupSelection = 8;
 			}
 		
-		o1 =GameObject.Find("Main Camera");
+		mmainCamera =GameObject.Find("Main Camera");
 		
 	// "Audio" is 0 for sound on and 1 for muted; any other stored value changes neither volume nor
 	// button images.
@@ -95,7 +95,7 @@ public class MainMenuEvent : GUIItemsManager {
 			_audioButton.guiTexture.texture = _audioImage[0];
 			_audioButton._texNormalState = _audioImage[0];
 			_audioButton._texSelectedState = _audioImage[1];
-			o1.audio.volume =1;
+			mmainCamera.audio.volume =1;
 			
 		}		
 	if(	PlayerPrefs.GetInt("Audio") == 1)
@@ -104,7 +104,7 @@ public class MainMenuEvent : GUIItemsManager {
 			_audioButton.guiTexture.texture = _audioImage[2];
 			_audioButton._texNormalState = _audioImage[2];
 			_audioButton._texSelectedState = _audioImage[3];
-			o1.audio.volume =0;
+			mmainCamera.audio.volume =0;
 		}
 	if(PlayerPrefs.GetInt("Removeaddsave") == 1)
 		{
@@ -206,7 +206,7 @@ public class MainMenuEvent : GUIItemsManager {
 					{
 						PlayerPrefs.SetInt("Audio",1);
 						AudioListener.volume = 0f;
-						o1.audio.volume =0;
+						mmainCamera.audio.volume =0;
 						_audioButton.guiTexture.texture = _audioImage[2];
 						_audioButton._texNormalState = _audioImage[2];
 						_audioButton._texSelectedState = _audioImage[3];
@@ -217,7 +217,7 @@ public class MainMenuEvent : GUIItemsManager {
 					{
 						PlayerPrefs.SetInt("Audio",0);
 						AudioListener.volume = 1f;
-						o1.audio.volume =1;
+						mmainCamera.audio.volume =1;
 						_audioButton.guiTexture.texture = _audioImage[0];
 						_audioButton._texNormalState = _audioImage[0];
 						_audioButton._texSelectedState = _audioImage[1];

@@ -29,7 +29,7 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 	public GameObject[] _hardDefenderRight;
 	public GameObject[] _VeryHardDefender;
 	public GameObject _currentDefender;
-	Vector3 Pointpos1;
+	Vector3 easyPointpos;
 	Vector3 generationpos;
 	Vector3 easyLevelDefPos;
 	Vector3 mediumleveldefpos;
@@ -106,29 +106,29 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The argument t is always overwritten by a random pick, so its incoming value is ignored.
+	/// targetIndex is always overwritten by a random pick, so its incoming value is ignored.
 	/// </summary>
-	public void EasyModeTargetCreation(int t)
+	public void EasyModeTargetCreation(int targetIndex)
 	{
 		_TargetView.transform.active=true;
 	
-		int s= Random.Range(0, 2);
+		int viewSide= Random.Range(0, 2);
 	
-		if(s==0)
+		if(viewSide==0)
 		{	
 			_TargetView.transform.localPosition=_upTargetViewPostion;
 			// Upper view uses target slots 0 to 14 and lower view uses 15 to 19, so _targetpos and
 			// _collisionPos need at least 20 entries.
-			t= Random.Range(0, 15);
+			targetIndex= Random.Range(0, 15);
 		}
 		else
 		{	
 			_TargetView.transform.localPosition=_downTargetViewPostion;
-			t= Random.Range(15, 20);
+			targetIndex= Random.Range(15, 20);
 		}
 		
-		_target.localPosition=_targetpos[t].position;
-		_collision.position=_collisionPos[t].position;
+		_target.localPosition=_targetpos[targetIndex].position;
+		_collision.position=_collisionPos[targetIndex].position;
 		
 		
 		// Assumes _collision has at least three children, each with a collider.
@@ -210,7 +210,7 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 		Vector3 _dir = (GameManaging.instance.soccer.transform.position - GameManaging.instance.goalkeeper.transform.position).normalized;
 		// Random distance along the ball-to-keeper line, with both limits taken from the keeper's
 		// z. For a keeper at z = 10 the range is -9 to -5.
-		Pointpos1 = GameManaging.instance.goalkeeper.transform.position+_dir*Random.Range(-((GameManaging.instance.goalkeeper.transform.position.z)-1),-((GameManaging.instance.goalkeeper.transform.position.z)-5));
+		easyPointpos = GameManaging.instance.goalkeeper.transform.position+_dir*Random.Range(-((GameManaging.instance.goalkeeper.transform.position.z)-1),-((GameManaging.instance.goalkeeper.transform.position.z)-5));
 		int index = Random.Range (0,_EasyDefender.Length);
 		_currentDefender=Instantiate(_EasyDefender[index].gameObject,_EasyDefender[index].gameObject.transform.position,Quaternion.identity) as GameObject;
 		easyLevelDefPos=_currentDefender.transform.position;
@@ -219,13 +219,13 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 		// and to the left otherwise.
 		if(GameManaging.instance.soccer.transform.position.x<=0)
 		{
-			easyLevelDefPos= Pointpos1+Vector3.right*Random.Range(1f,2f);
+			easyLevelDefPos= easyPointpos+Vector3.right*Random.Range(1f,2f);
 			_currentDefender.transform.position=easyLevelDefPos;
 		}
 		
 		if(GameManaging.instance.soccer.transform.position.x>0)
 		{
-			easyLevelDefPos=Pointpos1+Vector3.left*Random.Range(1f,2f);
+			easyLevelDefPos=easyPointpos+Vector3.left*Random.Range(1f,2f);
 			_currentDefender.transform.position=easyLevelDefPos;
 		}
 		
@@ -261,18 +261,18 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 					if(GameManaging.instance.soccer.transform.position.x<-5)
 					{
 					_currentDefender=Instantiate(_MediumDefenderLeft[index1].gameObject,_MediumDefenderLeft[index1].gameObject.transform.position,Quaternion.identity) as GameObject;
-					Vector3 s1=_currentDefender.transform.position;
+					Vector3 defenderPos=_currentDefender.transform.position;
 					// Left-band defender stands 25 units ahead of the ball in z and level with it
 					// in x, clamped to no further left than -10.
-					s1.z=GameManaging.instance.soccer.transform.position.z+25f;
-					s1.x=GameManaging.instance.soccer.transform.position.x;
-					_currentDefender.transform.position=s1;
+					defenderPos.z=GameManaging.instance.soccer.transform.position.z+25f;
+					defenderPos.x=GameManaging.instance.soccer.transform.position.x;
+					_currentDefender.transform.position=defenderPos;
 					
 					if(_currentDefender.transform.position.x<-10f)
 					{
-						Vector3 mp=_currentDefender.transform.position;
-						mp.x=-10f;
-						_currentDefender.transform.position=mp;
+						Vector3 clampedPos=_currentDefender.transform.position;
+						clampedPos.x=-10f;
+						_currentDefender.transform.position=clampedPos;
 					}
 					}
 				}
@@ -283,17 +283,17 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 					if(GameManaging.instance.soccer.transform.position.x<15)
 					{
 					_currentDefender=Instantiate(_MediumDefenderRight[index1].gameObject,_MediumDefenderRight[index1].gameObject.transform.position,Quaternion.identity) as GameObject;
-					Vector3 s=_currentDefender.transform.position;
+					Vector3 defenderPos=_currentDefender.transform.position;
 					// Right-band defender stands 30 units ahead in z; any x above 4 is moved to
 					// 3.
-					s.z=GameManaging.instance.soccer.transform.position.z+30f;
-					s.x=GameManaging.instance.soccer.transform.position.x;
-					_currentDefender.transform.position=s;
+					defenderPos.z=GameManaging.instance.soccer.transform.position.z+30f;
+					defenderPos.x=GameManaging.instance.soccer.transform.position.x;
+					_currentDefender.transform.position=defenderPos;
 					if(_currentDefender.transform.position.x>4f)
 					{
-						Vector3 pst=_currentDefender.transform.position;
-						pst.x=3f;
-						_currentDefender.transform.position=	pst;
+						Vector3 clampedPos=_currentDefender.transform.position;
+						clampedPos.x=3f;
+						_currentDefender.transform.position=	clampedPos;
 					}
 					}
 				}
@@ -307,9 +307,9 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 			/*Hard Level------------------------------*/
 			case 2:
 			Vector3 _dir2 = (GameManaging.instance.goalkeeper.transform.position-GameManaging.instance.soccer.transform.position).normalized;
-			// Random.Range with int arguments gives 0, 1 or 2, and Pointpos2 is not used
+			// Random.Range with int arguments gives 0, 1 or 2, and hardPointpos is not used
 			// afterwards.
-			Vector3 Pointpos2=GameManaging.instance.goalkeeper.transform.position+_dir2*Random.Range(0,3);
+			Vector3 hardPointpos=GameManaging.instance.goalkeeper.transform.position+_dir2*Random.Range(0,3);
 			int index2 = Random.Range (0,_hardDefender.Length);
 			#region
 			
@@ -329,16 +329,16 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 					if(GameManaging.instance.soccer.transform.position.x<-6)
 					{
 				_currentDefender=Instantiate(_hardDefenderLeft[0].gameObject,_hardDefenderLeft[0].gameObject.transform.position,Quaternion.identity) as GameObject;
-					Vector3 spd=_currentDefender.transform.position;
-					spd.x=GameManaging.instance.soccer.transform.position.x;
-					spd.z=GameManaging.instance.soccer.transform.position.z+35f;
-					_currentDefender.transform.position=spd;
+					Vector3 defenderPos=_currentDefender.transform.position;
+					defenderPos.x=GameManaging.instance.soccer.transform.position.x;
+					defenderPos.z=GameManaging.instance.soccer.transform.position.z+35f;
+					_currentDefender.transform.position=defenderPos;
 					// Left-side x below -8 is set to -7.
 					if(_currentDefender.transform.position.x<-8f)
 					{
-						Vector3 df=_currentDefender.transform.position;
-						df.x=-7f;
-						_currentDefender.transform.position=df;
+						Vector3 clampedPos=_currentDefender.transform.position;
+						clampedPos.x=-7f;
+						_currentDefender.transform.position=clampedPos;
 					}
 					
 					
@@ -350,16 +350,16 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 					if(GameManaging.instance.soccer.transform.position.x<18)
 					{
 				_currentDefender=Instantiate(_hardDefenderRight[0].gameObject,_hardDefenderRight[0].gameObject.transform.position,Quaternion.identity) as GameObject;
-					Vector3 pt=_currentDefender.transform.position;
-					pt.x=GameManaging.instance.soccer.transform.position.x;
-					pt.z=GameManaging.instance.soccer.transform.position.z+35f;
-					_currentDefender.transform.position=pt;
+					Vector3 defenderPos=_currentDefender.transform.position;
+					defenderPos.x=GameManaging.instance.soccer.transform.position.x;
+					defenderPos.z=GameManaging.instance.soccer.transform.position.z+35f;
+					_currentDefender.transform.position=defenderPos;
 					// Right-side x above 4 is set to 3.
 					if(_currentDefender.transform.position.x>4f)
 					{
-						Vector3 dfv=_currentDefender.transform.position;
-						dfv.x=3f;
-						_currentDefender.transform.position=dfv;
+						Vector3 clampedPos=_currentDefender.transform.position;
+						clampedPos.x=3f;
+						_currentDefender.transform.position=clampedPos;
 					}
 					
 					}

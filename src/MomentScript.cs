@@ -3,8 +3,8 @@ using System;
 using UnityEngine;
  
 /// <summary>
-/// Shuttles the target (local space) and its collider (world space) between two fixed points. Reset
-/// false means heading to the first point, true means heading to the second.
+/// Shuttles the target (local space) and its collider (world space) between two fixed points.
+/// _towardSecondPoint false means heading to the first point, true means heading to the second.
 /// </summary>
 public class MomentScript : MonoBehaviour
 {
@@ -14,7 +14,7 @@ public class MomentScript : MonoBehaviour
 	public Transform [] _colliderMomentPoint;
 	public float _targetSpeed;
 	public float _colliderSpeed;
-	bool Reset;
+	bool _towardSecondPoint;
 	public static MomentScript instances;
 	public int _store;
 	void Start ()
@@ -26,31 +26,31 @@ public class MomentScript : MonoBehaviour
 	{
 		// Both objects step toward the first point at their own speeds, but only the target's
 		// distance decides when the leg is over.
-		if(!Reset )
+		if(!_towardSecondPoint )
 		{
 			_target.transform.localPosition = Vector3.MoveTowards(_target.transform.localPosition ,new Vector3(-1.45f,1.86f ,2.6f) , _targetSpeed * Time.deltaTime);
             _collider.transform.position = Vector3.MoveTowards(_collider.transform.position, new Vector3(-5.14f, -2.48f, -0.397982f), _colliderSpeed * Time.deltaTime);
            
 		}
-		if(Vector3.Distance(_target.transform.localPosition , new Vector3(-1.45f,1.86f ,2.6f)) < 0.02f && !Reset)
+		if(Vector3.Distance(_target.transform.localPosition , new Vector3(-1.45f,1.86f ,2.6f)) < 0.02f && !_towardSecondPoint)
 		{
 			// On arrival both objects are snapped exactly onto the first point, so a slower
 			// collider cannot stay behind from one leg to the next.
-			Reset = true;
+			_towardSecondPoint = true;
             _target.transform.localPosition = new Vector3(-1.45f, 1.86f, 2.6f);
             _collider.transform.position = new Vector3(-5.14f, -2.48f, -0.397982f);
 		}
-		if(Reset)
+		if(_towardSecondPoint)
 		{
             _target.transform.localPosition = Vector3.MoveTowards(_target.transform.localPosition, new Vector3(1.36f, -1.71f, 2.6f), _targetSpeed * Time.deltaTime);
             _collider.transform.position = Vector3.MoveTowards(_collider.transform.position, new Vector3(1.878076f, 0.8257884f, -0.397982f), _colliderSpeed * Time.deltaTime);
 		}
 		// Same snap at the second point, then the direction flips back.
-		if(Vector3.Distance(_target.transform.localPosition , new Vector3(1.36f,-1.71f ,2.6f)) < 0.02f && Reset)
+		if(Vector3.Distance(_target.transform.localPosition , new Vector3(1.36f,-1.71f ,2.6f)) < 0.02f && _towardSecondPoint)
 		{
             _target.transform.localPosition = new Vector3(1.36f ,-1.71f,2.6f);
             _collider.transform.position = new Vector3(1.878076f, 0.8257884f, -0.397982f);
-			Reset = false ;
+			_towardSecondPoint = false ;
 		}
 		
 		
@@ -62,28 +62,28 @@ public class MomentScript : MonoBehaviour
 	/// </summary>
 	public void  ReSet ()
 	{
-		int i;
+		int startEnd;
 		if(!GameManaging.instance._hitTarget)
 		{
-		   	i = UnityEngine.Random.Range(0,2);
-            _store = i;
+		   	startEnd = UnityEngine.Random.Range(0,2);
+            _store = startEnd;
 		}
 		else
 		{
-			i = _store;
+			startEnd = _store;
 		}
-		if(i == 0)
+		if(startEnd == 0)
 		{
             _target.transform.localPosition = new Vector3(1.36f, -1.71f, 2.6f);
             _collider.transform.position = new Vector3(1.878076f, 0.8257884f, -0.397982f);
-            Reset = false;
+            _towardSecondPoint = false;
 	
 		}
 		else
 		{
             _target.transform.localPosition = new Vector3(-1.45f, 1.86f, 2.6f);
             _collider.transform.position = new Vector3(-5.14f, -2.48f, -0.397982f);
-		    Reset = true ;
+		    _towardSecondPoint = true ;
 		}
 		
 	}

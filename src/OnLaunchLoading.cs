@@ -7,14 +7,14 @@ public class OnLaunchLoading : GUIItemsManager {
 	/// <summary>
 	/// Static, so the value survives scene reloads for the rest of the app session.
 	/// </summary>
-	static int OnLaunch = 0;
+	static int _timesShown = 0;
 	
 	void Start() 
     {
         #region New
 		// Only the first showing in a session waits 4 seconds before its entry animation; later
 		// showings start straight away.
-		if(OnLaunch==0){
+		if(_timesShown==0){
 			_LoadingObj._InitialStartDelay = 4.0f;
 		}else{
 			_LoadingObj._InitialStartDelay = 0.0f;
@@ -28,7 +28,7 @@ public class OnLaunchLoading : GUIItemsManager {
     {
 		
 		// Counted before leaving, so the next time this screen loads it skips the delay.
-		OnLaunch++;
+		_timesShown++;
 		_screenManager.LoadScreen("NewMainMenuScreen11");
     }
 

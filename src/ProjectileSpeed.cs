@@ -18,22 +18,22 @@ public class ProjectileSpeed : MonoBehaviour {
     public float InitialVelocity(Vector3 targetPoint, Transform objectToMove, float angle)
 {
     //1. isolate the X-Z coordinates and make a Vector3
-    Vector3 p2 = new Vector3(targetPoint.x, objectToMove.position.y, targetPoint.z);
+    Vector3 flatTarget = new Vector3(targetPoint.x, objectToMove.position.y, targetPoint.z);
     //2. rotate the object to face the target
-    objectToMove.LookAt(p2);
+    objectToMove.LookAt(flatTarget);
     //3. get the target height (y value or vertical) relative to the pivot
     //   of the GameObject we are using to shoot the object from.
-    Vector3 p1 = (targetPoint - objectToMove.position).normalized;
+    Vector3 toTarget = (targetPoint - objectToMove.position).normalized;
     //4. Using the dot product between a projected point on the ground
     //   and the angle we want to shoot the object at, we can get the angle the Raybullet needs to shoot at.
-    float θ = Vector3.Angle(p1, objectToMove.forward);
+    float θ = Vector3.Angle(toTarget, objectToMove.forward);
     //5. adjust the angle to account for the Cannon object not having it's pivot at the base.
     objectToMove.Rotate(-angle, 0, 0);
     //6. Get the angle relative to the new object rotation.
     float θ2 = 2 * angle;
-    //7. target height (y value or vertical) in place after the 
+    //7. distance to the target in place after the 
     //   transforms are adjusted.
-    float height = Vector3.Distance(targetPoint, objectToMove.position);
+    float distance = Vector3.Distance(targetPoint, objectToMove.position);
     //8. this is useful for simplifing the algebra format, Cos²(θ)
     float cosSquared = (Mathf.Cos(θ * Mathf.Deg2Rad)) * (Mathf.Cos(θ * Mathf.Deg2Rad));
     //9. if the target is above the Cannon, it's gotta be slightly different that if it's below.
@@ -46,7 +46,7 @@ public class ProjectileSpeed : MonoBehaviour {
         float B_equation = Mathf.Sin(C1_equation * Mathf.Deg2Rad); //this is a portion of the velocity equation
         float A_equation = Mathf.Sin(θ * Mathf.Deg2Rad);           //this is another portion of the velocity equation
         //squrt(d * g * cos²(θ) / sin(2θ - θ) - sin(θ))
-        float V_initial = Mathf.Sqrt(Mathf.Abs(height * Mathf.Abs(Physics.gravity.y) * cosSquared / (B_equation - A_equation)));
+        float V_initial = Mathf.Sqrt(Mathf.Abs(distance * Mathf.Abs(Physics.gravity.y) * cosSquared / (B_equation - A_equation)));
         return V_initial; //this is the return value for this function of type float
     }
     else //below objectToMove.position.y
@@ -55,7 +55,7 @@ public class ProjectileSpeed : MonoBehaviour {
         float C1_equation = θ2 + θ;
         float B_equation = Mathf.Sin(C1_equation * Mathf.Deg2Rad); //this is a portion of the velocity equation
         float A_equation = Mathf.Sin(θ * Mathf.Deg2Rad);           //this is another portion of the velocity equation
-        float V_initial = Mathf.Sqrt(Mathf.Abs(height * Mathf.Abs(Physics.gravity.y) * cosSquared / (B_equation + A_equation)));
+        float V_initial = Mathf.Sqrt(Mathf.Abs(distance * Mathf.Abs(Physics.gravity.y) * cosSquared / (B_equation + A_equation)));
         return V_initial; //this is the return value for this function of type float
     }
 }

@@ -11,19 +11,19 @@ public class ProjectileVelocity : MonoBehaviour
     {
 
         //1. isolate the X-Z coordinates and make a Vector3
-        Vector3 p2 = new Vector3(targetPoint.x, objectToMove.position.y, targetPoint.z);
+        Vector3 flatTarget = new Vector3(targetPoint.x, objectToMove.position.y, targetPoint.z);
 
         //2. rotate the object to face the target
-        objectToMove.LookAt(p2);
+        objectToMove.LookAt(flatTarget);
 
 
         //3. get the target height (y value or vertical) relative to the pivot
         //   of the GameObject we are using to shoot the object from.
-        Vector3 p1 = (targetPoint - objectToMove.position).normalized;
+        Vector3 toTarget = (targetPoint - objectToMove.position).normalized;
 
         //4. Using the dot product between a projected point on the ground
         //   and the angle we want to shoot the RayBullet at.
-        float θ = Vector3.Angle(p1, objectToMove.forward);
+        float θ = Vector3.Angle(toTarget, objectToMove.forward);
 
 
         //5. adjust the angle to account for the Cannon object not having it's pivot at the base.
@@ -33,9 +33,9 @@ public class ProjectileVelocity : MonoBehaviour
         //6. Get the angle relative to the new object rotation.
         float θ2 = 2 * angle;
 
-        //7. target height (y value or vertical) in place after the 
+        //7. distance to the target in place after the 
         //   transforms are adjusted.
-        float height = Vector3.Distance(targetPoint, objectToMove.position);
+        float distance = Vector3.Distance(targetPoint, objectToMove.position);
 
         //8. this is useful for simplifing the algebra format, Cos²(θ)
         float cosSquared = (Mathf.Cos(θ * Mathf.Deg2Rad)) * (Mathf.Cos(θ * Mathf.Deg2Rad));
@@ -49,15 +49,14 @@ public class ProjectileVelocity : MonoBehaviour
             float A_equation = Mathf.Sin(θ * Mathf.Deg2Rad);           //this is another portion of the velocity equation
 
             // Gravity magnitude is taken with Abs, so the sign of Physics.gravity.y has no effect.
-            float Eq = height * Mathf.Abs(Physics.gravity.y) * cosSquared;
+            float numerator = distance * Mathf.Abs(Physics.gravity.y) * cosSquared;
 
             // Zero when sin(2·angle − θ) equals sin(θ), for example angle 45 and θ 45, which makes
-            // Eq / Eq_2 infinite.
-            float Eq_2 = B_equation - A_equation;
+            // numerator / denominator infinite.
+            float denominator = B_equation - A_equation;
 
             //squrt(d * g * cos²(θ) / sin(2θ - θ) - sin(θ))
-            float V_initial = Mathf.Sqrt(Mathf.Abs(Eq / Eq_2));
-            return V_initial; //this is the return value for this function of type float
+            return Mathf.Sqrt(Mathf.Abs(numerator / denominator)); //this is the return value for this function of type float
 
         }
         else //below objectToMove.position.y
@@ -67,13 +66,12 @@ public class ProjectileVelocity : MonoBehaviour
             float A_equation = Mathf.Sin(θ * Mathf.Deg2Rad);           //this is another portion of the velocity equation
 
 
-            float Eq = height * Mathf.Abs(Physics.gravity.y) * cosSquared;
+            float numerator = distance * Mathf.Abs(Physics.gravity.y) * cosSquared;
 
-            float Eq_2 = B_equation + A_equation;
+            float denominator = B_equation + A_equation;
 
             //squrt(d * g * cos²(θ) / sin(2θ + θ) + sin(θ))
-            float V_initial = Mathf.Sqrt(Mathf.Abs(Eq / Eq_2));
-            return V_initial; //this is the return value for this function of type float
+            return Mathf.Sqrt(Mathf.Abs(numerator / denominator)); //this is the return value for this function of type float
 
         }
     }

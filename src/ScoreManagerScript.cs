@@ -24,27 +24,19 @@ public int[] _addScoreValue;
 		case 0:
 		// Adds _addScoreValue[i] times multiplier. With a value of 10 and a multiplier of 3, the
 		// score grows by 30; i outside 0 to 3 adds nothing.
-		int Quantity11=1*_addScoreValue[0];
-		int Multiply=multiplier*Quantity11;
-		_addScore=_addScore+Multiply;
+		_addScore=_addScore+multiplier*_addScoreValue[0];
 	break;
 	
 	case 1:
-		int Quantity12=1*_addScoreValue[1];
-		int Multiply1=multiplier*Quantity12;
-		_addScore=_addScore+Multiply1;
+		_addScore=_addScore+multiplier*_addScoreValue[1];
 	break;
 	
 	case 2:
-		int Quantity13=1*_addScoreValue[2];
-		int Multiply2=multiplier*Quantity13;
-		_addScore=_addScore+Multiply2;
+		_addScore=_addScore+multiplier*_addScoreValue[2];
 	break;
 	
 	case 3:
-		int Quantity14=1*_addScoreValue[3];
-		int Multiply3=multiplier*Quantity14;
-		_addScore=_addScore+Multiply3;
+		_addScore=_addScore+multiplier*_addScoreValue[3];
 	break;
 	}
 	}

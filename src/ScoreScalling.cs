@@ -57,14 +57,14 @@ public class ScoreScalling : MonoBehaviour
 	public void PerformAnimation ()
 	{
 		
-		float mf = _Curve.Evaluate(mfTime);
+		float fCurveValue = _Curve.Evaluate(mfTime);
 		
 		// Curve values below 1 are ignored, so the object never shrinks below its start scale.
-		if (mf >= 1)
+		if (fCurveValue >= 1)
 		{
 
-			_CurrentScale.x = _Scale.x * mf;
-			_CurrentScale.y = _Scale.y * mf;
+			_CurrentScale.x = _Scale.x * fCurveValue;
+			_CurrentScale.y = _Scale.y * fCurveValue;
 			gameObject.transform.localScale = _CurrentScale;
 		
 		}

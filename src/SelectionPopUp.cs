@@ -6,7 +6,7 @@ using UnityEngine;
 public class SelectionPopUp : GUIItemsManager
 {
 	float mtime;
-	bool _one;
+	bool _closeRequested;
 	void Start ()
 	{
 		Init();
@@ -15,12 +15,12 @@ public class SelectionPopUp : GUIItemsManager
 	void Update ()
 	{
 	
-		if(Time.time - mtime > 1f && !_one)
+		if(Time.time - mtime > 1f && !_closeRequested)
 		{
 			_screenManager.closeScreenManager();
 			
-			// _one stops the close from being requested every frame after the first second.
-			_one = true;
+			// _closeRequested stops the close from being requested every frame after the first second.
+			_closeRequested = true;
 		}
 
 	}

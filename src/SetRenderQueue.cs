@@ -13,12 +13,12 @@ public class SetRenderQueue : MonoBehaviour
 		
 		// Reading materials gives this renderer its own material instances, so queue changes do
 		// not reach other objects that share the material.
-		Material[] _material=this.renderer.materials;
-		for(int i=0;i<_material.Length;i++)
+		Material[] _materials=this.renderer.materials;
+		for(int i=0;i<_materials.Length;i++)
 		{
 		// Materials beyond the length of m_queues keep their existing queue.
 		if(i<m_queues.Length)
-        _material[i].renderQueue=m_queues[i];
+        _materials[i].renderQueue=m_queues[i];
 		
 		}
 		
