@@ -14,9 +14,9 @@ public class SoundManager  {
 			
 			if (mInstance == null)
 			{
-				GameObject mFadeObject = new GameObject();
-				mFadeObject.name = "SoundManagerImplementation";
-				mInstance = mFadeObject.AddComponent<SoundManagerImplementation>();
+				GameObject mSoundManagerObject = new GameObject();
+				mSoundManagerObject.name = "SoundManagerImplementation";
+				mInstance = mSoundManagerObject.AddComponent<SoundManagerImplementation>();
 				// Without this callback, mInstance would keep pointing at a destroyed component
 				// after a scene change.
 				mInstance._DestroyCallBack = new SoundManagerImplementation.DestroyCallBack(OnDestroyCallBack);

@@ -33,12 +33,12 @@ public static SplitObjectScript instances;
         {
             int[] triangles = mesh.GetTriangles(submesh);
 
-            int num = 0;
+            int pieceCount = 0;
             // The step of 6 indices uses every other triangle, so up to ten triangles are scanned
             // to make five pieces.
             for (int i = 0; i < triangles.Length; i += 3 * 2)
             {
-                if (num < 5)
+                if (pieceCount < 5)
                 {
                     Vector3[] newVerts = new Vector3[3];
                     Vector3[] newNormals = new Vector3[3];
@@ -53,14 +53,14 @@ public static SplitObjectScript instances;
                         newNormals[n] = normals[index];
                     }
 
-                    Mesh tempMesh = new Mesh();
-                    tempMesh.vertices = newVerts;
-                    tempMesh.normals = newNormals;
-                    tempMesh.uv = newUvs;
+                    Mesh pieceMesh = new Mesh();
+                    pieceMesh.vertices = newVerts;
+                    pieceMesh.normals = newNormals;
+                    pieceMesh.uv = newUvs;
 
                     // Listing the triangle in both windings makes each piece visible from either
                     // side.
-                    tempMesh.triangles = new int[] { 0, 1, 2, 2, 1, 0 };
+                    pieceMesh.triangles = new int[] { 0, 1, 2, 2, 1, 0 };
 
                     // The name uses the index divided by 3, so piece names go 0, 2, 4 and so on.
                     GameObject split = new GameObject("Triangle " + (i / 3));
@@ -71,7 +71,7 @@ public static SplitObjectScript instances;
                     // Each axis scale falls between 0.21 and 0.23, chosen independently.
                     split.transform.localScale = new Vector3(0.05f +Random.Range(0.16f,0.18f),0.05f +Random.Range(0.16f,0.18f),0.05f +Random.Range(0.16f,0.18f));
                     split.AddComponent<MeshRenderer>().material = meshRenderer.materials[submesh];
-                    split.AddComponent<MeshFilter>().mesh = tempMesh;
+                    split.AddComponent<MeshFilter>().mesh = pieceMesh;
                     split.AddComponent<BoxCollider>();
                     split.AddComponent<Rigidbody>();
                     // Throws pieces upward (5 to 10) and forward (5 to 12), with random sideways
@@ -79,7 +79,7 @@ public static SplitObjectScript instances;
                     split.transform.rigidbody.velocity = new Vector3(Random.Range(-5f,5f), Random.Range(5f,10f), Random.Range(5f,12f));
                     // Pieces live between 2 and 4 seconds.
                     Destroy(split, 2 + (Random.Range(0f,2f)));
-                    num++;
+                    pieceCount++;
                 }
             }
         }

@@ -69,7 +69,7 @@ public class TargetMomScript : MonoBehaviour
 	public bool _digonalMove;
 	public Transform [] _digonalglowTarget;
 	public Transform [] _digonacollider;
-    int storeValue;
+    int storedLaneIndex;
     public int _multiplier = -1 ;
 	void Start ()
 	{
@@ -190,16 +190,16 @@ public class TargetMomScript : MonoBehaviour
 	/// </summary>
 	public void SetObjectRight()
 	{
-		int ivalue = 0;
+		int laneIndex = 0;
 		_TargetView.transform.localPosition = new Vector3(0.1775176f,2.52f ,1.312413f);
-		_target.localPosition = _movingTarget[ivalue].position;
-		_collider.localPosition = _movingCollider[ivalue].position;
-		_targetEnd.position = _movingEndPos[ivalue].position;
-		_targetIntial.position = _movingIntialPos[ivalue].position;
-		_colliderEnd.position = _colliderEndPos1[ivalue].position;
-		_colliderIntial.position = _colliderIntialPos[ivalue].position;
-		_targetEndpos = _movingEndPos[ivalue].position.x;
-		_targetIntialPos = _movingIntialPos[ivalue].position.x;
+		_target.localPosition = _movingTarget[laneIndex].position;
+		_collider.localPosition = _movingCollider[laneIndex].position;
+		_targetEnd.position = _movingEndPos[laneIndex].position;
+		_targetIntial.position = _movingIntialPos[laneIndex].position;
+		_colliderEnd.position = _colliderEndPos1[laneIndex].position;
+		_colliderIntial.position = _colliderIntialPos[laneIndex].position;
+		_targetEndpos = _movingEndPos[laneIndex].position.x;
+		_targetIntialPos = _movingIntialPos[laneIndex].position.x;
 		// Requires _collision to have at least 3 children and _targetCollider to have at least 4
 		// entries.
 		for(int i = 0 ; i< 3 ;i++)
@@ -219,30 +219,30 @@ public class TargetMomScript : MonoBehaviour
 	
 	public void SetObjectLeft()
 	{
-		int ivalue;
+		int laneIndex;
 		// After a hit, the stored index is reused, so a retry repeats the same lane.
 		if(!GameManaging.instance._hitTarget)
 		{
 			// Choosing from the whole array keeps the index inside every _moving*Left array, as
 			// long as they are all the same length.
-			ivalue = UnityEngine.Random.Range(0,_movingTargetLeft.Length);
+			laneIndex = UnityEngine.Random.Range(0,_movingTargetLeft.Length);
 			
-			storeValue = ivalue;
+			storedLaneIndex = laneIndex;
 		}
 		else
 		{
-			ivalue = storeValue;
+			laneIndex = storedLaneIndex;
 		}
 		_TargetView.transform.localPosition = new Vector3(0.1775176f,2.52f ,1.312413f);
 		
-		_target.localPosition =  _movingTargetLeft[ivalue].position;
-		_collider.localPosition = _movingColliderLeft[ivalue].position;
-		_targetEnd.position = _movingLeftEndPos[ivalue].position;
-		_targetIntial.position = _movingLeftIntialPos[ivalue].position;
-		_colliderEnd.position = _movingColliderLeftEndPos[ivalue].position;
-		_colliderIntial.position = _movingColliderLeftIntialPos[ivalue].position;
-		_targetEndpos = _movingLeftEndPos[ivalue].position.x;
-		_targetIntialPos = _movingLeftIntialPos[ivalue].position.x;
+		_target.localPosition =  _movingTargetLeft[laneIndex].position;
+		_collider.localPosition = _movingColliderLeft[laneIndex].position;
+		_targetEnd.position = _movingLeftEndPos[laneIndex].position;
+		_targetIntial.position = _movingLeftIntialPos[laneIndex].position;
+		_colliderEnd.position = _movingColliderLeftEndPos[laneIndex].position;
+		_colliderIntial.position = _movingColliderLeftIntialPos[laneIndex].position;
+		_targetEndpos = _movingLeftEndPos[laneIndex].position.x;
+		_targetIntialPos = _movingLeftIntialPos[laneIndex].position.x;
 		for(int i = 0 ; i< 3 ;i++)
 		{
 			_collision.GetChild(i).transform.collider.enabled = true;
@@ -310,27 +310,27 @@ public class TargetMomScript : MonoBehaviour
 	
 	public void MoveUp()
 	{
-		int ivalue;
+		int laneIndex;
 		if(!GameManaging.instance._hitTarget)
 		{
 			// Only 0 or 1 is ever picked, so the _moveDown branch (2 to 4) cannot run from here.
-			ivalue = UnityEngine.Random.Range(0,2);
-			storeValue = ivalue;
+			laneIndex = UnityEngine.Random.Range(0,2);
+			storedLaneIndex = laneIndex;
 		}
 		else
 		{
-			ivalue = storeValue;
+			laneIndex = storedLaneIndex;
 		}
 		_TargetView.transform.localPosition = _viewTargetUpPos;
-		_target.localPosition =  _movingTargetUp[ivalue].position;
-		_collider.localPosition = _movingColliderUp[ivalue].position;
-		_targetEnd.position = _movingUpEndPos[ivalue].position;
-		_targetIntial.position = _movingUpIntialPos[ivalue].position;
-		_colliderEnd.position = _movingColliderUpEndPos[ivalue].position;
-		_colliderIntial.position = _movingColliderUpIntialPos[ivalue].position ;
+		_target.localPosition =  _movingTargetUp[laneIndex].position;
+		_collider.localPosition = _movingColliderUp[laneIndex].position;
+		_targetEnd.position = _movingUpEndPos[laneIndex].position;
+		_targetIntial.position = _movingUpIntialPos[laneIndex].position;
+		_colliderEnd.position = _movingColliderUpEndPos[laneIndex].position;
+		_colliderIntial.position = _movingColliderUpIntialPos[laneIndex].position ;
 		// Vertical modes compare y, so the bounds come from the y values of the end transforms.
-		_targetEndpos = _movingUpEndPos[ivalue].position.y;
-		_targetIntialPos = _movingUpIntialPos[ivalue].position.y;
+		_targetEndpos = _movingUpEndPos[laneIndex].position.y;
+		_targetIntialPos = _movingUpIntialPos[laneIndex].position.y;
 		for(int i = 0 ; i< 3 ;i++)
 		{
 			_collision.GetChild(i).transform.collider.enabled = true;
@@ -342,7 +342,7 @@ public class TargetMomScript : MonoBehaviour
 		
 		
 		
-		if(ivalue == 2 || ivalue == 3 || ivalue == 4)
+		if(laneIndex == 2 || laneIndex == 3 || laneIndex == 4)
 		{
 			_moveDown = true;
 			_multiplier = -1 ;

@@ -44,9 +44,7 @@ public class TargetSelection : MonoBehaviour
 		{
 			// Range(0, 4) with ints excludes 4, so the default branch is reached only for 3, one
 			// time in four.
-			int _xid = Random.Range(0, 4);
-		
-			switch(_xid)
+			switch(Random.Range(0, 4))
 			{
 			case 0:
 				int _idA=Random.Range(0,_OutsideDownRight.Length);
@@ -71,8 +69,7 @@ public class TargetSelection : MonoBehaviour
 		{
 			// The bound 4 is exclusive, so 3 is the top value and the default branch with
 			// _OutsideDownRight is never taken.
-			int _xid = Random.Range(0, 4);		
-			switch(_xid)
+			switch(Random.Range(0, 4))
 			{
 			case 0:
 				int _idA=Random.Range(0,_insideDown.Length);
@@ -101,8 +98,7 @@ public class TargetSelection : MonoBehaviour
 		
 		else if (ballGoalkeeper >=0)		
 		{
-			int _xid = Random.Range(0, 4);		
-			switch(_xid)
+			switch(Random.Range(0, 4))
 			{
 			case 0:
 				int _idA=Random.Range(0,_OutsideDownRight.Length);
@@ -125,8 +121,7 @@ public class TargetSelection : MonoBehaviour
 		}
 		else
 		{
-			int _xid = Random.Range(0, 4);		
-			switch(_xid)
+			switch(Random.Range(0, 4))
 			{
 			case 0:
 				int _idA=Random.Range(0,_OutsideDownLeft.Length);
@@ -156,17 +151,13 @@ public class TargetSelection : MonoBehaviour
 		switch(this.PointLevel)
 		{
 		case 0:
-			float _xDown=Random.Range(10f,12f);
-			return _xDown;
+			return Random.Range(10f,12f);
 		case 1:
-			float _xRight=Random.Range(10f,14f);
-			return _xRight;
+			return Random.Range(10f,14f);
 		case 2:
-			float _xmid=Random.Range(12f,13f);
-			return _xmid;
+			return Random.Range(12f,13f);
 		default:
-			float _xTop=Random.Range(18f,23f);
-			return _xTop;
+			return Random.Range(18f,23f);
 		}
 	
 	}
@@ -180,17 +171,13 @@ public class TargetSelection : MonoBehaviour
 		switch(this.PointLevel)
 		{
 		case 0:
-			float _xDown=Random.Range(10f,11f);
-			return _xDown;
+			return Random.Range(10f,11f);
 		case 1:
-			float _xRight=Random.Range(10f,12f);
-			return _xRight;
+			return Random.Range(10f,12f);
 		case 2:
-			float _xmid=Random.Range(10f,13f);
-			return _xmid;
+			return Random.Range(10f,13f);
 		default:
-			float _xTop=Random.Range(10f,15f);
-			return _xTop;
+			return Random.Range(10f,15f);
 		}
 	}
 
@@ -199,17 +186,13 @@ public class TargetSelection : MonoBehaviour
 		switch(this.PointLevel)
 		{
 		case 0:
-			float _xDown=Random.Range(10f,12f);
-			return _xDown;
+			return Random.Range(10f,12f);
 		case 1:
-			float _xRight=Random.Range(10f,13f);
-			return _xRight;
+			return Random.Range(10f,13f);
 		case 2:
-			float _xmid=Random.Range(12f,13f);
-			return _xmid;
+			return Random.Range(12f,13f);
 		default:
-			float _xTop=Random.Range(10f,12f);
-			return _xTop;
+			return Random.Range(10f,12f);
 		}
 	}
 

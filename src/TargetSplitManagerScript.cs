@@ -6,15 +6,15 @@ public class TargetSplitManagerScript : MonoBehaviour
 	public SplitObjectScript[] _split;
 	bool mMoveStart;
 	float mtime;
-	float mti;
+	float mLastTickTime;
 	
 	public  TargetMomentScript _targetMoment;
 	public Transform _centerPoint;
 	public Transform _centerPointPos;
-	float mti2;
+	float mSplitStartTime;
     public Transform[] _targetObject;
-    int i1;
-	int i=7;
+    int mGlowIndex;
+	int mSpinStep=7;
 	// Use this for initialization
 	void Start () 
 	{
@@ -25,16 +25,16 @@ public class TargetSplitManagerScript : MonoBehaviour
 	{
 		// Runs only after Split() has been called and 0.5 seconds have passed since then, so the
 		// glow stays visible for that half second before the spin starts.
-		if(mMoveStart && Time.time - mti2 > 0.5f)
+		if(mMoveStart && Time.time - mSplitStartTime > 0.5f)
 		{
-			_targetObject[i1].active = false;
-			// Spins around the local up axis by i degrees each frame, which ties the speed to the
-			// frame rate.
-			transform.Rotate(Vector3.up*i);
-			if( Time.time - mti > 0.1f )
+			_targetObject[mGlowIndex].active = false;
+			// Spins around the local up axis by mSpinStep degrees each frame, which ties the speed to
+			// the frame rate.
+			transform.Rotate(Vector3.up*mSpinStep);
+			if( Time.time - mLastTickTime > 0.1f )
 			{
-				mti = mti - 1f;
-				mti = Time.time;
+				mLastTickTime = mLastTickTime - 1f;
+				mLastTickTime = Time.time;
 			}
 			
 			// This flag is shared: the first split target to see it clears it and destroys itself,
@@ -55,9 +55,9 @@ public class TargetSplitManagerScript : MonoBehaviour
 	public void Split()
 	{
         
-		mti2 = Time.time;
+		mSplitStartTime = Time.time;
 		mtime = Time.time;
-		mti = Time.time;
+		mLastTickTime = Time.time;
 		mMoveStart = true;
 		if(_targetMoment != null) 
 		{
@@ -81,7 +81,7 @@ public class TargetSplitManagerScript : MonoBehaviour
     /// </summary>
     public void GlowEffect(int i)
     {
-        i1 = i;
-        _targetObject[i1].active = true;
+        mGlowIndex = i;
+        _targetObject[mGlowIndex].active = true;
     }
 }

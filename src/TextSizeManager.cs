@@ -8,8 +8,8 @@ public class TextSizeManager : MonoBehaviour {
 		if(guiText != null)
 		{
 	        // Scales against a 480 px wide screen: at 960 px a size 12 font becomes 24.
-	        float heightRatio = Screen.width / 480f;
-	        guiText.fontSize = Mathf.CeilToInt (guiText.fontSize * heightRatio);		
+	        float widthRatio = Screen.width / 480f;
+	        guiText.fontSize = Mathf.CeilToInt (guiText.fontSize * widthRatio);		
 		}
 	}
 }

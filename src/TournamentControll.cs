@@ -630,7 +630,7 @@ public class TournamentControll : MonoBehaviour {
 		// recorded here.
 		if(mPlayercounter<5)
 		{
-			_playerGoalCountNo[(int)mPlayercounter]	=	1;  
+			_playerGoalCountNo[mPlayercounter]	=	1;  
 		}
 		
 		mPlayercounter++;
@@ -670,7 +670,7 @@ public class TournamentControll : MonoBehaviour {
 		
 		if(mAiCounter<5)
 		{
-			_aigoalCountNo[(int)mAiCounter]	=	1;
+			_aigoalCountNo[mAiCounter]	=	1;
 		}
 		
 		mAiCounter++;
@@ -689,7 +689,7 @@ public class TournamentControll : MonoBehaviour {
 		
 		if(mPlayercounter<5)
 		{
-			_playerGoalCountNo[(int)mPlayercounter]	=	2;
+			_playerGoalCountNo[mPlayercounter]	=	2;
 		}
 		
 		mPlayercounter++;
@@ -708,7 +708,7 @@ public class TournamentControll : MonoBehaviour {
 		
 		if(mAiCounter<5)
 		{
-			_aigoalCountNo[(int)mAiCounter]	=	2;
+			_aigoalCountNo[mAiCounter]	=	2;
 		}
 		
 		mAiCounter++;
@@ -943,15 +943,15 @@ public class TournamentControll : MonoBehaviour {
 		
 		if(_playerMatchCount==3)
 		{
-			int a,b,c,d;
+			int secondOther2Points,secondOther1Points,oppPoints,bestOtherPoints;
 			
-			a = _currentCountry[secondOtherTeam2]._ptsPoint;
-			b = _currentCountry[secondOtherTeam1]._ptsPoint;
-			c = _currentCountry[mcurrentOppTeam]._ptsPoint;
-			d=(a>=b)? a:b;
-			d=(d>=c)?d:c;
+			secondOther2Points = _currentCountry[secondOtherTeam2]._ptsPoint;
+			secondOther1Points = _currentCountry[secondOtherTeam1]._ptsPoint;
+			oppPoints = _currentCountry[mcurrentOppTeam]._ptsPoint;
+			bestOtherPoints=(secondOther2Points>=secondOther1Points)? secondOther2Points:secondOther1Points;
+			bestOtherPoints=(bestOtherPoints>=oppPoints)?bestOtherPoints:oppPoints;
 			
-			if(_currentCountry[_playerTeam]._ptsPoint>=d)
+			if(_currentCountry[_playerTeam]._ptsPoint>=bestOtherPoints)
 			{
 				_myTeamqualify	=	true;
 			

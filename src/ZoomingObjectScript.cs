@@ -4,7 +4,7 @@ public class ZoomingObjectScript: UnityEngine.MonoBehaviour
 	UnityEngine.Vector3	transformPos;
 	public float _scaleValue;
 	public float _timeFactor;
-	bool godirection=true;
+	bool movingRight=true;
 	bool isScalling=true;
 	bool isbonoustarget =true;
 	UnityEngine.Vector3 currentAIPos;
@@ -12,10 +12,10 @@ public class ZoomingObjectScript: UnityEngine.MonoBehaviour
 	{
 		instance =this;
 		// Starts at zero x and y scale so the target grows in from nothing; z is kept as authored.
-		UnityEngine.Vector3 pos =transform.localScale;
-		pos.x=0;
-		pos.y=0;
-		transform.localScale =pos;
+		UnityEngine.Vector3 scale =transform.localScale;
+		scale.x=0;
+		scale.y=0;
+		transform.localScale =scale;
 	}
 	// Update is called once per frame
 	void Update () 
@@ -27,7 +27,7 @@ public class ZoomingObjectScript: UnityEngine.MonoBehaviour
 			switch(GameManaging.instance.ebonousTargetmove)
 			{
 				case BonousTargetmovemnt.horizontal:
-				if(godirection)
+				if(movingRight)
 					{
 						transformPos=transform.position;
 						transformPos.x=transform.position.x+UnityEngine.Time.deltaTime*1;
@@ -43,11 +43,11 @@ public class ZoomingObjectScript: UnityEngine.MonoBehaviour
 				// edge takes about 6.6 seconds.
 				if(transformPos.x >3.3)
 				{
-					godirection=false;
+					movingRight=false;
 				}
 				if(transformPos.x < -3.3)
 				{
-					godirection=true;
+					movingRight=true;
 				}
 				break;
 				
@@ -86,7 +86,6 @@ public class ZoomingObjectScript: UnityEngine.MonoBehaviour
 	{
 		// The int overload of Random.Range excludes its max, so this picks 0–4. _WavePoints needs
 		// at least five entries.
-		UnityEngine.Vector3 point  = GameManaging.instance._WavePoints[UnityEngine.Random.Range(0,5)].position;		
-		return point;		
+		return GameManaging.instance._WavePoints[UnityEngine.Random.Range(0,5)].position;		
 	}
 }
