@@ -30,31 +30,31 @@ public class AiThrowBall : MonoBehaviour {
 	/// </summary>
 	void Start () 
 	{
-		Transform target = TargetSelection.instances.Target(transform);	
+		Transform target = TargetSelection.instance.Target(transform);	
 		Transform Ball = transform;	
 
 		shadow = GameObject.Find("football shadow");
-		if(TournamentControll.instances._currentMatchState == TournamentControll.eGameState.qmatch)
+		if(TournamentControll.instance._currentMatchState == TournamentControll.eGameState.qmatch)
 		{
-			angle = TargetSelection.instances.SetAnglesemifinal();
+			angle = TargetSelection.instance.SetAnglesemifinal();
 		}
-		else if(TournamentControll.instances._currentMatchState == TournamentControll.eGameState.semimatch)
+		else if(TournamentControll.instance._currentMatchState == TournamentControll.eGameState.semimatch)
 		{
-			angle = TargetSelection.instances.SetAnglesemifinal();
+			angle = TargetSelection.instance.SetAnglesemifinal();
 		}
-		else if(TournamentControll.instances._currentMatchState == TournamentControll.eGameState.finalmatch)
+		else if(TournamentControll.instance._currentMatchState == TournamentControll.eGameState.finalmatch)
 		{
-			angle = TargetSelection.instances.SetAnglefinal();
+			angle = TargetSelection.instance.SetAnglefinal();
 		}
-		else if(TournamentControll.instances._currentMatchState == TournamentControll.eGameState.lmatch)
+		else if(TournamentControll.instance._currentMatchState == TournamentControll.eGameState.lmatch)
 		{
-			angle = TargetSelection.instances.SetAngle();
+			angle = TargetSelection.instance.SetAngle();
 		}
 		else 	
 		{
-			angle = TargetSelection.instances.SetAngle();
+			angle = TargetSelection.instance.SetAngle();
 		}
-		mspeed = ProjectileSpeed.insatnces.InitialVelocity(target.position, Ball, angle);
+		mspeed = ProjectileSpeed.instance.InitialVelocity(target.position, Ball, angle);
 	}
 	
 	

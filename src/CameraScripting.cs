@@ -145,7 +145,7 @@ public class CameraScripting : MonoBehaviour
 		transform.eulerAngles = camerascript.cameraInitialRotation;
 	
 	    GameManaging gameManager = GameObject.Find("GameController").GetComponent("GameManaging") as GameManaging;
-		MaskTargetLevelCreating.instances.EnableCollider();
+		MaskTargetLevelCreating.instance.EnableCollider();
 
 		GameManaging.instance._static_target=false;
 		GameManaging.instance._momentTarget=true;
@@ -155,20 +155,20 @@ public class CameraScripting : MonoBehaviour
 			int storedMove=GameManaging.instance._levelStoreValue ;
 			if  (storedMove==0)
 			{
-				TargetMomScript.instances.SetObjectRight();
+				TargetMomScript.instance.SetObjectRight();
 			}
 			else if(storedMove==1)
 			{
-				TargetMomScript.instances.SetObjectLeft();
+				TargetMomScript.instance.SetObjectLeft();
 			}
 			else if (storedMove==2)
 			{
-				TargetMomScript.instances.MoveUp();
+				TargetMomScript.instance.MoveUp();
 			}
 			else
 			{
-				MomentScript.instances.ReSet();
-				TargetMomScript.instances.DigonalMOve();
+				MomentScript.instance.ReSet();
+				TargetMomScript.instance.DigonalMOve();
 			}
 		}
 		
@@ -205,27 +205,27 @@ public class CameraScripting : MonoBehaviour
 				
 				if(_randomValue==0)
 				{
-					TargetMomScript.instances.Disable1();
-					TargetMomScript.instances.ActiveObject();
-					TargetMomScript.instances.SetObjectRight();
+					TargetMomScript.instance.Disable1();
+					TargetMomScript.instance.ActiveObject();
+					TargetMomScript.instance.SetObjectRight();
 				}
 				else if(_randomValue==1)
 				{
-					TargetMomScript.instances.Disable1();
-					TargetMomScript.instances.ActiveObject();
-					TargetMomScript.instances.SetObjectLeft();
+					TargetMomScript.instance.Disable1();
+					TargetMomScript.instance.ActiveObject();
+					TargetMomScript.instance.SetObjectLeft();
 				}
 				else if (_randomValue==2)
 				{
-					TargetMomScript.instances.Disable1();
-					TargetMomScript.instances.ActiveObject();
-					TargetMomScript.instances.MoveUp();
+					TargetMomScript.instance.Disable1();
+					TargetMomScript.instance.ActiveObject();
+					TargetMomScript.instance.MoveUp();
 				}
 				
 				else
 				{
-					MomentScript.instances.ReSet();
-					TargetMomScript.instances.DigonalMOve();
+					MomentScript.instance.ReSet();
+					TargetMomScript.instance.DigonalMOve();
 				}
 				GameManaging.instance._hitTarget=true;
 			}
@@ -258,9 +258,9 @@ public class CameraScripting : MonoBehaviour
 		FlickHandlerScript.instance._currentState=FlickHandlerScript.ePlayingState.PlayerState;
 		
 		// Once the AI has used all its chances the match is decided and no new ball is spawned.
-		if (TournamentControll.instances._aiChanceCount>=TournamentControll.instances._totalAiChance)
+		if (TournamentControll.instance._aiChanceCount>=TournamentControll.instance._totalAiChance)
 		{
-			TournamentControll.instances.CheckWin();
+			TournamentControll.instance.CheckWin();
 			return;
 		}
 		else

@@ -148,7 +148,7 @@ public class FootballScript : MonoBehaviour
 				{
 					// The target collider is turned off so a ball that has already missed cannot
 					// still score on the board this shot.
-					MaskTargetLevelCreating.instances.DisableTargetCollider ();
+					MaskTargetLevelCreating.instance.DisableTargetCollider ();
 				}
 				missed();
 			}
@@ -167,7 +167,7 @@ public class FootballScript : MonoBehaviour
 					_outerCollider = true;
 					if (_currentGameMode == EGameMode.TimeAttackedMode)
 					{
-						MaskTargetLevelCreating.instances.DisableTargetCollider ();
+						MaskTargetLevelCreating.instance.DisableTargetCollider ();
 					}
 					missed();
 				}
@@ -188,7 +188,7 @@ public class FootballScript : MonoBehaviour
 					_outerCollider = true;
 					if (_currentGameMode == EGameMode.TimeAttackedMode)
 					{
-						MaskTargetLevelCreating.instances.DisableTargetCollider ();
+						MaskTargetLevelCreating.instance.DisableTargetCollider ();
 					}
 					missed();
 				}
@@ -208,7 +208,7 @@ public class FootballScript : MonoBehaviour
 					_outerCollider = true;
 					if (_currentGameMode == EGameMode.TimeAttackedMode)
 					{
-						MaskTargetLevelCreating.instances.DisableTargetCollider ();
+						MaskTargetLevelCreating.instance.DisableTargetCollider ();
 					}
 					missed();
 					mballOut = true;
@@ -296,14 +296,14 @@ public class FootballScript : MonoBehaviour
 				// both cases GlowMask takes the ring index: 0 centre, 1 mid, 2 outer.
 				if(GameManaging.instance._static_target)
 				{
-					MaskTargetLevelCreating.instances.DisableCollider();
-					MaskTargetLevelCreating.instances.GlowMask(0);
+					MaskTargetLevelCreating.instance.DisableCollider();
+					MaskTargetLevelCreating.instance.GlowMask(0);
 				}
 				else
 				{
-					TargetMomScript.instances.Disable();
-					TargetMomScript.instances.GlowMask(0);
-					MaskTargetLevelCreating.instances.DisableTargetCollider();
+					TargetMomScript.instance.Disable();
+					TargetMomScript.instance.GlowMask(0);
+					MaskTargetLevelCreating.instance.DisableTargetCollider();
 				}					
 				
 				_move = true;
@@ -389,14 +389,14 @@ public class FootballScript : MonoBehaviour
 				_move = true;			
 				if(GameManaging.instance._static_target)
 				{
-					MaskTargetLevelCreating.instances.DisableCollider();
-					MaskTargetLevelCreating.instances.GlowMask(1);
+					MaskTargetLevelCreating.instance.DisableCollider();
+					MaskTargetLevelCreating.instance.GlowMask(1);
 				}
 				else
 				{
-					TargetMomScript.instances.Disable();
-					TargetMomScript.instances.GlowMask(1);
-					MaskTargetLevelCreating.instances.DisableTargetCollider();
+					TargetMomScript.instance.Disable();
+					TargetMomScript.instance.GlowMask(1);
+					MaskTargetLevelCreating.instance.DisableTargetCollider();
 				}
 				
 				this.transform.rigidbody.transform.collider.enabled = false;
@@ -463,14 +463,14 @@ public class FootballScript : MonoBehaviour
 				_move = true;
 				if(GameManaging.instance._static_target)
 				{
-					MaskTargetLevelCreating.instances.DisableCollider();
-					MaskTargetLevelCreating.instances.GlowMask(2);
+					MaskTargetLevelCreating.instance.DisableCollider();
+					MaskTargetLevelCreating.instance.GlowMask(2);
 				}
 				else
 				{
-					TargetMomScript.instances.Disable();
-					TargetMomScript.instances.GlowMask(2);
-					MaskTargetLevelCreating.instances.DisableTargetCollider();
+					TargetMomScript.instance.Disable();
+					TargetMomScript.instance.GlowMask(2);
+					MaskTargetLevelCreating.instance.DisableTargetCollider();
 				}	
 				
 				this.transform.rigidbody.transform.collider.enabled = false;
@@ -611,12 +611,12 @@ public class FootballScript : MonoBehaviour
 		// "Mode" 1 is tournament.
 		if(FlickHandlerScript.instance._currentState == FlickHandlerScript.ePlayingState.PlayerState && PlayerPrefs.GetInt("Mode") == 1)
 		{
-			TournamentControll.instances.PlayerMissHitCount();
+			TournamentControll.instance.PlayerMissHitCount();
 		}
 		
 		if (FlickHandlerScript.instance._currentState == FlickHandlerScript.ePlayingState.Aistate && PlayerPrefs.GetInt("Mode") == 1) 
 		{
-			TournamentControll.instances.AiMissHItCount ();
+			TournamentControll.instance.AiMissHItCount ();
 		}
 
 		// Random.Range with int bounds excludes the upper bound, so this picks 0 or 1 and one of
@@ -676,12 +676,12 @@ public class FootballScript : MonoBehaviour
 		if (PlayerPrefs.GetInt("Mode") == 1 &&  FlickHandlerScript.instance._currentState == FlickHandlerScript.ePlayingState.PlayerState)
 		{
 			GameManaging.instance.PlayerHItGoal = true;
-			TournamentControll.instances.PlayerHitGoalCount();
+			TournamentControll.instance.PlayerHitGoalCount();
 		}
 		
 		if(PlayerPrefs.GetInt("Mode") == 1 && FlickHandlerScript.instance._currentState == FlickHandlerScript.ePlayingState.Aistate)
 		{
-			TournamentControll.instances.AiHitGoalCount();
+			TournamentControll.instance.AiHitGoalCount();
 		}
 		
 		bool scoreHandled  = false;
@@ -972,14 +972,14 @@ public class FootballScript : MonoBehaviour
 			
 			if(GameManaging.instance._static_target)
 			{
-				MaskTargetLevelCreating.instances.DisableCollider();
-				MaskTargetLevelCreating.instances.GlowMask(0);
+				MaskTargetLevelCreating.instance.DisableCollider();
+				MaskTargetLevelCreating.instance.GlowMask(0);
 			}
 			else
 			{
-				TargetMomScript.instances.Disable();
-				TargetMomScript.instances.GlowMask(0);
-				MaskTargetLevelCreating.instances.DisableTargetCollider();
+				TargetMomScript.instance.Disable();
+				TargetMomScript.instance.GlowMask(0);
+				MaskTargetLevelCreating.instance.DisableTargetCollider();
 			}
 			
 			
@@ -1065,14 +1065,14 @@ public class FootballScript : MonoBehaviour
 			_move = true;		
 			if(GameManaging.instance._static_target)
 			{
-				MaskTargetLevelCreating.instances.DisableCollider();
-				MaskTargetLevelCreating.instances.GlowMask(1);
+				MaskTargetLevelCreating.instance.DisableCollider();
+				MaskTargetLevelCreating.instance.GlowMask(1);
 			}
 			else
 			{
-				TargetMomScript.instances.Disable();
-				TargetMomScript.instances.GlowMask(1);
-				MaskTargetLevelCreating.instances.DisableTargetCollider();
+				TargetMomScript.instance.Disable();
+				TargetMomScript.instance.GlowMask(1);
+				MaskTargetLevelCreating.instance.DisableTargetCollider();
 			}
 			
 			this.transform.rigidbody.transform.collider.enabled = false;
@@ -1142,14 +1142,14 @@ public class FootballScript : MonoBehaviour
 			_move = true;
 			if(GameManaging.instance._static_target)
 			{
-				MaskTargetLevelCreating.instances.DisableCollider();
-				MaskTargetLevelCreating.instances.GlowMask(2);
+				MaskTargetLevelCreating.instance.DisableCollider();
+				MaskTargetLevelCreating.instance.GlowMask(2);
 			}
 			else
 			{
-				TargetMomScript.instances.Disable();
-				TargetMomScript.instances.GlowMask(2);
-				MaskTargetLevelCreating.instances.DisableTargetCollider();
+				TargetMomScript.instance.Disable();
+				TargetMomScript.instance.GlowMask(2);
+				MaskTargetLevelCreating.instance.DisableTargetCollider();
 			}	
 			
 			GameManaging.instance._TargetHItPoint = collision.contacts[0].point;

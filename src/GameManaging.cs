@@ -254,8 +254,8 @@ public class GameManaging : MonoBehaviour {
 		_static_target=false;
 		_momentTarget=true;
 
-		TargetMomScript.instances.ActiveObject();
-		MaskTargetLevelCreating.instances.EnableCollider();
+		TargetMomScript.instance.ActiveObject();
+		MaskTargetLevelCreating.instance.EnableCollider();
 		// Random.Range with ints excludes the upper bound, so targetMove is 0 to 3 and each of the
 		// four branches can occur.
 		int targetMove=Random.Range(0,4);
@@ -263,20 +263,20 @@ public class GameManaging : MonoBehaviour {
 		
 		if(targetMove==0)
 		{
-			TargetMomScript.instances.SetObjectRight();
+			TargetMomScript.instance.SetObjectRight();
 		
 		}else if(targetMove==1)
 		{
-			TargetMomScript.instances.SetObjectLeft();
+			TargetMomScript.instance.SetObjectLeft();
 		
 		}else if(targetMove==2)
 		{
-			TargetMomScript.instances.MoveUp();
+			TargetMomScript.instance.MoveUp();
 		}else{
 			// The diagonal move is preceded by a reset of the moving target.
-			MomentScript.instances.ReSet();
+			MomentScript.instance.ReSet();
 		
-			TargetMomScript.instances.DigonalMOve();
+			TargetMomScript.instance.DigonalMOve();
 		}
 
 		instance._hitTarget=true;
@@ -372,7 +372,7 @@ public class GameManaging : MonoBehaviour {
 		// Level is reset to 0 right before defender creation, so the value chosen by the switch
 		// above is not used for defenders.
 		level=0;
-		MaskTargetLevelCreating.instances.DefenderCreation(level);
+		MaskTargetLevelCreating.instance.DefenderCreation(level);
 		soccer.name = "Football";
 		eventmanager.footBall = soccer;
 		goalkeeper.football = soccer;
@@ -580,8 +580,8 @@ public class GameManaging : MonoBehaviour {
 			FlickHandlerScript.instance.startflick=true;
 			Instantiate(_playerChnaceManager);
 			soccer=	Instantiate(FootballPrefabs[0],_penPoint.position,Quaternion.identity) as GameObject;
-			TournamentControll.instances.PlayerChanceCount();
-			TournamentControll.instances.ChangeGoalKeeperPlayerImage();
+			TournamentControll.instance.PlayerChanceCount();
+			TournamentControll.instance.ChangeGoalKeeperPlayerImage();
 		}else{
 			// Computer kick flags are cleared before its manager is created so it starts from a
 			// fresh state.
@@ -590,8 +590,8 @@ public class GameManaging : MonoBehaviour {
 			Instantiate(_aiChanceManager);
 			
 			soccer=	Instantiate(FootballPrefabs[4],_penPoint.position,Quaternion.identity) as GameObject;
-			TournamentControll.instances.AichanceCount();
-			TournamentControll.instances.ChangeGoalKeeperAiImage();
+			TournamentControll.instance.AichanceCount();
+			TournamentControll.instance.ChangeGoalKeeperAiImage();
 		}
 		//ball texture
 		soccer.renderer.material.SetTexture("_MainTex",ballsTexture[FlickHandlerScript.instance.ballIndex]);
@@ -614,8 +614,8 @@ public class GameManaging : MonoBehaviour {
 		goalkeeper.ReadyState = false;
 		goalkeeper.WormState = true;
 		soccer=	Instantiate(FootballPrefabs[0],_penPoint.position,Quaternion.identity) as GameObject;
-		TournamentControll.instances.PlayerChanceCount();
-		TournamentControll.instances.ChangeGoalKeeperPlayerImage();
+		TournamentControll.instance.PlayerChanceCount();
+		TournamentControll.instance.ChangeGoalKeeperPlayerImage();
 		//ball texture
 		soccer.renderer.material.SetTexture("_MainTex",ballsTexture[FlickHandlerScript.instance.ballIndex]);
 		soccer.name = "Football";
@@ -641,8 +641,8 @@ public class GameManaging : MonoBehaviour {
 		goalkeeper.WormState = true;
 		
 		soccer=	Instantiate(FootballPrefabs[4],_penPoint.position,Quaternion.identity) as GameObject;
-		TournamentControll.instances.AichanceCount();
-		TournamentControll.instances.ChangeGoalKeeperAiImage();
+		TournamentControll.instance.AichanceCount();
+		TournamentControll.instance.ChangeGoalKeeperAiImage();
 		soccer.name = "Football";
 		eventmanager.footBall = soccer;
 		goalkeeper.football = soccer;

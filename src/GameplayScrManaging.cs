@@ -10,14 +10,14 @@ public class GameplayScrManaging : GUIItemsManager
 	int mprevTimeStore;
 	private int msecondtimeStore;
 	
-	public static GameplayScrManaging instances;
+	public static GameplayScrManaging instance;
 	
 	bool mcashPlay;
 	void Start ()
 	{
 		Init();
 		
-		instances=this;
+		instance=this;
 		
 		// CashPlay = 2 keeps pause disabled for this whole screen. The toggling in Update is
 		// skipped while mcashPlay is true.

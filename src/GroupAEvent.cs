@@ -50,31 +50,31 @@ public class GroupAEvent : GUIItemsManager {
 		if(Application.loadedLevel == 2)
 		{
 			// Matches played is the player's own match count, shown for all four teams.
-			int playerMatchCount = TournamentControll.instances._playerMatchCount;
+			int playerMatchCount = TournamentControll.instance._playerMatchCount;
 			C1MpPoints.text = playerMatchCount.ToString();
 			C2MpPoints.text = playerMatchCount.ToString();
 			C3MpPoints.text = playerMatchCount.ToString();
 			C4MpPoints.text = playerMatchCount.ToString();
 			
-			C1WpPoints.text = TournamentControll.instances._currentCountry[0]._winCount.ToString();
-			C2WpPoints.text = TournamentControll.instances._currentCountry[1]._winCount.ToString();
-			C3WpPoints.text = TournamentControll.instances._currentCountry[2]._winCount.ToString();
-			C4WpPoints.text = TournamentControll.instances._currentCountry[3]._winCount.ToString();
+			C1WpPoints.text = TournamentControll.instance._currentCountry[0]._winCount.ToString();
+			C2WpPoints.text = TournamentControll.instance._currentCountry[1]._winCount.ToString();
+			C3WpPoints.text = TournamentControll.instance._currentCountry[2]._winCount.ToString();
+			C4WpPoints.text = TournamentControll.instance._currentCountry[3]._winCount.ToString();
 			
-			C1LpPoints.text = TournamentControll.instances._currentCountry[0]._loseCount.ToString();
-			C2LpPoints.text = TournamentControll.instances._currentCountry[1]._loseCount.ToString();
-			C3LpPoints.text = TournamentControll.instances._currentCountry[2]._loseCount.ToString();
-			C4LpPoints.text = TournamentControll.instances._currentCountry[3]._loseCount.ToString();
+			C1LpPoints.text = TournamentControll.instance._currentCountry[0]._loseCount.ToString();
+			C2LpPoints.text = TournamentControll.instance._currentCountry[1]._loseCount.ToString();
+			C3LpPoints.text = TournamentControll.instance._currentCountry[2]._loseCount.ToString();
+			C4LpPoints.text = TournamentControll.instance._currentCountry[3]._loseCount.ToString();
 			
-			C1PtsPoints.text = TournamentControll.instances._currentCountry[0]._ptsPoint.ToString();
-			C2PtsPoints.text = TournamentControll.instances._currentCountry[1]._ptsPoint.ToString();
-			C3PtsPoints.text = TournamentControll.instances._currentCountry[2]._ptsPoint.ToString();
-			C4PtsPoints.text = TournamentControll.instances._currentCountry[3]._ptsPoint.ToString();
+			C1PtsPoints.text = TournamentControll.instance._currentCountry[0]._ptsPoint.ToString();
+			C2PtsPoints.text = TournamentControll.instance._currentCountry[1]._ptsPoint.ToString();
+			C3PtsPoints.text = TournamentControll.instance._currentCountry[2]._ptsPoint.ToString();
+			C4PtsPoints.text = TournamentControll.instance._currentCountry[3]._ptsPoint.ToString();
 			
-			C1GDpPoints.text = TournamentControll.instances._currentCountry[0]._goalDiff.ToString();
-			C2GDPoints.text = TournamentControll.instances._currentCountry[1]._goalDiff.ToString();
-			C3GDPoints.text = TournamentControll.instances._currentCountry[2]._goalDiff.ToString();
-			C4GDPoints.text = TournamentControll.instances._currentCountry[3]._goalDiff.ToString();			
+			C1GDpPoints.text = TournamentControll.instance._currentCountry[0]._goalDiff.ToString();
+			C2GDPoints.text = TournamentControll.instance._currentCountry[1]._goalDiff.ToString();
+			C3GDPoints.text = TournamentControll.instance._currentCountry[2]._goalDiff.ToString();
+			C4GDPoints.text = TournamentControll.instance._currentCountry[3]._goalDiff.ToString();			
 		}
 		if(Application.loadedLevel == 0)
 		{
@@ -202,21 +202,21 @@ public class GroupAEvent : GUIItemsManager {
 			if(item.name == "Next" && Application.loadedLevel == 2)
 			{
 				PlayerPrefs.SetInt("Mode", 1);
-				if(TournamentControll.instances._playerMatchCount == 1)
+				if(TournamentControll.instance._playerMatchCount == 1)
 				{
 					// Read OppCountry before overwriting it. After match one it still holds the
 					// first opponent, and OppCountry1 then becomes the next opponent.
-					TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
-					TournamentControll.instances.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
+					TournamentControll.instance.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+					TournamentControll.instance.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
 					PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry1"));
 					_screenManager.LoadScreen("MainMenuScreen1");
 				}
-				else if(TournamentControll.instances._playerMatchCount == 2)
+				else if(TournamentControll.instance._playerMatchCount == 2)
 				{
 					// After match two, OppCountry holds the second opponent, and OppCountry2
 					// becomes the last one.
-					TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
-					TournamentControll.instances.secondOtherTeam2 = TournamentControll.instances._firstTimeOppTeam;
+					TournamentControll.instance.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+					TournamentControll.instance.secondOtherTeam2 = TournamentControll.instance._firstTimeOppTeam;
 					PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry2"));
 					_screenManager.LoadScreen("MainMenuScreen1");
 				}
@@ -225,7 +225,7 @@ public class GroupAEvent : GUIItemsManager {
 					
 				}
 				// Runs for every match count, including counts that load no screen.
-				TournamentControll.instances.SetGameStatus();
+				TournamentControll.instance.SetGameStatus();
 			}
 		}
 	}

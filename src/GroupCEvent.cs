@@ -51,31 +51,31 @@ public class GroupCEvent : GUIItemsManager {
 		if(Application.loadedLevel == 2)
 		{
 			// Matches played is the player's own match count, shown for all four teams.
-			int playerMatchCount = TournamentControll.instances._playerMatchCount;
+			int playerMatchCount = TournamentControll.instance._playerMatchCount;
 			C1MpPoints.text = playerMatchCount.ToString();
 			C2MpPoints.text = playerMatchCount.ToString();
 			C3MpPoints.text = playerMatchCount.ToString();
 			C4MpPoints.text = playerMatchCount.ToString();
 			
-			C1WpPoints.text = TournamentControll.instances._currentCountry[8]._winCount.ToString();
-			C2WpPoints.text = TournamentControll.instances._currentCountry[9]._winCount.ToString();
-			C3WpPoints.text = TournamentControll.instances._currentCountry[10]._winCount.ToString();
-			C4WpPoints.text = TournamentControll.instances._currentCountry[11]._winCount.ToString();
+			C1WpPoints.text = TournamentControll.instance._currentCountry[8]._winCount.ToString();
+			C2WpPoints.text = TournamentControll.instance._currentCountry[9]._winCount.ToString();
+			C3WpPoints.text = TournamentControll.instance._currentCountry[10]._winCount.ToString();
+			C4WpPoints.text = TournamentControll.instance._currentCountry[11]._winCount.ToString();
 			
-			C1LpPoints.text = TournamentControll.instances._currentCountry[8]._loseCount.ToString();
-			C2LpPoints.text = TournamentControll.instances._currentCountry[9]._loseCount.ToString();
-			C3LpPoints.text = TournamentControll.instances._currentCountry[10]._loseCount.ToString();
-			C4LpPoints.text = TournamentControll.instances._currentCountry[11]._loseCount.ToString();
+			C1LpPoints.text = TournamentControll.instance._currentCountry[8]._loseCount.ToString();
+			C2LpPoints.text = TournamentControll.instance._currentCountry[9]._loseCount.ToString();
+			C3LpPoints.text = TournamentControll.instance._currentCountry[10]._loseCount.ToString();
+			C4LpPoints.text = TournamentControll.instance._currentCountry[11]._loseCount.ToString();
 			
-			C1PtsPoints.text = TournamentControll.instances._currentCountry[8]._ptsPoint.ToString();
-			C2PtsPoints.text = TournamentControll.instances._currentCountry[9]._ptsPoint.ToString();
-			C3PtsPoints.text = TournamentControll.instances._currentCountry[10]._ptsPoint.ToString();
-			C4PtsPoints.text = TournamentControll.instances._currentCountry[11]._ptsPoint.ToString();
+			C1PtsPoints.text = TournamentControll.instance._currentCountry[8]._ptsPoint.ToString();
+			C2PtsPoints.text = TournamentControll.instance._currentCountry[9]._ptsPoint.ToString();
+			C3PtsPoints.text = TournamentControll.instance._currentCountry[10]._ptsPoint.ToString();
+			C4PtsPoints.text = TournamentControll.instance._currentCountry[11]._ptsPoint.ToString();
 			
-			C1GDpPoints.text = TournamentControll.instances._currentCountry[8]._goalDiff.ToString();
-			C2GDPoints.text = TournamentControll.instances._currentCountry[9]._goalDiff.ToString();
-			C3GDPoints.text = TournamentControll.instances._currentCountry[10]._goalDiff.ToString();
-			C4GDPoints.text = TournamentControll.instances._currentCountry[11]._goalDiff.ToString();			
+			C1GDpPoints.text = TournamentControll.instance._currentCountry[8]._goalDiff.ToString();
+			C2GDPoints.text = TournamentControll.instance._currentCountry[9]._goalDiff.ToString();
+			C3GDPoints.text = TournamentControll.instance._currentCountry[10]._goalDiff.ToString();
+			C4GDPoints.text = TournamentControll.instance._currentCountry[11]._goalDiff.ToString();			
 		}
 		
 		if(Application.loadedLevel == 0)
@@ -209,21 +209,21 @@ public class GroupCEvent : GUIItemsManager {
 			if(item.name == "Next" && Application.loadedLevel == 2)
 			{
 				PlayerPrefs.SetInt("Mode", 1);
-				if(TournamentControll.instances._playerMatchCount == 1)
+				if(TournamentControll.instance._playerMatchCount == 1)
 				{
 					// Read OppCountry before overwriting it. After match one it still holds the
 					// first opponent, and OppCountry1 then becomes the next.
-					TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
-					TournamentControll.instances.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
+					TournamentControll.instance.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+					TournamentControll.instance.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
 					PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry1"));
 					_screenManager.LoadScreen("MainMenuScreen1");
 				}
-				else if(TournamentControll.instances._playerMatchCount == 2)
+				else if(TournamentControll.instance._playerMatchCount == 2)
 				{
 					// After match two, OppCountry holds the second opponent, and OppCountry2
 					// becomes the last one.
-					TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
-					TournamentControll.instances.secondOtherTeam2 = TournamentControll.instances._firstTimeOppTeam;
+					TournamentControll.instance.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+					TournamentControll.instance.secondOtherTeam2 = TournamentControll.instance._firstTimeOppTeam;
 					PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry2"));
 					_screenManager.LoadScreen("MainMenuScreen1");
 				}
@@ -232,7 +232,7 @@ public class GroupCEvent : GUIItemsManager {
 					
 				}
 				// Runs for every match count, including counts that load no screen.
-				TournamentControll.instances.SetGameStatus();
+				TournamentControll.instance.SetGameStatus();
 			}
 			
 		}

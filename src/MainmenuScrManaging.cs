@@ -28,7 +28,7 @@ public class MainmenuScrManaging : GUIItemsManager
 		GameManaging.instance.Reset();
 		GameManaging.instance._hitTarget=false;
 		GameManaging.instance._TargetMomentCall=0;
-		MaskTargetLevelCreating.instances.DestroyDefender();
+		MaskTargetLevelCreating.instance.DestroyDefender();
 
 
 		// The menu waits for no input: Start goes straight on to a countdown screen.

@@ -9,7 +9,7 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 	public Transform[] _glowMask;
 	public bool _glowStart;
 	public float _time;
-	public static MaskTargetLevelCreating instances;
+	public static MaskTargetLevelCreating instance;
 	public Material[] _mat;
 	public Transform _TargetView;
 	public Transform[] _targetCollider;
@@ -70,7 +70,7 @@ public class MaskTargetLevelCreating : MonoBehaviour {
 	void Start () {
 		// Static handle that other scripts use to reach the placer; the last instance to start
 		// wins.
-		instances=this;
+		instance=this;
 		
 		// Mode 1 leaves mcheckMode false, so the Disable and Enable collider calls below do
 		// nothing in that mode.

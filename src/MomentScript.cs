@@ -15,11 +15,11 @@ public class MomentScript : MonoBehaviour
 	public float _targetSpeed;
 	public float _colliderSpeed;
 	bool _towardSecondPoint;
-	public static MomentScript instances;
+	public static MomentScript instance;
 	public int _store;
 	void Start ()
 	{
-		instances = this;
+		instance = this;
 	}
 	
 	void  Update ()

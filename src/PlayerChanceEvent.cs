@@ -15,7 +15,7 @@ public class PlayerChanceEvent : GUIItemsManager
 		Init(); 
 		// The game screen manager is looked up only when the main menu has not been visited first,
 		// and its presence later sets that flag.
-		if(!TournamentControll.instances._firstTimeMainmenucall)
+		if(!TournamentControll.instance._firstTimeMainmenucall)
 		{
 			mMainScreenManager = GameObject.Find("GameScreenManager");
 			screen = mMainScreenManager.GetComponent<ScreenManager>();
@@ -41,11 +41,11 @@ public class PlayerChanceEvent : GUIItemsManager
 		{
 			GameManaging.instance._playerChance = true; 
 			FlickHandlerScript.instance.startflick =false;		
-			TournamentControll.instances._afterPopOver = false;
+			TournamentControll.instance._afterPopOver = false;
 		}  
 		if(mMainScreenManager != null)
 		{
- 			TournamentControll.instances._firstTimeMainmenucall = true;
+ 			TournamentControll.instance._firstTimeMainmenucall = true;
 		}
 	}
 }

@@ -5,11 +5,11 @@ public class ProjectileSpeed : MonoBehaviour {
     /// <summary>
     /// Holds the most recently woken instance; each Awake replaces it.
     /// </summary>
-    public static ProjectileSpeed insatnces;
+    public static ProjectileSpeed instance;
 
     void Awake()
     {
-        insatnces = this;
+        instance = this;
     }
     /// <summary>
     /// Rotates objectToMove as a side effect: it first faces the target on the ground plane, then

@@ -27,41 +27,41 @@ public class QualifyTeamEvent : GUIItemsManager {
 		// that long.
 		for(int i =0;i< 8;i++)
 		{
-			_qTeam[i].texture = TournamentControll.instances._teamFlag[TournamentControll.instances._qualifyQTeamName[i]];
+			_qTeam[i].texture = TournamentControll.instance._teamFlag[TournamentControll.instance._qualifyQTeamName[i]];
 		}
-		if(TournamentControll.instances._semifinalQualify)
+		if(TournamentControll.instance._semifinalQualify)
 		{
 			for(int i =0;i< 4;i++)
 			{
-				_sTeam[i].texture = TournamentControll.instances._teamFlag[TournamentControll.instances._quaSfTeamName[i]];
+				_sTeam[i].texture = TournamentControll.instance._teamFlag[TournamentControll.instance._quaSfTeamName[i]];
 			}
 		}
 		// Semi-final flags are filled again for final and winner stages so earlier rounds stay
 		// shown.
-		if(TournamentControll.instances._finalQualify)
+		if(TournamentControll.instance._finalQualify)
 		{
 			for(int i =0;i< 4;i++)
 			{
-				_sTeam[i].texture = TournamentControll.instances._teamFlag[TournamentControll.instances._quaSfTeamName[i]];
+				_sTeam[i].texture = TournamentControll.instance._teamFlag[TournamentControll.instance._quaSfTeamName[i]];
 			}
 			for(int i =0;i< 2;i++)
 			{
-				_fiTeam[i].texture = TournamentControll.instances._teamFlag[TournamentControll.instances._finalTeam[i]];
+				_fiTeam[i].texture = TournamentControll.instance._teamFlag[TournamentControll.instance._finalTeam[i]];
 			}
 		}
 		
-		if(TournamentControll.instances._finalWin)
+		if(TournamentControll.instance._finalWin)
 		{
 			for(int i =0;i< 4;i++)
 			{
-				_sTeam[i].texture = TournamentControll.instances._teamFlag[TournamentControll.instances._quaSfTeamName[i]];
+				_sTeam[i].texture = TournamentControll.instance._teamFlag[TournamentControll.instance._quaSfTeamName[i]];
 			}
 			for(int i =0;i< 2;i++)
 			{
-				_fiTeam[i].texture = TournamentControll.instances._teamFlag[TournamentControll.instances._finalTeam[i]];
+				_fiTeam[i].texture = TournamentControll.instance._teamFlag[TournamentControll.instance._finalTeam[i]];
 			}
 			// The winner image shows the player's team.
-			_finalWinTeamImage.texture = TournamentControll.instances._teamFlag[TournamentControll.instances._playerTeam];
+			_finalWinTeamImage.texture = TournamentControll.instance._teamFlag[TournamentControll.instance._playerTeam];
 		}
 		
 		// Cleared at start, so the timed advance below runs only if something sets _quat to true
@@ -80,94 +80,94 @@ public class QualifyTeamEvent : GUIItemsManager {
 				if(_quat)
 				{
 					_quat = false;
-					if(TournamentControll.instances._myTeamqualify)
+					if(TournamentControll.instance._myTeamqualify)
 					{
 						// Opponents pair by adjacent slots: 0 with 1, 2 with 3, 4 with 5, 6 with
 						// 7. Example: player in slot 5 plays slot 4. The final else assumes the
 						// player is in slot 7.
-						if(TournamentControll.instances._qualifyQTeamName[0] == TournamentControll.instances._playerTeam)
+						if(TournamentControll.instance._qualifyQTeamName[0] == TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[1]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[1]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
-						else if(TournamentControll.instances._qualifyQTeamName[1]  == TournamentControll.instances._playerTeam)
+						else if(TournamentControll.instance._qualifyQTeamName[1]  == TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[0]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[0]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
-						else if(TournamentControll.instances._qualifyQTeamName[2] ==TournamentControll.instances._playerTeam)
+						else if(TournamentControll.instance._qualifyQTeamName[2] ==TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[3]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[3]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
-						else if(TournamentControll.instances._qualifyQTeamName[3]  == TournamentControll.instances._playerTeam)
+						else if(TournamentControll.instance._qualifyQTeamName[3]  == TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[2]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[2]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
-						else if(TournamentControll.instances._qualifyQTeamName[4] ==TournamentControll.instances._playerTeam)
+						else if(TournamentControll.instance._qualifyQTeamName[4] ==TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[5]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[5]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
-						else if(TournamentControll.instances._qualifyQTeamName[5]  == TournamentControll.instances._playerTeam)
+						else if(TournamentControll.instance._qualifyQTeamName[5]  == TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[4]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[4]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
-						else if(TournamentControll.instances._qualifyQTeamName[6] ==TournamentControll.instances._playerTeam)
+						else if(TournamentControll.instance._qualifyQTeamName[6] ==TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[7]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[7]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
 						else 
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[6]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[6]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
 					}
 					///Semi FInal
-					else if(TournamentControll.instances._semifinalQualify)
+					else if(TournamentControll.instance._semifinalQualify)
 					{
-						if(TournamentControll.instances._quaSfTeamName[0] == TournamentControll.instances._playerTeam)
+						if(TournamentControll.instance._quaSfTeamName[0] == TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._quaSfTeamName[1]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._quaSfTeamName[1]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
-						else if(TournamentControll.instances._quaSfTeamName[1]  == TournamentControll.instances._playerTeam)
+						else if(TournamentControll.instance._quaSfTeamName[1]  == TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._quaSfTeamName[0]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._quaSfTeamName[0]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
-						else if(TournamentControll.instances._quaSfTeamName[2] ==TournamentControll.instances._playerTeam)
+						else if(TournamentControll.instance._quaSfTeamName[2] ==TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._quaSfTeamName[3]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._quaSfTeamName[3]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
 						else 
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._quaSfTeamName[2]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._quaSfTeamName[2]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
 						
 					}
 					///Final
-					else if(TournamentControll.instances._finalQualify)
+					else if(TournamentControll.instance._finalQualify)
 					{
 						// In the final the opponent is whichever of the two slots is not the
 						// player.
-						if(TournamentControll.instances._finalTeam[0] ==TournamentControll.instances._playerTeam)
+						if(TournamentControll.instance._finalTeam[0] ==TournamentControll.instance._playerTeam)
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._finalTeam[1]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._finalTeam[1]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
 						else 
 						{
-							PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._finalTeam[0]);	
+							PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._finalTeam[0]);	
 							_screenManager.LoadScreen("MainMenuScreen1");
 						}
 					}
-					TournamentControll.instances.SetGameStatus();
+					TournamentControll.instance.SetGameStatus();
 				}
 			}
 		}
@@ -189,92 +189,92 @@ public class QualifyTeamEvent : GUIItemsManager {
 					// Same opponent pick as the timed path, run from the Next button.
 					if(Application.loadedLevel == 2)
 					{
-						if(TournamentControll.instances._myTeamqualify)
+						if(TournamentControll.instance._myTeamqualify)
 						{
-							if(TournamentControll.instances._qualifyQTeamName[0] == TournamentControll.instances._playerTeam)
+							if(TournamentControll.instance._qualifyQTeamName[0] == TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[1]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[1]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
-							else if(TournamentControll.instances._qualifyQTeamName[1]  == TournamentControll.instances._playerTeam)
+							else if(TournamentControll.instance._qualifyQTeamName[1]  == TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[0]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[0]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
-							else if(TournamentControll.instances._qualifyQTeamName[2] ==TournamentControll.instances._playerTeam)
+							else if(TournamentControll.instance._qualifyQTeamName[2] ==TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[3]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[3]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
-							else if(TournamentControll.instances._qualifyQTeamName[3]  == TournamentControll.instances._playerTeam)
+							else if(TournamentControll.instance._qualifyQTeamName[3]  == TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[2]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[2]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
-							else if(TournamentControll.instances._qualifyQTeamName[4] ==TournamentControll.instances._playerTeam)
+							else if(TournamentControll.instance._qualifyQTeamName[4] ==TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[5]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[5]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
-							else if(TournamentControll.instances._qualifyQTeamName[5]  == TournamentControll.instances._playerTeam)
+							else if(TournamentControll.instance._qualifyQTeamName[5]  == TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[4]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[4]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
-							else if(TournamentControll.instances._qualifyQTeamName[6] ==TournamentControll.instances._playerTeam)
+							else if(TournamentControll.instance._qualifyQTeamName[6] ==TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[7]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[7]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
 							else 
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._qualifyQTeamName[6]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._qualifyQTeamName[6]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
 						}
 						///Semi FInal
-						else if(TournamentControll.instances._semifinalQualify)
+						else if(TournamentControll.instance._semifinalQualify)
 						{
-							if(TournamentControll.instances._quaSfTeamName[0] == TournamentControll.instances._playerTeam)
+							if(TournamentControll.instance._quaSfTeamName[0] == TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._quaSfTeamName[1]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._quaSfTeamName[1]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
-							else if(TournamentControll.instances._quaSfTeamName[1]  == TournamentControll.instances._playerTeam)
+							else if(TournamentControll.instance._quaSfTeamName[1]  == TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._quaSfTeamName[0]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._quaSfTeamName[0]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
-							else if(TournamentControll.instances._quaSfTeamName[2] ==TournamentControll.instances._playerTeam)
+							else if(TournamentControll.instance._quaSfTeamName[2] ==TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._quaSfTeamName[3]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._quaSfTeamName[3]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
 							else 
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._quaSfTeamName[2]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._quaSfTeamName[2]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
 							
 						}
 						///Final
-						else if(TournamentControll.instances._finalQualify)
+						else if(TournamentControll.instance._finalQualify)
 						{
-							if(TournamentControll.instances._finalTeam[0] ==TournamentControll.instances._playerTeam)
+							if(TournamentControll.instance._finalTeam[0] ==TournamentControll.instance._playerTeam)
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._finalTeam[1]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._finalTeam[1]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
 							else 
 							{
-								PlayerPrefs.SetInt("OppCountry",TournamentControll.instances._finalTeam[0]);	
+								PlayerPrefs.SetInt("OppCountry",TournamentControll.instance._finalTeam[0]);	
 								_screenManager.LoadScreen("MainMenuScreen1");				
 							}
 						}
 						
 						// Status is updated after the opponent is saved and the next screen
 						// requested.
-						TournamentControll.instances.SetGameStatus();
+						TournamentControll.instance.SetGameStatus();
 					}
 				}
 			}

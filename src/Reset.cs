@@ -7,12 +7,12 @@ using UnityEngine;
 public class Reset : MonoBehaviour
 {
 	public AudioSource _audio;
-	public static Reset instnaces;
+	public static Reset instance;
 	public ScreenManager _screenManager;
 
 	void Awake()
 	{
-		instnaces = this;
+		instance = this;
 	}
 	void Start ()
 	{

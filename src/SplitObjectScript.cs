@@ -1,11 +1,11 @@
 using UnityEngine;
 
 public class SplitObjectScript : MonoBehaviour {
-public static SplitObjectScript instances;
+public static SplitObjectScript instance;
 	// Use this for initialization
 	void Start () {
 		
-		instances=this;
+		instance=this;
 	}
 	
 	// Update is called once per frame

@@ -9,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public class TargetMomScript : MonoBehaviour
 {
-	public static TargetMomScript instances;
+	public static TargetMomScript instance;
 	public Transform _target;
 	public Transform _collider;
 	public float targetSpeed;
@@ -73,7 +73,7 @@ public class TargetMomScript : MonoBehaviour
     public int _multiplier = -1 ;
 	void Start ()
 	{
-		instances = this;
+		instance = this;
 	}
 	
 	

@@ -15,13 +15,13 @@ public class TargetSelection : MonoBehaviour
 	public float[] _topAngle;
 	public float[] _downAngle;
 	public Transform _goalkeeper;
-	public static TargetSelection instances;
+	public static TargetSelection instance;
 	public int PointLevel;
 
 	void Start()
 	{
 
-		instances=this;
+		instance=this;
 	}
 	
 	

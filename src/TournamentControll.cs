@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Runs one penalty-shootout tournament: it builds the bracket once in Start, then tracks kicks,
 /// group standings and stage changes across matches. Other scripts reach it through the static
-/// instances field.
+/// instance field.
 /// </summary>
 public class TournamentControll : MonoBehaviour {
 	
@@ -38,7 +38,7 @@ public class TournamentControll : MonoBehaviour {
 	
 	public ScreenManager _screen;
 	
-	public static TournamentControll instances;
+	public static TournamentControll instance;
 
 	public string[]	_team;
 
@@ -84,9 +84,9 @@ public class TournamentControll : MonoBehaviour {
 
 	void Start()
 	{
-		// This is assigned in Start, not Awake, so other scripts that read instances before this
+		// This is assigned in Start, not Awake, so other scripts that read instance before this
 		// object's Start has run will see null.
-		instances		=	this;
+		instance		=	this;
 		
 		// ToStates is set to 1 by CheckWin when a match is tied. The next match then starts as
 		// sudden death, with one kick per side. PlayerPrefs.GetInt returns 0 when the key is
@@ -656,9 +656,9 @@ public class TournamentControll : MonoBehaviour {
 		}
 
 		
-		if(TournamentGamePlayEvent.instances!=null)
+		if(TournamentGamePlayEvent.instance!=null)
 		{
-			TournamentGamePlayEvent.instances.ChangeColorPlayer();
+			TournamentGamePlayEvent.instance.ChangeColorPlayer();
 		}
 	}
 	
@@ -675,9 +675,9 @@ public class TournamentControll : MonoBehaviour {
 		
 		mAiCounter++;
 		
-		if(TournamentGamePlayEvent.instances!=null)
+		if(TournamentGamePlayEvent.instance!=null)
 		{
-			TournamentGamePlayEvent.instances.ChangeAiColor();
+			TournamentGamePlayEvent.instance.ChangeAiColor();
 		}
 	}
 	
@@ -694,9 +694,9 @@ public class TournamentControll : MonoBehaviour {
 		
 		mPlayercounter++;
 		
-		if(TournamentGamePlayEvent.instances!=null)
+		if(TournamentGamePlayEvent.instance!=null)
 		{
-			TournamentGamePlayEvent.instances.ChangeColorPlayer();
+			TournamentGamePlayEvent.instance.ChangeColorPlayer();
 		}
 	}
 	
@@ -713,9 +713,9 @@ public class TournamentControll : MonoBehaviour {
 		
 		mAiCounter++;
 		
-		if(TournamentGamePlayEvent.instances!=null)
+		if(TournamentGamePlayEvent.instance!=null)
 		{
-			TournamentGamePlayEvent.instances.ChangeAiColor();
+			TournamentGamePlayEvent.instance.ChangeAiColor();
 		}
 	}
 	

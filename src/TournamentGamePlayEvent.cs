@@ -23,7 +23,7 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 	/// <summary>
 	/// Set in Start, so it holds whichever instance of this screen started last.
 	/// </summary>
-	public static TournamentGamePlayEvent instances;
+	public static TournamentGamePlayEvent instance;
 
 	public GUIItemButton _PauseButton;
 	bool mpauseEnabled = false;
@@ -43,7 +43,7 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 
 	// Start is called before the first frame update
 	void Start() {
-		instances = this;
+		instance = this;
 
 		Init();
 
@@ -78,11 +78,11 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 		}
 
 		if (_playerFlag != null) {
-			_playerFlag.texture = TournamentControll.instances._teamFlag[PlayerPrefs.GetInt("SelectedCountry")];
+			_playerFlag.texture = TournamentControll.instance._teamFlag[PlayerPrefs.GetInt("SelectedCountry")];
 		}
 
 		if (_aiFlag != null) {
-			_aiFlag.texture = TournamentControll.instances._teamFlag[PlayerPrefs.GetInt("OppCountry")];
+			_aiFlag.texture = TournamentControll.instance._teamFlag[PlayerPrefs.GetInt("OppCountry")];
 		}
 
 		ChangeColorPlayer();
@@ -95,29 +95,29 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 		// MainMenuScreen1 is loaded only once per tie.
 		if (_tie == true && Time.time - mtime > _delay && _tie) {
 			_tie = false;
-			TournamentControll.instances.SetGameStatus();
-			TournamentControll.instances.SetGameTieStatus();
+			TournamentControll.instance.SetGameStatus();
+			TournamentControll.instance.SetGameTieStatus();
 			_screenManager.LoadScreen("MainMenuScreen1");
 		}
 
 		if (_won == true) {
 			// After a lost final the scene is reloaded after 0.2 seconds, without waiting for
 			// _delay, and none of the routing below runs.
-			if (Time.time - mtime > 0.2f && TournamentControll.instances._finalmatchLost == true) {
+			if (Time.time - mtime > 0.2f && TournamentControll.instance._finalmatchLost == true) {
 				Application.LoadLevel(0);
 			}
 
-			if (Time.time - mtime > _delay && _won == true && TournamentControll.instances._finalmatchLost == false) {
+			if (Time.time - mtime > _delay && _won == true && TournamentControll.instance._finalmatchLost == false) {
 				// Cleared before routing so the screen change happens in one frame only.
 				_won = false;
 
-				if (TournamentControll.instances._goMainMenu == true) {
+				if (TournamentControll.instance._goMainMenu == true) {
 					_screenManager.LoadScreen("Failed");
 				}
 
 				// Group tables are shown only while fewer than 3 matches are played and no
 				// knockout flag is set; from then on the qualify screen is used.
-				if (TournamentControll.instances._playerMatchCount < 3 && TournamentControll.instances._myTeamqualify == false && TournamentControll.instances._semifinalQualify == false && TournamentControll.instances._finalQualify == false && TournamentControll.instances._finalWin == false) {
+				if (TournamentControll.instance._playerMatchCount < 3 && TournamentControll.instance._myTeamqualify == false && TournamentControll.instance._semifinalQualify == false && TournamentControll.instance._finalQualify == false && TournamentControll.instance._finalWin == false) {
 					if (mselectedCountry < 4) { _screenManager.LoadScreen("GROUPA"); }
 					;
 
@@ -153,16 +153,16 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 				// All three knockout flags lead to the same QualifyTeamGroup screen, and
 				// _goMainMenu stops each one. If several flags are set, LoadScreen can be called
 				// more than once in the same frame.
-				if (TournamentControll.instances._myTeamqualify && !TournamentControll.instances._goMainMenu) {
+				if (TournamentControll.instance._myTeamqualify && !TournamentControll.instance._goMainMenu) {
 					_screenManager.LoadScreen("QualifyTeamGroup");
 				}
 
 				else {
-					if (TournamentControll.instances._semifinalQualify && !TournamentControll.instances._goMainMenu) {
+					if (TournamentControll.instance._semifinalQualify && !TournamentControll.instance._goMainMenu) {
 						_screenManager.LoadScreen("QualifyTeamGroup");
 					}
 
-					if (TournamentControll.instances._finalQualify && !TournamentControll.instances._goMainMenu) {
+					if (TournamentControll.instance._finalQualify && !TournamentControll.instance._goMainMenu) {
 						_screenManager.LoadScreen("QualifyTeamGroup");
 					}
 				}
@@ -172,12 +172,12 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 		// mpauseEnabled records whether pause was enabled for the current shot. When the shot flag
 		// clears, pause is disabled again and _afterPopOver is set, which keeps it off after that.
 		if (mpauseEnabled == true && GameManaging.instance._playerchanceHit == false) {
-			TournamentControll.instances._afterPopOver = true;
+			TournamentControll.instance._afterPopOver = true;
 			_PauseButton.setDisabled(true);
 			mpauseEnabled = false;
 		}
 
-		if (mpauseEnabled == false && GameManaging.instance._playerchanceHit == true && TournamentControll.instances._firstTimeMainmenucall == true && TournamentControll.instances._afterPopOver == false) {
+		if (mpauseEnabled == false && GameManaging.instance._playerchanceHit == true && TournamentControll.instance._firstTimeMainmenucall == true && TournamentControll.instance._afterPopOver == false) {
 			_PauseButton.setDisabled(false);
 			mpauseEnabled = true;
 		}
@@ -203,7 +203,7 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 
 			// Uses the same group rule as Update: fewer than 3 matches and no qualify or final
 			// flag, with mselectedCountry picking the group in blocks of four.
-			if (item.name == "Table1" && TournamentControll.instances._playerMatchCount < 3 && TournamentControll.instances._myTeamqualify == false && TournamentControll.instances._semifinalQualify == false && TournamentControll.instances._finalQualify == false && TournamentControll.instances._finalWin == false) {
+			if (item.name == "Table1" && TournamentControll.instance._playerMatchCount < 3 && TournamentControll.instance._myTeamqualify == false && TournamentControll.instance._semifinalQualify == false && TournamentControll.instance._finalQualify == false && TournamentControll.instance._finalWin == false) {
 				if (mselectedCountry < 4) { _screenManager.LoadScreen("GROUPA"); }
 				;
 
@@ -236,19 +236,19 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 				}
 			}
 
-			if (item.name == "Table1" && TournamentControll.instances._playerMatchCount == 3 && TournamentControll.instances._myTeamqualify == false) {
+			if (item.name == "Table1" && TournamentControll.instance._playerMatchCount == 3 && TournamentControll.instance._myTeamqualify == false) {
 			}
 
-			if (item.name == "Table1" && TournamentControll.instances._myTeamqualify) {
+			if (item.name == "Table1" && TournamentControll.instance._myTeamqualify) {
 				_screenManager.LoadScreen("QualifyTeamGroup");
 			}
 
 			else {
-				if (item.name == "Table1" && TournamentControll.instances._semifinalQualify) {
+				if (item.name == "Table1" && TournamentControll.instance._semifinalQualify) {
 					_screenManager.LoadScreen("QualifyTeamGroup");
 				}
 
-				if (item.name == "Table1" && TournamentControll.instances._finalQualify) {
+				if (item.name == "Table1" && TournamentControll.instance._finalQualify) {
 					_screenManager.LoadScreen("QualifyTeamGroup");
 				}
 			}
@@ -256,8 +256,8 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 
 		// Stores game and tie status before leaving, the same order as the tie branch in Update.
 		if (item.name == "Table11") {
-			TournamentControll.instances.SetGameStatus();
-			TournamentControll.instances.SetGameTieStatus();
+			TournamentControll.instance.SetGameStatus();
+			TournamentControll.instance.SetGameTieStatus();
 			_screenManager.LoadScreen("MainMenuScreen1");
 		}
 	}
@@ -287,10 +287,10 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 		// leaves the current texture.
 		for (int i = 0; i < 5; i++) {
 			if (_playerChance[i] != null) {
-				if (TournamentControll.instances._playerGoalCountNo[i] == 1) {
+				if (TournamentControll.instance._playerGoalCountNo[i] == 1) {
 					_playerChance[i].guiTexture.texture = _hit;
 				}
-				else if (TournamentControll.instances._playerGoalCountNo[i] == 2) {
+				else if (TournamentControll.instance._playerGoalCountNo[i] == 2) {
 					_playerChance[i].guiTexture.texture = _green;
 				}
 			}
@@ -303,10 +303,10 @@ public class TournamentGamePlayEvent : GUIItemsManager {
 		// inspector are skipped.
 		for (int i = 0; i < 5; i++) {
 			if (_aiChance[i] != null) {
-				if (TournamentControll.instances._aigoalCountNo[i] == 1) {
+				if (TournamentControll.instance._aigoalCountNo[i] == 1) {
 					_aiChance[i].guiTexture.texture = _hit;
 				}
-				else if (TournamentControll.instances._aigoalCountNo[i] == 2) {
+				else if (TournamentControll.instance._aigoalCountNo[i] == 2) {
 					_aiChance[i].guiTexture.texture = _green;
 				}
 			}

@@ -66,32 +66,32 @@ public class GroupGEvent : GUIItemsManager
         {
             // All four rows show the player's match count as matches played, so they always show
             // the same number.
-            int _playerMatchCount = TournamentControll.instances._playerMatchCount;
+            int _playerMatchCount = TournamentControll.instance._playerMatchCount;
 
             C1MpPoints.text = _playerMatchCount.ToString();
             C2MpPoints.text = _playerMatchCount.ToString();
             C3MpPoints.text = _playerMatchCount.ToString();
             C4MpPoints.text = _playerMatchCount.ToString();
 
-            C1WpPoints.text = TournamentControll.instances._currentCountry[24]._winCount.ToString();
-            C2WpPoints.text = TournamentControll.instances._currentCountry[25]._winCount.ToString();
-            C3WpPoints.text = TournamentControll.instances._currentCountry[26]._winCount.ToString();
-            C4WpPoints.text = TournamentControll.instances._currentCountry[27]._winCount.ToString();
+            C1WpPoints.text = TournamentControll.instance._currentCountry[24]._winCount.ToString();
+            C2WpPoints.text = TournamentControll.instance._currentCountry[25]._winCount.ToString();
+            C3WpPoints.text = TournamentControll.instance._currentCountry[26]._winCount.ToString();
+            C4WpPoints.text = TournamentControll.instance._currentCountry[27]._winCount.ToString();
 
-            C1LpPoints.text = TournamentControll.instances._currentCountry[24]._loseCount.ToString();
-            C2LpPoints.text = TournamentControll.instances._currentCountry[25]._loseCount.ToString();
-            C3LpPoints.text = TournamentControll.instances._currentCountry[26]._loseCount.ToString();
-            C4LpPoints.text = TournamentControll.instances._currentCountry[27]._loseCount.ToString();
+            C1LpPoints.text = TournamentControll.instance._currentCountry[24]._loseCount.ToString();
+            C2LpPoints.text = TournamentControll.instance._currentCountry[25]._loseCount.ToString();
+            C3LpPoints.text = TournamentControll.instance._currentCountry[26]._loseCount.ToString();
+            C4LpPoints.text = TournamentControll.instance._currentCountry[27]._loseCount.ToString();
 
-            C1PtsPoints.text = TournamentControll.instances._currentCountry[24]._ptsPoint.ToString();
-            C2PtsPoints.text = TournamentControll.instances._currentCountry[25]._ptsPoint.ToString();
-            C3PtsPoints.text = TournamentControll.instances._currentCountry[26]._ptsPoint.ToString();
-            C4PtsPoints.text = TournamentControll.instances._currentCountry[27]._ptsPoint.ToString();
+            C1PtsPoints.text = TournamentControll.instance._currentCountry[24]._ptsPoint.ToString();
+            C2PtsPoints.text = TournamentControll.instance._currentCountry[25]._ptsPoint.ToString();
+            C3PtsPoints.text = TournamentControll.instance._currentCountry[26]._ptsPoint.ToString();
+            C4PtsPoints.text = TournamentControll.instance._currentCountry[27]._ptsPoint.ToString();
 
-            C1GDpPoints.text = TournamentControll.instances._currentCountry[24]._goalDiff.ToString();
-            C2GDPoints.text = TournamentControll.instances._currentCountry[25]._goalDiff.ToString();
-            C3GDPoints.text = TournamentControll.instances._currentCountry[26]._goalDiff.ToString();
-            C4GDPoints.text = TournamentControll.instances._currentCountry[27]._goalDiff.ToString();
+            C1GDpPoints.text = TournamentControll.instance._currentCountry[24]._goalDiff.ToString();
+            C2GDPoints.text = TournamentControll.instance._currentCountry[25]._goalDiff.ToString();
+            C3GDPoints.text = TournamentControll.instance._currentCountry[26]._goalDiff.ToString();
+            C4GDPoints.text = TournamentControll.instance._currentCountry[27]._goalDiff.ToString();
         }
 
         // Scene 0 draws the opponents. OppCountry is the first opponent. OppCountry1 and
@@ -255,26 +255,26 @@ public class GroupGEvent : GUIItemsManager
                 // After match 1, the first opponent and OppCountry2 become the other pairing, and
                 // OppCountry1 becomes the next opponent. OppCountry must be read before it is
                 // overwritten.
-                if (TournamentControll.instances._playerMatchCount == 1)
+                if (TournamentControll.instance._playerMatchCount == 1)
                 {
-                    TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
-                    TournamentControll.instances.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
+                    TournamentControll.instance.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+                    TournamentControll.instance.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
                     PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry1"));
                     _screenManager.LoadScreen("MainMenuScreen1");
                 }
-                else if (TournamentControll.instances._playerMatchCount == 2)
+                else if (TournamentControll.instance._playerMatchCount == 2)
                 {
                     // By now OppCountry holds OppCountry1, the second opponent. It pairs with
                     // _firstTimeOppTeam, and OppCountry2 becomes the last opponent.
-                    TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
-                    TournamentControll.instances.secondOtherTeam2 = TournamentControll.instances._firstTimeOppTeam;
+                    TournamentControll.instance.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+                    TournamentControll.instance.secondOtherTeam2 = TournamentControll.instance._firstTimeOppTeam;
                     PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry2"));
                     _screenManager.LoadScreen("MainMenuScreen1");
                 }
 
                 // This runs for any match count, including counts other than 1 or 2, where no
                 // screen is loaded here.
-                TournamentControll.instances.SetGameStatus();                
+                TournamentControll.instance.SetGameStatus();                
             }
         }
     }

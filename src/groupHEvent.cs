@@ -62,7 +62,7 @@ public class GroupHEvent : GUIItemsManager {
         // Row N reads country 27 + N, so the inspector row order must follow the ids.
         if (Application.loadedLevel == 2)
         {
-            int _playerMatchCount = TournamentControll.instances._playerMatchCount;
+            int _playerMatchCount = TournamentControll.instance._playerMatchCount;
 
             // The player's match count is shown as matches played for every team.
             C1MpPoints.text = _playerMatchCount.ToString();
@@ -70,25 +70,25 @@ public class GroupHEvent : GUIItemsManager {
             C3MpPoints.text = _playerMatchCount.ToString();
             C4MpPoints.text = _playerMatchCount.ToString();
 
-            C1WpPoints.text = TournamentControll.instances._currentCountry[28]._winCount.ToString();
-            C2WpPoints.text = TournamentControll.instances._currentCountry[29]._winCount.ToString();
-            C3WpPoints.text = TournamentControll.instances._currentCountry[30]._winCount.ToString();
-            C4WpPoints.text = TournamentControll.instances._currentCountry[31]._winCount.ToString();
+            C1WpPoints.text = TournamentControll.instance._currentCountry[28]._winCount.ToString();
+            C2WpPoints.text = TournamentControll.instance._currentCountry[29]._winCount.ToString();
+            C3WpPoints.text = TournamentControll.instance._currentCountry[30]._winCount.ToString();
+            C4WpPoints.text = TournamentControll.instance._currentCountry[31]._winCount.ToString();
 
-            C1LpPoints.text = TournamentControll.instances._currentCountry[28]._loseCount.ToString();
-            C2LpPoints.text = TournamentControll.instances._currentCountry[29]._loseCount.ToString();
-            C3LpPoints.text = TournamentControll.instances._currentCountry[30]._loseCount.ToString();
-            C4LpPoints.text = TournamentControll.instances._currentCountry[31]._loseCount.ToString();
+            C1LpPoints.text = TournamentControll.instance._currentCountry[28]._loseCount.ToString();
+            C2LpPoints.text = TournamentControll.instance._currentCountry[29]._loseCount.ToString();
+            C3LpPoints.text = TournamentControll.instance._currentCountry[30]._loseCount.ToString();
+            C4LpPoints.text = TournamentControll.instance._currentCountry[31]._loseCount.ToString();
 
-            C1PtsPoints.text = TournamentControll.instances._currentCountry[28]._ptsPoint.ToString();
-            C2PtsPoints.text = TournamentControll.instances._currentCountry[29]._ptsPoint.ToString();
-            C3PtsPoints.text = TournamentControll.instances._currentCountry[30]._ptsPoint.ToString();
-            C4PtsPoints.text = TournamentControll.instances._currentCountry[31]._ptsPoint.ToString();
+            C1PtsPoints.text = TournamentControll.instance._currentCountry[28]._ptsPoint.ToString();
+            C2PtsPoints.text = TournamentControll.instance._currentCountry[29]._ptsPoint.ToString();
+            C3PtsPoints.text = TournamentControll.instance._currentCountry[30]._ptsPoint.ToString();
+            C4PtsPoints.text = TournamentControll.instance._currentCountry[31]._ptsPoint.ToString();
 
-            C1GDpPoints.text = TournamentControll.instances._currentCountry[28]._goalDiff.ToString();
-            C2GDPoints.text = TournamentControll.instances._currentCountry[29]._goalDiff.ToString();
-            C3GDPoints.text = TournamentControll.instances._currentCountry[30]._goalDiff.ToString();
-            C4GDPoints.text = TournamentControll.instances._currentCountry[31]._goalDiff.ToString();
+            C1GDpPoints.text = TournamentControll.instance._currentCountry[28]._goalDiff.ToString();
+            C2GDPoints.text = TournamentControll.instance._currentCountry[29]._goalDiff.ToString();
+            C3GDPoints.text = TournamentControll.instance._currentCountry[30]._goalDiff.ToString();
+            C4GDPoints.text = TournamentControll.instance._currentCountry[31]._goalDiff.ToString();
         }
 
         // OppCountry is the first opponent. OppCountry1 and OppCountry2 are the other two in
@@ -247,26 +247,26 @@ public class GroupHEvent : GUIItemsManager {
 
                 // After match 1, the first opponent pairs with OppCountry2, and OppCountry1 is
                 // played next. OppCountry is read before being replaced.
-                if (TournamentControll.instances._playerMatchCount == 1)
+                if (TournamentControll.instance._playerMatchCount == 1)
                 {
-                    TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
-                    TournamentControll.instances.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
+                    TournamentControll.instance.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+                    TournamentControll.instance.secondOtherTeam2 = PlayerPrefs.GetInt("OppCountry2");
                     PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry1"));
                     _screenManager.LoadScreen("MainMenuScreen1");
                 }
-                else if (TournamentControll.instances._playerMatchCount == 2)
+                else if (TournamentControll.instance._playerMatchCount == 2)
                 {
                     // OppCountry now holds the second opponent. It pairs with _firstTimeOppTeam,
                     // and OppCountry2 is played last.
-                    TournamentControll.instances.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
-                    TournamentControll.instances.secondOtherTeam2 = TournamentControll.instances._firstTimeOppTeam;
+                    TournamentControll.instance.secondOtherTeam1 = PlayerPrefs.GetInt("OppCountry");
+                    TournamentControll.instance.secondOtherTeam2 = TournamentControll.instance._firstTimeOppTeam;
                     PlayerPrefs.SetInt("OppCountry", PlayerPrefs.GetInt("OppCountry2"));
                     _screenManager.LoadScreen("MainMenuScreen1");
                 }
 
                 // This is called whatever the match count, even when neither branch above loaded a
                 // screen.
-                TournamentControll.instances.SetGameStatus();
+                TournamentControll.instance.SetGameStatus();
             }
         }
     }

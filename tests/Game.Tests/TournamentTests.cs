@@ -7,7 +7,7 @@ using Xunit;
 public class TournamentTests : Play
 {
 	static int Pref(string key) { return PlayerPrefs.GetInt(key); }
-	static TournamentControll Cup { get { return TournamentControll.instances; } }
+	static TournamentControll Cup { get { return TournamentControll.instance; } }
 	static readonly string[] Results = { "TournaMentWon", "TournaMentLose", "TournaMentTie", "WINWorldCup" };
 
 	// Scene 2 with this team: the menu's TournamentMode, then Next on the group screen.
@@ -133,7 +133,7 @@ public class TournamentTests : Play
 		Kick(true);
 		Until(() => Host.Find("Football") != null && Host.Find("Football").GetComponent<AiThrowBall>() != null);
 		Transform ball = Host.Find("Football").transform;
-		TargetSelection aims = TargetSelection.instances;
+		TargetSelection aims = TargetSelection.instance;
 		Transform[] all = new[] { aims._insideDown, aims._insideMid, aims._insideTop, aims._OutsideDownLeft, aims._OutsideDownRight, aims._outsideMidLeft, aims._outsideMidRight, aims._outsideTopLeft, aims._outsideTopRight }.SelectMany(t => t).ToArray();
 		Func<Transform, float> off = t => Vector3.Angle(Vector3.Scale(ball.forward, new Vector3(1, 0, 1)), Vector3.Scale(t.position - ball.position, new Vector3(1, 0, 1)));
 		Transform target = all.OrderBy(off).First();
@@ -384,7 +384,7 @@ public class TournamentTests : Play
 	public void TheComputerAimsInsideAfterTheirGoalAndOutsideAfterItInSuddenDeath()
 	{
 		Enter();
-		TargetSelection aims = TargetSelection.instances;
+		TargetSelection aims = TargetSelection.instance;
 		Transform ball = Host.Find("Football").transform;
 		GameManaging.instance.PlayerHItGoal = true;
 		Transform[] normal = new[] { aims._insideDown, aims._insideMid, aims._insideTop, aims._OutsideDownLeft }.SelectMany(t => t).ToArray();
