@@ -168,7 +168,7 @@ public class CameraScripting : MonoBehaviour
 			else
 			{
 				MomentScript.instance.ReSet();
-				TargetMomScript.instance.DigonalMOve();
+				TargetMomScript.instance.EnableDigonalTarget();
 			}
 		}
 		
@@ -205,19 +205,19 @@ public class CameraScripting : MonoBehaviour
 				
 				if(_randomValue==0)
 				{
-					TargetMomScript.instance.Disable1();
+					TargetMomScript.instance.DisableDigonalTarget();
 					TargetMomScript.instance.ActiveObject();
 					TargetMomScript.instance.SetObjectRight();
 				}
 				else if(_randomValue==1)
 				{
-					TargetMomScript.instance.Disable1();
+					TargetMomScript.instance.DisableDigonalTarget();
 					TargetMomScript.instance.ActiveObject();
 					TargetMomScript.instance.SetObjectLeft();
 				}
 				else if (_randomValue==2)
 				{
-					TargetMomScript.instance.Disable1();
+					TargetMomScript.instance.DisableDigonalTarget();
 					TargetMomScript.instance.ActiveObject();
 					TargetMomScript.instance.MoveUp();
 				}
@@ -225,7 +225,7 @@ public class CameraScripting : MonoBehaviour
 				else
 				{
 					MomentScript.instance.ReSet();
-					TargetMomScript.instance.DigonalMOve();
+					TargetMomScript.instance.EnableDigonalTarget();
 				}
 				GameManaging.instance._hitTarget=true;
 			}

@@ -3,7 +3,7 @@ using engine.helpers;
 using UnityEngine;
 
 /// <summary>
-/// Last countdown step. The stored "Mode" decides what comes next: 2 starts a quick match and 1
+/// Last countdown step. The stored "Mode" decides what comes next: 2 starts a Time Attack round and 1
 /// starts a tournament.
 /// </summary>
 public class CountdownStartGo : GUIItemsManager

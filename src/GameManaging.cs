@@ -276,7 +276,7 @@ public class GameManaging : MonoBehaviour {
 			// The diagonal move is preceded by a reset of the moving target.
 			MomentScript.instance.ReSet();
 		
-			TargetMomScript.instance.DigonalMOve();
+			TargetMomScript.instance.EnableDigonalTarget();
 		}
 
 		instance._hitTarget=true;

@@ -393,9 +393,9 @@ public class TargetMomScript : MonoBehaviour
 	
 	/// <summary>
 	/// Switches to the diagonal target. Setting _digonalMove makes the glow code use
-	/// _digonalglowTarget; Disable1 clears it again.
+	/// _digonalglowTarget; DisableDigonalTarget clears it again.
 	/// </summary>
-	public void DigonalMOve()
+	public void EnableDigonalTarget()
 	{
 		_TargetView.transform.active = false;
 		_targetViewDigonal.transform.active = true;
@@ -407,7 +407,7 @@ public class TargetMomScript : MonoBehaviour
 		_digonalMove = true;
 		_collider.transform.active = false;
 	}
-	public void Disable1()
+	public void DisableDigonalTarget()
 	{
 		_digonalTarget.transform.active = false;
 		_digonaCollider.transform.active = false;
