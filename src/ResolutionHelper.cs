@@ -16,12 +16,12 @@ public class ResolutionHelper : MonoBehaviour
 	public float getRelX(float x)
     {
 		// Example: x = 512 on a 2048-wide screen gives 1024.
-		return x * (float)Screen.width / _refResX;
+		return x * Screen.width / _refResX;
     }
 	
 	public float getRelY(float y)
     {
-		return y * (float)Screen.height / _refResY;
+		return y * Screen.height / _refResY;
     }
 
 	/// <summary>
@@ -36,8 +36,8 @@ public class ResolutionHelper : MonoBehaviour
 	/// </summary>
 	public void getRelVector(ref Vector2 pos)
     {
-		pos.x *= (float)Screen.width / _refResX;
-		pos.y *= (float)Screen.height / _refResY;
+		pos.x *= Screen.width / _refResX;
+		pos.y *= Screen.height / _refResY;
     }
 
 	void Update(){
