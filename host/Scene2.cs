@@ -67,13 +67,13 @@ public static partial class Scenes
 
 		TournamentGamePlayEvent hud = Hud("TournamentPlayerScreen");
 		hud._PauseButton = Button("Pause", hud.transform, 900, 600, 80);
-		Button("Table1", hud.transform, 60, 600, 80);
 		TournamentGamePlayEvent won = Hud("TournaMentWon", "YouWon");
 		TournamentGamePlayEvent lost = Hud("TournaMentLose", "YouLost");
 		TournamentGamePlayEvent tie = Hud("TournaMentTie", "ItsATie");
 		won._won = lost._won = true;
 		tie._tie = true;
 		Button("MainMenu", won.transform, 160, 60);
+		Button("Table1", won.transform, 800, 60);
 		Button("MainMenu", lost.transform, 160, 60);
 		Button("Table11", tie.transform, 800, 60);
 

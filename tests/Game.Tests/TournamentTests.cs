@@ -205,15 +205,16 @@ public class TournamentTests : Play
 	{
 		Enter(seed: 3);
 		int first = Pref("OppCountry"), second = Pref("OppCountry1"), third = Pref("OppCountry2");
-		Decide(true);
-		Until(() => Host.Find("GROUPA") != null);
+		Assert.Equal("TournaMentWon", Decide(true));
+		// Table1 on the won screen shows the table at once, before the screen's 3 s delay.
+		Run("wait 1", "tap Table1");
+		Assert.NotNull(Host.Find("GROUPA"));
+		Assert.Contains("C1PtsPoints: 3", Look());
 		Run("tap Next");
 		Until(Ready);
 		Assert.Equal(second, Pref("OppCountry"));
+		Assert.Equal(new[] { first, third }, new[] { Cup.secondOtherTeam1, Cup.secondOtherTeam2 });
 		Assert.Contains("ComputerFlag: [" + Scenes.Countries[second] + "]", Look());
-		Run("tap Table1", "wait 0.5");
-		Assert.Contains("C1PtsPoints: 3", Look());
-		Run("tap Next");
 		Decide(true);
 		Until(() => Host.Find("GROUPA") != null);
 		Assert.Contains("C1PtsPoints: 6", Look());
